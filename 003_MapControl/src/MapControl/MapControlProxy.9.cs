@@ -1,0 +1,7 @@
+using LorraVio;
+namespace MapControl
+{
+    public partial class MapControlProxy : ILorraVio
+    {
+    }
+}

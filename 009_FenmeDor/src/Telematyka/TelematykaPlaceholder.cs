@@ -1,0 +1,9 @@
+namespace Telematyka
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class TelematykaPlaceholder
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Vellara
+{
+	public class Globals
+	{
+		public static class Changed
+		{
+			public static bool UnitForm { get; set; }
+		}
+	}
+}

@@ -1,0 +1,388 @@
+namespace Torsafen.TorsafenWebSerwice
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.9037.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(EcoMonitorReportItem_V5))]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://torsafen.org")]
+    public partial class EcoMonitorReportItem_V4
+    {
+        private long torsafenIDField;
+        
+        private enumEcoScope? scopeField;
+        
+        private int isConfidentDataField;
+        
+        private string tripReferenceField;
+        
+        private IdentifierVehicleResult vehicleField;
+        
+        private string trainerField;
+        
+        private IdentifierPerson driverField;
+        
+        private System.DateTime beginDateField;
+        
+        private System.DateTime endDateField;
+        
+        private PositionResult beginPositionField;
+        
+        private PositionResult endPositionField;
+        
+        private EcoMonitorDataResult dataResultField;
+        
+        private EcoMonitorIdlingResult idlingResultField;
+        
+        private EcoMonitorOverSpeedingResult_V1 overSpeedingResultField;
+        
+        private EcoMonitorCoastingResult_V3 coastingResultField;
+        
+        private EcoMonitorAnticipationResult_V3 anticipationResultField;
+        
+        private EcoMonitorGreenSpotResult greenSpotResultField;
+        
+        private EcoMonitorGearingResult gearingResultField;
+        
+        private EcoMonitorPtoResult ptoResultField;
+        
+        private EcoMonitorCruisingResult_V2 cruisingResultField;
+        
+        private EcoMonitorEngineLoadZoneResult engineLoadZonesField;
+        
+        private EcoMonitorAltitudeVariationResult altitudeVariationsField;
+        
+        private EcoMonitorMaxGearResult maxGearResultField;
+        
+        private RPMRangeItem[] distancePerRPMRangeListField;
+        
+        private EngineloadRPMItem[] engineloadRPMListField;
+        
+        /// <remarks/>
+        public long TorsafenID
+        {
+            get
+            {
+                return this.torsafenIDField;
+            }
+            set
+            {
+                this.torsafenIDField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public enumEcoScope? Scope
+        {
+            get
+            {
+                return this.scopeField;
+            }
+            set
+            {
+                this.scopeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int IsConfidentData
+        {
+            get
+            {
+                return this.isConfidentDataField;
+            }
+            set
+            {
+                this.isConfidentDataField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string TripReference
+        {
+            get
+            {
+                return this.tripReferenceField;
+            }
+            set
+            {
+                this.tripReferenceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public IdentifierVehicleResult Vehicle
+        {
+            get
+            {
+                return this.vehicleField;
+            }
+            set
+            {
+                this.vehicleField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Trainer
+        {
+            get
+            {
+                return this.trainerField;
+            }
+            set
+            {
+                this.trainerField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public IdentifierPerson Driver
+        {
+            get
+            {
+                return this.driverField;
+            }
+            set
+            {
+                this.driverField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime BeginDate
+        {
+            get
+            {
+                return this.beginDateField;
+            }
+            set
+            {
+                this.beginDateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime EndDate
+        {
+            get
+            {
+                return this.endDateField;
+            }
+            set
+            {
+                this.endDateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public PositionResult BeginPosition
+        {
+            get
+            {
+                return this.beginPositionField;
+            }
+            set
+            {
+                this.beginPositionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public PositionResult EndPosition
+        {
+            get
+            {
+                return this.endPositionField;
+            }
+            set
+            {
+                this.endPositionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorDataResult DataResult
+        {
+            get
+            {
+                return this.dataResultField;
+            }
+            set
+            {
+                this.dataResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorIdlingResult IdlingResult
+        {
+            get
+            {
+                return this.idlingResultField;
+            }
+            set
+            {
+                this.idlingResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorOverSpeedingResult_V1 OverSpeedingResult
+        {
+            get
+            {
+                return this.overSpeedingResultField;
+            }
+            set
+            {
+                this.overSpeedingResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorCoastingResult_V3 CoastingResult
+        {
+            get
+            {
+                return this.coastingResultField;
+            }
+            set
+            {
+                this.coastingResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorAnticipationResult_V3 AnticipationResult
+        {
+            get
+            {
+                return this.anticipationResultField;
+            }
+            set
+            {
+                this.anticipationResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorGreenSpotResult GreenSpotResult
+        {
+            get
+            {
+                return this.greenSpotResultField;
+            }
+            set
+            {
+                this.greenSpotResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorGearingResult GearingResult
+        {
+            get
+            {
+                return this.gearingResultField;
+            }
+            set
+            {
+                this.gearingResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorPtoResult PtoResult
+        {
+            get
+            {
+                return this.ptoResultField;
+            }
+            set
+            {
+                this.ptoResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorCruisingResult_V2 CruisingResult
+        {
+            get
+            {
+                return this.cruisingResultField;
+            }
+            set
+            {
+                this.cruisingResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorEngineLoadZoneResult EngineLoadZones
+        {
+            get
+            {
+                return this.engineLoadZonesField;
+            }
+            set
+            {
+                this.engineLoadZonesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorAltitudeVariationResult AltitudeVariations
+        {
+            get
+            {
+                return this.altitudeVariationsField;
+            }
+            set
+            {
+                this.altitudeVariationsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EcoMonitorMaxGearResult MaxGearResult
+        {
+            get
+            {
+                return this.maxGearResultField;
+            }
+            set
+            {
+                this.maxGearResultField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public RPMRangeItem[] DistancePerRPMRangeList
+        {
+            get
+            {
+                return this.distancePerRPMRangeListField;
+            }
+            set
+            {
+                this.distancePerRPMRangeListField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public EngineloadRPMItem[] EngineloadRPMList
+        {
+            get
+            {
+                return this.engineloadRPMListField;
+            }
+            set
+            {
+                this.engineloadRPMListField = value;
+            }
+        }
+    }
+}

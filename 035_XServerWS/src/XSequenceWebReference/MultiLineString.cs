@@ -1,0 +1,23 @@
+namespace XServerWS.XSequenceWebReference {
+    using System.Xml.Serialization;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://common.xserver.ptvag.com")]
+    public class MultiLineString : EncodedGeometry {
+        
+        private PlainMultiLineString multiLineStringField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public PlainMultiLineString multiLineString {
+            get {
+                return this.multiLineStringField;
+            }
+            set {
+                this.multiLineStringField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace XServerWS.XSequenceWebReference {
+    using System.Xml.Serialization;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1055.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://common.xserver.ptvag.com")]
+    public class LinearRing : EncodedGeometry {
+        
+        private PlainLinearRing linearRingField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public PlainLinearRing linearRing {
+            get {
+                return this.linearRingField;
+            }
+            set {
+                this.linearRingField = value;
+            }
+        }
+    }
+}

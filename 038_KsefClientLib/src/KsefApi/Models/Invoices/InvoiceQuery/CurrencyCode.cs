@@ -1,0 +1,200 @@
+namespace KsefClientLib.KsefApi.Models.Invoices.InvoiceQuery
+{
+    /// <summary>
+    /// The numbers follow alphabetical order of the codes, so adding a code in between would shift
+    /// all later values.
+    /// </summary>
+    public enum CurrencyCode
+    {
+        /// <summary>
+        /// Only the names matter as text, and the numbers only hold if the order stays as it is.
+        /// </summary>
+        AED = 0,                                // AED
+        AFN = 1,                                // AFN
+        ALL = 2,                                // ALL
+        AMD = 3,                                // AMD
+        ANG = 4,                                // ANG
+        AOA = 5,                                // AOA
+        ARS = 6,                                // ARS
+        AUD = 7,                                // AUD
+        AWG = 8,                                // AWG
+        AZN = 9,                                // AZN
+        BAM = 10,                               // BAM
+        BBD = 11,                               // BBD
+        BDT = 12,                               // BDT
+        BGN = 13,                               // BGN
+        BHD = 14,                               // BHD
+        BIF = 15,                               // BIF
+        BMD = 16,                               // BMD
+        BND = 17,                               // BND
+        BOB = 18,                               // BOB
+        BOV = 19,                               // BOV
+        BRL = 20,                               // BRL
+        BSD = 21,                               // BSD
+        BTN = 22,                               // BTN
+        BWP = 23,                               // BWP
+        BYN = 24,                               // BYN
+        BZD = 25,                               // BZD
+        CAD = 26,                               // CAD
+        CDF = 27,                               // CDF
+        CHE = 28,                               // CHE
+        CHF = 29,                               // CHF
+        CHW = 30,                               // CHW
+        CLF = 31,                               // CLF
+        CLP = 32,                               // CLP
+        CNY = 33,                               // CNY
+        COP = 34,                               // COP
+        COU = 35,                               // COU
+        CRC = 36,                               // CRC
+        CUC = 37,                               // CUC
+        CUP = 38,                               // CUP
+        CVE = 39,                               // CVE
+        CZK = 40,                               // CZK
+        DJF = 41,                               // DJF
+        DKK = 42,                               // DKK
+        DOP = 43,                               // DOP
+        DZD = 44,                               // DZD
+        EGP = 45,                               // EGP
+        ERN = 46,                               // ERN
+        ETB = 47,                               // ETB
+        EUR = 48,                               // EUR
+        FJD = 49,                               // FJD
+        FKP = 50,                               // FKP
+        GBP = 51,                               // GBP
+        GEL = 52,                               // GEL
+        GGP = 53,                               // GGP
+        GHS = 54,                               // GHS
+        GIP = 55,                               // GIP
+        GMD = 56,                               // GMD
+        GNF = 57,                               // GNF
+        GTQ = 58,                               // GTQ
+        GYD = 59,                               // GYD
+        HKD = 60,                               // HKD
+        HNL = 61,                               // HNL
+        HRK = 62,                               // HRK
+        HTG = 63,                               // HTG
+        HUF = 64,                               // HUF
+        IDR = 65,                               // IDR
+        ILS = 66,                               // ILS
+        IMP = 67,                               // IMP
+        INR = 68,                               // INR
+        IQD = 69,                               // IQD
+        IRR = 70,                               // IRR
+        ISK = 71,                               // ISK
+        JEP = 72,                               // JEP
+        JMD = 73,                               // JMD
+        JOD = 74,                               // JOD
+        JPY = 75,                               // JPY
+        KES = 76,                               // KES
+        KGS = 77,                               // KGS
+        KHR = 78,                               // KHR
+        KMF = 79,                               // KMF
+        KPW = 80,                               // KPW
+        KRW = 81,                               // KRW
+        KWD = 82,                               // KWD
+        KYD = 83,                               // KYD
+        KZT = 84,                               // KZT
+        LAK = 85,                               // LAK
+        LBP = 86,                               // LBP
+        LKR = 87,                               // LKR
+        LRD = 88,                               // LRD
+        LSL = 89,                               // LSL
+        LYD = 90,                               // LYD
+        MAD = 91,                               // MAD
+        MDL = 92,                               // MDL
+        MGA = 93,                               // MGA
+        MKD = 94,                               // MKD
+        MMK = 95,                               // MMK
+        MNT = 96,                               // MNT
+        MOP = 97,                               // MOP
+        MRU = 98,                               // MRU
+        MUR = 99,                               // MUR
+        MVR = 100,                              // MVR
+        MWK = 101,                              // MWK
+        MXN = 102,                              // MXN
+        MXV = 103,                              // MXV
+        MYR = 104,                              // MYR
+        MZN = 105,                              // MZN
+        NAD = 106,                              // NAD
+        NGN = 107,                              // NGN
+        NIO = 108,                              // NIO
+        NOK = 109,                              // NOK
+        NPR = 110,                              // NPR
+        NZD = 111,                              // NZD
+        OMR = 112,                              // OMR
+        PAB = 113,                              // PAB
+        PEN = 114,                              // PEN
+        PGK = 115,                              // PGK
+        PHP = 116,                              // PHP
+        PKR = 117,                              // PKR
+        /// <summary>
+        /// PLN is 118 here, so stored numbers depend on this exact list.
+        /// </summary>
+        PLN = 118,                              // PLN
+        PYG = 119,                              // PYG
+        QAR = 120,                              // QAR
+        RON = 121,                              // RON
+        RSD = 122,                              // RSD
+        RUB = 123,                              // RUB
+        RWF = 124,                              // RWF
+        SAR = 125,                              // SAR
+        SBD = 126,                              // SBD
+        SCR = 127,                              // SCR
+        SDG = 128,                              // SDG
+        SEK = 129,                              // SEK
+        SGD = 130,                              // SGD
+        SHP = 131,                              // SHP
+        SLL = 132,                              // SLL
+        SOS = 133,                              // SOS
+        SRD = 134,                              // SRD
+        SSP = 135,                              // SSP
+        STN = 136,                              // STN
+        SVC = 137,                              // SVC
+        SYP = 138,                              // SYP
+        SZL = 139,                              // SZL
+        THB = 140,                              // THB
+        TJS = 141,                              // TJS
+        TMT = 142,                              // TMT
+        TND = 143,                              // TND
+        TOP = 144,                              // TOP
+        TRY = 145,                              // TRY
+        TTD = 146,                              // TTD
+        TWD = 147,                              // TWD
+        TZS = 148,                              // TZS
+        UAH = 149,                              // UAH
+        UGX = 150,                              // UGX
+        USD = 151,                              // USD
+        USN = 152,                              // USN
+        UYI = 153,                              // UYI
+        UYU = 154,                              // UYU
+        UYW = 155,                              // UYW
+        UZS = 156,                              // UZS
+        VES = 157,                              // VES
+        VND = 158,                              // VND
+        VUV = 159,                              // VUV
+        WST = 160,                              // WST
+        XAF = 161,                              // XAF
+        XAG = 162,                              // XAG
+        XAU = 163,                              // XAU
+        XBA = 164,                              // XBA
+        XBB = 165,                              // XBB
+        XBC = 166,                              // XBC
+        XBD = 167,                              // XBD
+        XCD = 168,                              // XCD
+        XDR = 169,                              // XDR
+        XOF = 170,                              // XOF
+        XPD = 171,                              // XPD
+        XPF = 172,                              // XPF
+        XPT = 173,                              // XPT
+        XSU = 174,                              // XSU
+        XUA = 175,                              // XUA
+        XXX = 176,                              // XXX
+        YER = 177,                              // YER
+        ZAR = 178,                              // ZAR
+        ZMW = 179,                              // ZMW
+        /// <summary>
+        /// The last entry is 180, so the list holds 181 codes.
+        /// </summary>
+        ZWL = 180,                              // ZWL
+    }
+}

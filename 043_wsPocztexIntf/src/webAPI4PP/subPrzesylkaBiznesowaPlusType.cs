@@ -1,0 +1,195 @@
+namespace wsPocztexIntf.webAPI4PP {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.2558.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://e-nadawca.poczta-polska.pl")]
+    public class subPrzesylkaBiznesowaPlusType : przesylkaType {
+        
+        private pobranieType pobranieField;
+        
+        private string numerNadaniaField;
+        
+        private int masaField;
+        
+        private bool masaFieldSpecified;
+        
+        private gabarytBiznesowaType gabarytField;
+        
+        private bool gabarytFieldSpecified;
+        
+        private int wartoscField;
+        
+        private bool wartoscFieldSpecified;
+        
+        private bool ostroznieField;
+        
+        private bool ostroznieFieldSpecified;
+        
+        private string numerPrzesylkiKlientaField;
+        
+        private int kwotaTranzakcjiField;
+        
+        private bool kwotaTranzakcjiFieldSpecified;
+        
+        private string numerTransakcjiOdbioruField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public pobranieType pobranie {
+            get {
+                return this.pobranieField;
+            }
+            set {
+                this.pobranieField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string numerNadania {
+            get {
+                return this.numerNadaniaField;
+            }
+            set {
+                this.numerNadaniaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int masa {
+            get {
+                return this.masaField;
+            }
+            set {
+                this.masaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool masaSpecified {
+            get {
+                return this.masaFieldSpecified;
+            }
+            set {
+                this.masaFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public gabarytBiznesowaType gabaryt {
+            get {
+                return this.gabarytField;
+            }
+            set {
+                this.gabarytField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool gabarytSpecified {
+            get {
+                return this.gabarytFieldSpecified;
+            }
+            set {
+                this.gabarytFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int wartosc {
+            get {
+                return this.wartoscField;
+            }
+            set {
+                this.wartoscField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool wartoscSpecified {
+            get {
+                return this.wartoscFieldSpecified;
+            }
+            set {
+                this.wartoscFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public bool ostroznie {
+            get {
+                return this.ostroznieField;
+            }
+            set {
+                this.ostroznieField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool ostroznieSpecified {
+            get {
+                return this.ostroznieFieldSpecified;
+            }
+            set {
+                this.ostroznieFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string numerPrzesylkiKlienta {
+            get {
+                return this.numerPrzesylkiKlientaField;
+            }
+            set {
+                this.numerPrzesylkiKlientaField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public int kwotaTranzakcji {
+            get {
+                return this.kwotaTranzakcjiField;
+            }
+            set {
+                this.kwotaTranzakcjiField = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool kwotaTranzakcjiSpecified {
+            get {
+                return this.kwotaTranzakcjiFieldSpecified;
+            }
+            set {
+                this.kwotaTranzakcjiFieldSpecified = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string numerTransakcjiOdbioru {
+            get {
+                return this.numerTransakcjiOdbioruField;
+            }
+            set {
+                this.numerTransakcjiOdbioruField = value;
+            }
+        }
+    }
+}
