@@ -8,14 +8,14 @@ namespace WebUtils
         static string postMessage(string url, string contentType, string user, string password, string message, string autorization)
         {
             WebUtils w = new WebUtils();
-            return w.PostMessage(url, contentType, user, password, message, autorization);
+            return w.PostMessage(url, contentType, user, password, autorization, message);
         }
 
         [DllExport]
         static string postMessage2Base64(string url, string contentType, string user, string password, string message, string autorization)
         {
             WebUtils w = new WebUtils();
-            return w.PostMessage2base64(url, contentType, user, password, message, autorization);
+            return w.PostMessage2base64(url, contentType, user, password, autorization, message);
         }
 
         [DllExport]
