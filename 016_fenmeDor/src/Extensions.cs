@@ -765,7 +765,7 @@ namespace fenmeDor
          {
             // The connection is checked once before the first batch; a failing batch stops the run
             // and the batches already run stay applied.
-            if (!connection.CheckConnection(throwException: true))
+            if (!connection.CheckConnection(true))
                throw new OperationCanceledException("default database connection failed");
             OnWriteEntry?.Invoke($"- ExecuteScript('{scriptName}') ...", EventLogEntryType.Information, null, false);
             int cnt = 0;
@@ -1153,6 +1153,17 @@ namespace fenmeDor
          {
             stream.CopyTo(fs);
          }
+      }
+
+      /// <summary>
+      /// (From 040's fenmeDor.Extensions, called by 029_Punch, 040_fenmeDor and 045_RestClientLib.)
+      /// Changes process-wide settings for every request in the AppDomain: the protocols and a
+      /// certificate check accepting only certificates with no policy errors (011's
+      /// Extensions_TLS does both).
+      /// </summary>
+      public static void SetSecurityProtocols(SecurityProtocolType protocols = SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12)
+      {
+         Extensions_TLS.SetSecurityProtocols(protocols);
       }
 
       // ==========================================================
@@ -1731,6 +1742,24 @@ namespace fenmeDor
       public static Task DoNotAwait(this Task task)
       {
          return task;
+      }
+
+      // ========
+      /// <summary>How Shorten shows a null string.</summary>
+      public enum NullRepresentation
+      {
+         AsNullString
+      }
+
+      /// <summary>
+      /// The first maxLen characters of text (all of it when shorter), for messages; a null text is
+      /// shown as "null".
+      /// </summary>
+      public static string Shorten(this string text, int maxLen, NullRepresentation nullRepresentation)
+      {
+         if (text == null)
+            return "null";
+         return text.Length <= maxLen ? text : text.Substring(0, maxLen);
       }
 
       // ========

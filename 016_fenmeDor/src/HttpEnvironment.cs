@@ -29,7 +29,7 @@ namespace fenmeDor
             }
 
             // Replaces any protocols set before, leaving TLS 1.2 as the only one enabled.
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+            ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
             ServicePointManager.Expect100Continue = false;
             ServicePointManager.CheckCertificateRevocationList = true;
         }
@@ -41,7 +41,7 @@ namespace fenmeDor
         public static void SetSecurityProtocols(SecurityProtocolType protocols = SecurityProtocolType.Tls12)
         {
             // Overwrites the protocols set by the static constructor; it does not add to them.
-            ServicePointManager.SecurityProtocol = (SecurityProtocolType)protocols;
+            ServicePointManager.SecurityProtocol = (System.Net.SecurityProtocolType)protocols;
         }
     }
 }

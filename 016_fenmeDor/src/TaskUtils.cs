@@ -45,7 +45,7 @@ namespace fenmeDor
 
         public static void Forget(this Task task)
         {
-            task.IgnoreExceptions();
+            IgnoreExceptions(task);
         }
     }
 }
