@@ -99,6 +99,12 @@ namespace fenmeDor
         public virtual string ContentCharacterSet { get => string.IsNullOrWhiteSpace(this._contentCharacterSet) ? "windows-1250" : this._contentCharacterSet; set => this._contentCharacterSet = value; }
 
         /// <summary>
+        /// Charset used for POST data (the name 040's HereMapLib and 045's RestClientLib use); the
+        /// same value as ContentCharacterSet.
+        /// </summary>
+        public virtual string ContentEncoding { get => this.ContentCharacterSet; set => this.ContentCharacterSet = value; }
+
+        /// <summary>
         /// כותרת סוג מידע בשיח שרת-לקוח.
         /// </summary>
         public virtual string ContentType { get => this._contentType ?? "text/xml"; set => this._contentType = value; }
@@ -107,6 +113,12 @@ namespace fenmeDor
         /// מידע לשליחה לשרת בבקשות POST.
         /// </summary>
         public virtual string PostData { get => this._postData ?? string.Empty; set => this._postData = value; }
+
+        /// <summary>
+        /// If Request method is POST and Content-Type is <c>application/octet-stream</c> the 'content' is coded
+        /// as Base64 - we'll have to convert it back
+        /// </summary>
+        public virtual bool PostDataOctetStreamFromBase64 { get; set; }
 
         /// <summary>
         /// אפשרויות שרת-מתווך לביצוע בקשות דרכו.
@@ -375,6 +387,33 @@ namespace fenmeDor
 
             if (!string.IsNullOrEmpty(this.PostData))
             {
+                // Encode the bytes
+                if (this.PostDataOctetStreamFromBase64)
+                {
+                    if (request.ContentType == "application/octet-stream")
+                    {
+                        using (var rawPostData = new MemoryStream(Encoding.UTF8.GetBytes(this.PostData)))
+                        {
+                            using (var asBytes = new MemoryStream())
+                            {
+                                // convert from base64 to a raw bytes
+                                rawPostData.DecodeFromBase64(asBytes, out var size, out var sha256);
+                                asBytes.Position = 0;
+
+                                request.ContentLength = size;
+
+                                // write post 'data'
+                                using (var requestStream = request.GetRequestStream())
+                                {
+                                    asBytes.CopyTo(requestStream);
+                                }
+
+                                return;
+                            }
+                        }
+                    }
+                }
+
                 Encoding enc = Encoding.UTF8; // default
                 // ContentCharacterSet reads as windows-1250 when unset, so UTF-8 is used only when
                 // it is explicitly named.

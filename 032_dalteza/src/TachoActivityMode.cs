@@ -6,6 +6,8 @@ namespace dalteza
     public enum TachoActivityMode
     {
         none = 0,
+        unknown = none,   // mode not set
+        Unknow = none,
         drive = 1,   // prowadzenie
         work = 2,    // inne prace
         duty = 3,    // gotowość

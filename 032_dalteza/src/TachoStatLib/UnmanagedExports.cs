@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using RGiesecke.DllExport;
 using dalteza;
 using dalteza.extensions;
 using dalteza.models.simulation;

@@ -113,8 +113,9 @@ namespace dalteza.extensions
                 {
                     first = false;
                     // When the first qualifying rest starts exactly at the range start, it opens
-                    // the record instead of closing an empty period, so it is skipped.
-                    if (dailyRest.Start == rangeStart) continue;
+                    // the record instead of closing an empty period: the first period begins
+                    // when it ends.
+                    if (dailyRest.Start == rangeStart) { rangeStart = dailyRest.Stop; continue; }
                 }
                 var dailyDrivingPeriod = new DailyDrivingPeriod {
                     Start = rangeStart,

@@ -114,8 +114,9 @@ namespace dalteza.extensions
                 }
 
 
-                // This repeats the earlier same-kind test, so it is always false in this branch,
-                // and a new item is always started.
+                // This repeats the earlier same-kind test: it is true only when Check_038 has just
+                // turned the item into the record's mode, which then joins it; otherwise a new
+                // item is started.
                 if (rest.Mode == originalTachoActivity.Mode && rest.IsVirtual == originalTachoActivity.IsVirtual
                                                             && rest.VehicleId == originalTachoActivity.VehicleId)
                 {

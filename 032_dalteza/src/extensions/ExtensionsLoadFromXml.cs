@@ -274,10 +274,10 @@ namespace dalteza.extensions
             
             if (firstNode != null && element != null) {
                 element._timeReadXML = Utils.AttrAsInt(firstNode, "readXML");
-                element._timeCreateDailyRestList = Utils.AttrAsInt(firstNode, "createDailyRestList");
-                element._timeCreateWeeklyRestSolutionList = Utils.AttrAsInt(firstNode, "createWeeklyRestSolutionList");
-                element._timeCreateDailyDrivingPeriodList = Utils.AttrAsInt(firstNode, "createDailyDrivingPeriodList");
-                element._timeCreateResponse = Utils.AttrAsInt(firstNode, "createResponse");
+                element._timeCreateDailyRestList = Utils.AttrAsInt(firstNode, "dailyRests");
+                element._timeCreateWeeklyRestSolutionList = Utils.AttrAsInt(firstNode, "weeklyRestSolutions");
+                element._timeCreateDailyDrivingPeriodList = Utils.AttrAsInt(firstNode, "dailyDrivingPeriods");
+                element._timeCreateResponse = Utils.AttrAsInt(firstNode, "response");
                 element.CalculateData.Load(firstNode, "calculate_data");
             }
 

@@ -68,7 +68,7 @@ namespace HereMapLib
                 {
                     if (m_client == null)
                     {
-                        m_client = new WebClient(Host);
+                        m_client = new WebClient(Host, null, null);
                         // TLS 1.1 and 1.2 are set before the first request is made.
                         fenmeDor.Extensions.SetSecurityProtocols(fenmeDor.SecurityProtocolType.Tls11 | fenmeDor.SecurityProtocolType.Tls12);
                         m_client.ContentType = "application/json";

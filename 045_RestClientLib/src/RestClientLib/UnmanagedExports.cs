@@ -307,7 +307,7 @@ namespace RestClientLib
 
             private string Action_Execute(JObject inputData, ref string error)
             {
-                Extensions.SetSecurityProtocols(System.Net.SecurityProtocolType.Tls12);
+                fenmeDor.Extensions.SetSecurityProtocols(fenmeDor.SecurityProtocolType.Tls12);
 
                 // assign all parameters    
                 var request = new WebClient("", "", "", "None")
