@@ -456,6 +456,9 @@ namespace Dalmevio.dalmevio {
   }
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void GetObjIdZoneEventsCompletedEventHandler(object sender, GetObjIdZoneEventsCompletedEventArgs e);
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
   [System.ComponentModel.DesignerCategoryAttribute("code")]
   public class GetObjIdZoneEventsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -474,6 +477,9 @@ namespace Dalmevio.dalmevio {
       }
     }
   }
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void GetObjIdEventsCompletedEventHandler(object sender, GetObjIdEventsCompletedEventArgs e);
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -496,6 +502,9 @@ namespace Dalmevio.dalmevio {
   }
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void RepObjCompletedEventHandler(object sender, RepObjCompletedEventArgs e);
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
   [System.ComponentModel.DesignerCategoryAttribute("code")]
   public class RepObjCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -516,6 +525,9 @@ namespace Dalmevio.dalmevio {
   }
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void GetObjIdNameCompletedEventHandler(object sender, GetObjIdNameCompletedEventArgs e);
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
   [System.ComponentModel.DesignerCategoryAttribute("code")]
   public class GetObjIdNameCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -534,6 +546,9 @@ namespace Dalmevio.dalmevio {
       }
     }
   }
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void GetObjIdLastValidRecCompletedEventHandler(object sender, GetObjIdLastValidRecCompletedEventArgs e);
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -576,6 +591,9 @@ namespace Dalmevio.dalmevio {
   }
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void GetObjIdZoneEventDefsCompletedEventHandler(object sender, GetObjIdZoneEventDefsCompletedEventArgs e);
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
   [System.ComponentModel.DesignerCategoryAttribute("code")]
   public class GetObjIdZoneEventDefsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -594,6 +612,9 @@ namespace Dalmevio.dalmevio {
       }
     }
   }
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void GetCompanyZonesDefsCompletedEventHandler(object sender, GetCompanyZonesDefsCompletedEventArgs e);
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -616,6 +637,9 @@ namespace Dalmevio.dalmevio {
   }
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void GetObjIdEventDefsCompletedEventHandler(object sender, GetObjIdEventDefsCompletedEventArgs e);
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
   [System.ComponentModel.DesignerCategoryAttribute("code")]
   public class GetObjIdEventDefsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -636,6 +660,9 @@ namespace Dalmevio.dalmevio {
   }
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void GetGroupNamesCompletedEventHandler(object sender, GetGroupNamesCompletedEventArgs e);
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
   [System.ComponentModel.DesignerCategoryAttribute("code")]
   public class GetGroupNamesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -654,6 +681,9 @@ namespace Dalmevio.dalmevio {
       }
     }
   }
+
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+  public delegate void GetObjIdAlarmsCompletedEventHandler(object sender, GetObjIdAlarmsCompletedEventArgs e);
 
   [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
   [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -716,7 +746,7 @@ namespace Dalmevio {
     /// <summary>
     /// Loads event definitions for all objects on globalcash
     /// </summary>
-    /// <returns>0 if OK, -1 in case of error</returns>
+    /// <returns>Number of definitions loaded, -1 in case of error</returns>
     [ DispId( 5 ) ]
     int GetCompanyEventsDefs();
     /// <summary>
@@ -953,21 +983,24 @@ namespace Dalmevio {
     /// GloablCash
     /// Sets lastError if failed
     /// </summary>
-    /// <returns>0 if succeeded, -1 if failed</returns>
+    /// <returns>Number of definitions loaded (IsNextEventDef/GetNextEventDef), -1 if failed</returns>
     public int GetCompanyEventsDefs()
     {
-      eventsDefsList.Clear();
+      defList.Clear();
       dalmevio.ComboEventDefData[] result = null;
       try
       {
         result = keraService.GetCompanyEventsDefs(company, user, password);
+        foreach (dalmevio.ComboEventDefData data in result)
+          defList.Add(ProcessDefsData(data));
+        defListEnum = defList.GetEnumerator();
       }
       catch (Exception ex)
       {
         lastError = ex.Message;
         return -1;
       }
-      return 0;
+      return defList.Count;
     }
     
     /// <summary>
