@@ -1,6 +1,9 @@
 using System;
+using System.IO;
+using System.Runtime.InteropServices;
 
 using FenmeDor;
+using RGiesecke.DllExport;
 
 namespace GalvedexIntf
 {
@@ -11,9 +14,41 @@ namespace GalvedexIntf
 	public static class UnmanagedExports
 	{
 		/// <summary>
+		/// The host's first call (028's test window: Init, then the lists, then Close). Reads the
+		/// library's settings, galvedex.settings.ini beside GalvedexIntf.dll, so the proxy is taken
+		/// from there; without the file the defaults stand. Returns an empty string on success and
+		/// the exception message on failure.
+		/// </summary>
+		[DllExport("Init", CallingConvention = CallingConvention.StdCall)]
+		public static string Init()
+		{
+			try
+			{
+				Galvedex.Ini.ReadIni(Path.Combine(Path.GetDirectoryName(typeof(UnmanagedExports).Assembly.Location), "galvedex.settings.ini"));
+				return String.Empty;
+			}
+			catch (Exception ex)
+			{
+				return ex.Message;
+			}
+		}
+
+		/// <summary>
+		/// Pairs every successful Init: the settings file is let go, so nothing is read from it
+		/// lazily afterwards. Returns true.
+		/// </summary>
+		[DllExport("Close", CallingConvention = CallingConvention.StdCall)]
+		public static bool Close()
+		{
+			Galvedex.Ini.IniFileName = null;
+			return true;
+		}
+
+		/// <summary>
 		/// Returns an empty string on success and the exception message on failure, so callers
 		/// treat any non-empty result as an error.
 		/// </summary>
+		[DllExport("InitProxy", CallingConvention = CallingConvention.StdCall)]
 		public static string InitProxy(string user, string pass, string host, string port, bool byDefault)
 		{
 			try
@@ -33,6 +68,7 @@ namespace GalvedexIntf
 		/// A fresh Webservice is created and initialised on each call, so no session or credentials
 		/// are kept between calls.
 		/// </summary>
+		[DllExport("AlertTypeList", CallingConvention = CallingConvention.StdCall)]
 		public static string AlertTypeList(string baseUrl, string user, string pass, string clientId)
 		{
 			try
@@ -57,6 +93,7 @@ namespace GalvedexIntf
 			}
 		}
 
+		[DllExport("EventTypeList", CallingConvention = CallingConvention.StdCall)]
 		public static string EventTypeList(string baseUrl, string user, string pass, string clientId)
 		{
 			try
@@ -77,6 +114,7 @@ namespace GalvedexIntf
 			}
 		}
 
+		[DllExport("EventAttributeList", CallingConvention = CallingConvention.StdCall)]
 		public static string EventAttributeList(string baseUrl, string user, string pass, string clientId)
 		{
 			try
@@ -97,6 +135,7 @@ namespace GalvedexIntf
 			}
 		}
 
+		[DllExport("DriverList", CallingConvention = CallingConvention.StdCall)]
 		public static string DriverList(string baseUrl, string user, string pass, string clientId)
 		{
 			try
@@ -117,6 +156,7 @@ namespace GalvedexIntf
 			}
 		}
 
+		[DllExport("TrailerList", CallingConvention = CallingConvention.StdCall)]
 		public static string TrailerList(string baseUrl, string user, string pass, string clientId)
 		{
 			try
@@ -137,6 +177,7 @@ namespace GalvedexIntf
 			}
 		}
 
+		[DllExport("VehicleList", CallingConvention = CallingConvention.StdCall)]
 		public static string VehicleList(string baseUrl, string user, string pass, string clientId)
 		{
 			// n records the last step reached; the outer catch reports it together with whatever
@@ -184,6 +225,7 @@ namespace GalvedexIntf
 			return ret;
 		}
 
+		[DllExport("ReportDefList", CallingConvention = CallingConvention.StdCall)]
 		public static string ReportDefList(string baseUrl, string user, string pass, string clientId)
 		{
 			try
@@ -204,6 +246,7 @@ namespace GalvedexIntf
 			}
 		}
 
+		[DllExport("ReportDef", CallingConvention = CallingConvention.StdCall)]
 		public static string ReportDef(string reportId, string baseUrl, string user, string pass, string clientId)
 		{
 			try

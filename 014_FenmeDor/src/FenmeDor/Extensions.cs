@@ -339,7 +339,7 @@ namespace FenmeDor
             }
         }
         //---------------------------------------------------------------------
-        public static XmlNode ClearEmptyAttr(this XmlNode node, bool deep)
+        public static XmlNode ClearEmptyAttr(this XmlNode node, bool deep = true)
         {
             if (node == null)
                 return null;

@@ -14,7 +14,8 @@ namespace FenmeDor
         INSERT,
         UPDATE,
         DELETE,
-        CANCEL
+        CANCEL,
+        REQUEST
     }
 
     public enum OrderTaskSendStatus
@@ -46,6 +47,7 @@ namespace FenmeDor
 
     public enum RoutePointKind
     {
+        UNKNOWN = -1,
         NORMAL,
         VIA_POINT,
         DETAIL

@@ -10,7 +10,7 @@ namespace FenmeDor
     /// This wraps one SqlCommand. An optional transaction is started on the connection at
     /// construction. The connection must already be open for BeginTransaction to succeed.
     /// </summary>
-    public class Query
+    public class Query : IDisposable
     {
         private SqlCommand _command;
         public SqlCommand command

@@ -440,9 +440,45 @@ namespace Galvedex
             }
         }
 
-        public string GET(string objEndPoint, string parameters = null, DateTime? ifModifiedSince = null, int? xDepth = null, int? xLimit = null, int? xVersion = null, string outputFileName = null)
+        /// <summary>
+        /// Replies kept for GET calls made with maxCacheBetweenCallsMinutes, keyed on the URL, the
+        /// user and the request headers; an equal call within that many minutes, from this or any
+        /// other client of the process (the service makes a new one on every pass), gets the kept
+        /// reply.
+        /// </summary>
+        private class CachedResponse
         {
-            return GetResponseValue(MakeRequest(HttpVerb.GET, objEndPoint, parameters, ifModifiedSince, xDepth, xLimit, xVersion), outputFileName);
+            public DateTime time;
+            public string content;
+            public int? limit;
+        }
+        private static readonly Dictionary<string, CachedResponse> _responseCache = new Dictionary<string, CachedResponse>();
+
+        public string GET(string objEndPoint, string parameters = null, DateTime? ifModifiedSince = null, int? xDepth = null, int? limit = null, int? xVersion = null, string outputFileName = null, int? maxCacheBetweenCallsMinutes = null)
+        {
+            if (maxCacheBetweenCallsMinutes == null || maxCacheBetweenCallsMinutes <= 0 || !outputFileName.IsNullOrEmpty())
+            {
+                return GetResponseValue(MakeRequest(HttpVerb.GET, objEndPoint, parameters, ifModifiedSince, xDepth, limit, xVersion), outputFileName);
+            }
+
+            string key = "{0}|{1}|{2}|{3}|{4}|{5}".FormatArgs(BaseUrl + objEndPoint + parameters, AuthUser, ifModifiedSince?.Ticks, xDepth, limit, xVersion);
+            CachedResponse cached;
+            lock (_responseCache)
+            {
+                if (_responseCache.TryGetValue(key, out cached) && (DateTime.Now - cached.time).TotalMinutes < (int)maxCacheBetweenCallsMinutes)
+                {
+                    _lastUrl = BaseUrl + objEndPoint + parameters;
+                    _lastLimit = cached.limit;
+                    return cached.content;
+                }
+            }
+
+            string content = GetResponseValue(MakeRequest(HttpVerb.GET, objEndPoint, parameters, ifModifiedSince, xDepth, limit, xVersion), outputFileName);
+            lock (_responseCache)
+            {
+                _responseCache[key] = new CachedResponse() { time = DateTime.Now, content = content, limit = _lastLimit };
+            }
+            return content;
         }
 
         /// <summary>

@@ -424,20 +424,51 @@ namespace Galvedex
     #endregion
 
     /// <summary>
+    /// Lista raportów (definicje, wersja 1)
+    /// GET(/client/{client_id}/reportList)
+    /// </summary>
+    report_v1,
+
+    /// <summary>
+    /// Definicja raportu (X-Version 2 na żądanie)
+    /// GET(/client/{client_id}/report/{id})
+    /// </summary>
+    report,
+
+    /// <summary>
+    /// Definicja raportu źródłowa, z pytaniami (X-Depth)
+    /// GET(/client/{client_id}/report/{id})
+    /// </summary>
+    reportV2,
+
+    /// <summary>
+    /// Lista zleceń
+    /// GET(/client/{client_id}/errandList)
+    /// </summary>
+    errand,
+
+    /// <summary>
+    /// Zlecenie ze zdarzeniami (X-Depth)
+    /// GET(/client/{client_id}/errand/{id})
+    /// </summary>
+    errandDef,
+
+    /// <summary>
     /// One past the last real endpoint. Loops and arrays sized by endpoint type rely on it, so new
     /// members must go before it and this expression must then point at the new last member.
     /// </summary>
-    EndOfList = clientWorkingTimeCurrentList + 1
+    EndOfList = errandDef + 1,
+
+    /// <summary>
+    /// Not an endpoint: the value for a type that could not be read (no entry in EndPointDictionary).
+    /// </summary>
+    unknown = -1
   }
   #endregion
 
 
   #region: GalvedexRestClientRequestEventArgs
-  /// <summary>
-  /// Signature for handlers raised around a REST client request; the event data type is defined
-  /// elsewhere.
-  /// </summary>
-  public delegate void GalvedexRestClientRequestHandler(object sender, GalvedexRestClientRequestEventArgs data);
+  // GalvedexRestClientRequestHandler is declared once, in GalvedexRESTServices.cs.
   #endregion
   #region OrderStats
   /// <summary>
@@ -561,6 +592,22 @@ namespace Galvedex
     #endregion
   }
   #endregion
+  #region: ReportDefQuestionType
+  /// <summary>
+  /// Question "type" codes of a report definition as the service sends them; the same numbers as
+  /// ReportQuestionType, where a single-choice question is "radio".
+  /// </summary>
+  public enum ReportDefQuestionType
+  {
+    text = 1,
+    radio = 2,
+    context = 3,
+    hidden = 4,
+    popup = 5,
+    scan = 6,
+    wait = 8
+  }
+  #endregion
   /// <summary>
   /// Numbering starts at 1, so a zero value is not a valid text option type.
   /// </summary>
@@ -594,7 +641,15 @@ namespace FenmeDor
     delivered = 20,
     read = 30,
     replied = 40,
-    error = 99
+    error = 99,
+
+    // The names the services use for the states of one send (028 DraleTra, 047 PelreVex).
+    SUBMITTED = sending,
+    DELIVERED = delivered,
+    ERROR = error,
+    SendProcessed = sending,
+    SetSucceeded = delivered,
+    ProcessError = error
   }
   #endregion
 }//namespace FenmeDor

@@ -133,6 +133,13 @@ namespace Galvedex {
 
 
 
+			{GalvedexEndPointType.errand, "/client/<client_id>/errandList"},
+			{GalvedexEndPointType.errandDef, "/client/<client_id>/errand/<id_1>"},
+
+			{GalvedexEndPointType.report_v1, "/client/<client_id>/reportList"},
+			{GalvedexEndPointType.report, "/client/<client_id>/report/<id_1>"},
+			{GalvedexEndPointType.reportV2, "/client/<client_id>/report/<id_1>"},
+
 			{GalvedexEndPointType.clientErrandEventList, "/client/<client_id>/errand/<id_1>/eventList"},
 			{GalvedexEndPointType.objErrandEvent, "/client/<client_id>/errand/<id_1>/event/<id_2>"},
 			{GalvedexEndPointType.clientErrandEventParcelList, "/client/<client_id>/errand/<id_1>/event/<id_2>/parcelList"},
@@ -437,7 +444,7 @@ namespace Galvedex {
 
 			XmlDocument xmlItem;
 			for (int i = 0; i < rrList.Count; i++) {
-				if ((xmlItem = rrList[i].xml) != null) result.DocumentElement.AppendChildCopyFrom(xmlItem.DocumentElement);
+				if ((xmlItem = rrList[i].xml) != null) result.DocumentElement.AppendChildCopyFrom(xmlItem.DocumentElement, true);
 			}
 
 			rrList.Clear();
@@ -465,9 +472,9 @@ namespace Galvedex {
 		public string SendMessage(string clientId, string boxId, string message, bool isAlert = false, string userId = null) {
 			XmlDocument xml = new XmlDocument();
 			// Splitting on "]]>" and rejoining across CDATA sections lets the text contain that
-			// sequence, which would otherwise close the section. Note that Split with a char array
-			// splits on each of ']', ']' and '>' as separate characters, so pieces are joined back
-			// as "]]" plus ">" around each cut.
+			// sequence, which would otherwise close the section. "]]>".ToArray() is FenmeDor's
+			// one-string array, so Split cuts on the whole "]]>" and the pieces are joined back as
+			// "]]" plus ">" around each cut.
 			List<string> lines = new List<string>((message ?? "").Split("]]>".ToArray(), StringSplitOptions.None));
 			// The body declares windows-1250 and is parsed once via LoadXml, so malformed text
 			// throws here before anything is sent.

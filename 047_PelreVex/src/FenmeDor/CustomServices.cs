@@ -74,6 +74,16 @@ namespace FenmeDor
         }
 
         /// <summary>
+        /// Whether the service is installed, found by enumerating the installed services (the
+        /// same exact key-name match as ServiceExist). False on an enumeration error, with
+        /// errorText set.
+        /// </summary>
+        public static Boolean ServiceIsInstalledEnum(string serviceName)
+        {
+            return ServiceExist(serviceName);
+        }
+
+        /// <summary>
         /// Returns true only if the service ends up Running. A service already running returns true
         /// without a Start call; one in any state other than Stopped or Running returns false
         /// without waiting.
