@@ -63,11 +63,15 @@ namespace Synetia
         /// <summary>
         /// zapis pakietu danych w post przysłanego z telefonu na dysk
         /// </summary>
+        /// <param name="id">id_sfm_system</param>
         /// <param name="data">dane w pakiecie post</param>
+        /// <param name="lastDate">data ostatniego zapisanego pomiaru zwrócona przez procedurę</param>
         /// <returns>TRUE/FALSE</returns>
-        public bool SaveData(String data)
+        public bool SaveData(int id, String data, out DateTime lastDate)
         {
             errorText = "";
+            lastDate = DateTime.MinValue;
+            DbTransaction transaction = null;
             // Despite its name, this flag is true when a connection is already open; in that case
             // the caller owns it and it is left open afterwards.
             bool connectNeeded = (db != null);
@@ -86,20 +90,31 @@ namespace Synetia
                 doc.LoadXml(data);
 
                 DbCommand cmd = db.CreateCommand();
-                DbTransaction transaction = db.BeginTransaction();
+                transaction = db.BeginTransaction();
                 cmd.Transaction = transaction;
                 cmd.CommandType = CommandType.Text;
                 // The procedure name comes from Ini and is joined into the text unquoted, while
-                // the packet itself goes through the data parameter.
-                cmd.CommandText = "exec " + Ini.spSynetia + " @data";
+                // the system id and the packet itself go through the id and data parameters.
+                cmd.CommandText = "exec " + Ini.spSynetia + " @id, @data";
                 DbParameter par = cmd.CreateParameter();
+                par.DbType = DbType.Int32;
+                par.ParameterName = "id";
+                par.Value = id;
+                cmd.Parameters.Add(par);
+                par = cmd.CreateParameter();
                 par.ParameterName = "data";
                 par.Value = data;
                 cmd.Parameters.Add(par);
-                cmd.ExecuteNonQuery();                
+                // The procedure returns the date of the last measure stored; it stays MinValue
+                // when the procedure returns no row or a NULL.
+                using (DbDataReader r = cmd.ExecuteReader())
+                {
+                    if (r.Read() && !r.IsDBNull(0))
+                        lastDate = r.GetDateTime(0);
+                    r.Close();
+                }
                 // The caller's transaction must be committed before the command is disposed; if
-                // ExecuteNonQuery throws, the exception skips Commit and the transaction is never
-                // committed.
+                // the procedure fails, the catch rolls it back.
                 transaction.Commit();
                 cmd.Transaction = null;
                 transaction.Dispose();
@@ -110,6 +125,8 @@ namespace Synetia
             catch(Exception exc)
             {
                 errorText = exc.Message;
+                if (transaction != null && transaction.Connection != null)
+                    transaction.Rollback();
                 return false;
             }
             finally
@@ -124,10 +141,10 @@ namespace Synetia
         }
 
         /// <summary>
-        /// Returns the first column of every row from the assets procedure, an empty array when
+        /// Returns the first column of every row from the assets procedure for the system id, an empty array when
         /// there are no rows, or null on failure.
         /// </summary>
-        public string[] GetAssets()
+        public string[] GetAssets(int id)
         {
             errorText = "";
             List<string> assets = new List<string>();
@@ -141,7 +158,12 @@ namespace Synetia
 
                 DbCommand cmd = db.CreateCommand();
                 cmd.CommandType = CommandType.Text;
-                cmd.CommandText = "exec " + Ini.spAssets;
+                cmd.CommandText = "exec " + Ini.spAssets + " @id";
+                DbParameter par = cmd.CreateParameter();
+                par.DbType = DbType.Int32;
+                par.ParameterName = "id";
+                par.Value = id;
+                cmd.Parameters.Add(par);
                 DbDataReader r = cmd.ExecuteReader();
                 while (r.Read())
                 {

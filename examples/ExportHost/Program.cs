@@ -2,6 +2,9 @@
 //   ExportHost.exe PATH/Part.dll NAME [ARG...]                 calls the exported function NAME
 //   ExportHost.exe PATH/Part.dll --create Namespace.Class SCRIPT  creates the class as a COM host
 //                                                               would and runs SCRIPT's lines on it
+//   ExportHost.exe PATH/Part.dll --calls SCRIPT                 calls the exports of SCRIPT's lines
+//                                                               (NAME arg...) one after another in one
+//                                                               process, as a host that loaded the DLL once
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -21,7 +24,7 @@ namespace ExportHost
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: ExportHost.exe PATH/Part.dll NAME [ARG...]\n       ExportHost.exe PATH/Part.dll --create Namespace.Class SCRIPT");
+                Console.Error.WriteLine("usage: ExportHost.exe PATH/Part.dll NAME [ARG...]\n       ExportHost.exe PATH/Part.dll --create Namespace.Class SCRIPT\n       ExportHost.exe PATH/Part.dll --calls SCRIPT");
                 return 2;
             }
             var assembly = Assembly.LoadFrom(Path.GetFullPath(args[0]));
@@ -48,6 +51,22 @@ namespace ExportHost
                     }
                     Console.Write(words[0] + " => ");
                     Call(method, instance, words.Skip(1).ToArray());
+                }
+                return 0;
+            }
+            if (args[1] == "--calls")
+            {
+                foreach (var line in File.ReadAllLines(args[2]))
+                {
+                    var words = Split(line);
+                    if (words.Count == 0 || words[0].StartsWith("#"))
+                        continue;
+                    var method = FindExport(assembly, words[0]);
+                    Console.Write(words[0] + " => ");
+                    if (method == null)
+                        Console.WriteLine("no export named " + words[0]);
+                    else
+                        Call(method, null, words.Skip(1).ToArray());
                 }
                 return 0;
             }
