@@ -215,7 +215,7 @@ namespace MellaroService
                     }
 
                     Int64 LastPosId = 0;
-                    if (!DB.SaveData(loginParams.id, res, ref LastPosId))
+                    if (!DB.SaveData(loginParams.id, res, out LastPosId))
                     {
                         WriteEntry(DB.errorText, EventLogEntryType.Error);
                         return;

@@ -19,7 +19,7 @@ namespace fenmeDor.Tests
             {
                 var now = Interlocked.Increment(ref running);
                 lock (queue) peak = Math.Max(peak, now);
-                await Task.Delay(30);
+                await Task.Delay(200);
                 Interlocked.Decrement(ref running);
                 Interlocked.Increment(ref done);
             };

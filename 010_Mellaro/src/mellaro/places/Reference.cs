@@ -241,4 +241,12 @@ namespace Mellaro.mellaro.places {
             }
         }
     }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void ListCompletedEventHandler(object sender, ListCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void ListAllCompletedEventHandler(object sender, ListAllCompletedEventArgs e);
 }

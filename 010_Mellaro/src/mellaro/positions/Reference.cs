@@ -307,4 +307,16 @@ namespace Mellaro.mellaro.positions {
             }
         }
     }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void GetLastPositionCompletedEventHandler(object sender, GetLastPositionCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void ReportPositionsCompletedEventHandler(object sender, ReportPositionsCompletedEventArgs e);
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void QueryQueueCompletedEventHandler(object sender, QueryQueueCompletedEventArgs e);
 }
