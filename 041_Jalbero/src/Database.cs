@@ -335,7 +335,7 @@ namespace Jalbero {
       /// SFM_Msg_SET link for this system with the external id. Returns false with errorText on
       /// failure.
       /// </summary>
-      public bool SaveMessageStat(Message msg) {
+      public bool SaveMessageStat(FenmeDor.Message msg) {
          errorText = string.Empty;
 
          bool d = db != null;
@@ -716,7 +716,7 @@ namespace Jalbero {
                x.SQL =
                   string.Format("select {0}({1}, {2}) as valueXml", 
                                 Ini.spDriversXml, idSys,
-                                (dt <= cDate2000 ? "null" : dt.ToSqlString(timeLimits: true)));
+                                (dt <= cDate2000 ? "null" : dt.ToSqlString(milisec: true)));
 
                using (DbDataReader reader = x.ExecuteReader()) {
                   if (reader.Read())
@@ -764,7 +764,7 @@ namespace Jalbero {
                x.SQL =
                   string.Format("select {0}({1}, {2}) as valueXml", 
                                 Ini.spVehiclesXml, idSys, 
-                                (dt <= cDate2000 ? "null" : dt.ToSqlString(timeLimits: true)));
+                                (dt <= cDate2000 ? "null" : dt.ToSqlString(milisec: true)));
 
                using (DbDataReader reader = x.ExecuteReader()) {
                   if (reader.Read())

@@ -1,5 +1,6 @@
 using System.Xml;
 using FenmeDor;
+using Galvedex;
 
 namespace Jalbero
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Xml;
 using FenmeDor;
+using Galvedex;
 
 namespace Jalbero
 {

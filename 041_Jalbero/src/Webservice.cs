@@ -607,11 +607,11 @@ namespace Jalbero
             // An unknown report type returns null rather than throwing.
             switch (reportId)
             {
-                case ReportType.DAILYSERVICE:
+                case ReportType.DAILYSERVICE: case ReportType.DailyService:
                     return (getReportDef_dailyServiceXml());
-                case ReportType.EVENT:
+                case ReportType.EVENT: case ReportType.Events:
                     return (getReportDef_eventXml());
-                case ReportType.TASK:
+                case ReportType.TASK: case ReportType.TasksReports:
                     return (getReportDef_taskXml());
                 default:
                     return (null);
@@ -622,11 +622,11 @@ namespace Jalbero
         {
             switch (reportId)
             {
-                case ReportType.DAILYSERVICE:
+                case ReportType.DAILYSERVICE: case ReportType.DailyService:
                     return (getDailyServiceRepListXml(ifModifiedSince, limit));
-                case ReportType.EVENT:
+                case ReportType.EVENT: case ReportType.Events:
                     return (getEventsRepListXml(ifModifiedSince, limit));
-                case ReportType.TASK:
+                case ReportType.TASK: case ReportType.TasksReports:
                     // Vehicle id 0 is passed for all vehicles, and onlyReport makes the list hold
                     // only task Report elements.
                     return (getTaskListXml(0, ifModifiedSince, limit, true));
@@ -1122,7 +1122,7 @@ namespace Jalbero
                         else task.extId = r.id.ToString();
                         order.AddSendResult(task.placeId,
                                             action,
-                                            r.status == responseStatus.OK ? OrderTaskSendStatus.OK : OrderTaskSendStatus.WARN,
+                                            r.status == responseStatus.OK ? OrderTaskSendStatus.OK : OrderTaskSendStatus.WARNING,
                                             r.cause, task.extId);
                     }
                 }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Xml;
 using Spy;
 using Jalbero;
+using JalberoWebService = Jalbero.JalberoWebService;
 using FenmeDor;
 
 namespace PelreVex
@@ -418,7 +419,7 @@ namespace PelreVex
                             WriteEntry(_smeth.db.errorText, System.Diagnostics.EventLogEntryType.Error);
                         }
                         else do {
-                            _smeth.sys = db.loginParams;
+                            _smeth.sys = _smeth.db.loginParams;
                             _smeth.webservice = new Jalbero.Webservice();
                             _smeth.webservice.OnRequest += ServiceClientRequest;
                             _smeth.webservice.OnResponse += ServiceClientResponse;
@@ -471,7 +472,7 @@ namespace PelreVex
                             WriteEntry(_smeth.db.errorText, System.Diagnostics.EventLogEntryType.Error);
                         }
                         else do {
-                            _smeth.sys = db.loginParams;
+                            _smeth.sys = _smeth.db.loginParams;
                             _smeth.webservice = new Jalbero.Webservice();
                             _smeth.webservice.OnRequest += ServiceClientRequest;
                             _smeth.webservice.OnResponse += ServiceClientResponse;

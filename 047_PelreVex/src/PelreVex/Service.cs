@@ -88,8 +88,8 @@ namespace PelreVex
 
             if (this.timer != null)
             {
-                // Stops further callbacks before disposing. A tick already running can still reach
-                // timer.Change after timer is set to null.
+                // Stops further callbacks before disposing. A tick already running finds the timer
+                // gone and does not re-arm it.
                 this.timer.Change(Timeout.Infinite, Timeout.Infinite);
                 this.timer.Dispose();
                 this.timer = null;
@@ -218,8 +218,8 @@ namespace PelreVex
             finally
             {
                 // Re-armed on every path, including early returns, so one failed tick never stops
-                // the service for good.
-                timer.Change(refreshTime, refreshTime);
+                // the service for good. A stop during the run has already dropped the timer.
+                timer?.Change(refreshTime, refreshTime);
             }
         }
     }

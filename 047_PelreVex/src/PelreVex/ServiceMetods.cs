@@ -135,7 +135,6 @@ namespace PelreVex
           String   errorText = null;
           try
           {
-            db.SysParam_Set(sys.id, "LAST_DT_MSG", "2014-12-10 15:18:16.713");
             dtModifiedSince  = db.SysParam_GetDateTime(sys.id, "LAST_DT_MSG");
             WriteEntry("- GetMessages (LAST_DT_MSG = {0})".FormatArgs(dtModifiedSince.ToStdString(true)), EventLogEntryType.Information);
 
