@@ -134,7 +134,7 @@ namespace DraleTra
           cHttp = Color.DarkGreen;
         }
 
-        rtbCallHistory.AppendText(string.Format("{0}: {1}", data.Method, data.Url.Substring(urlSchema.Length)), cHttp);
+        rtbCallHistory.AppendText(string.Format("{0}: {1}", data.Method, data.Url.Substring(((GalvedexRestClient)sender).BaseUrl.Length)), cHttp);
         rtbCallHistory.Update();
       }
     }
@@ -904,7 +904,7 @@ namespace DraleTra
         {
           try
           {
-            tbOutput.Text = GalvedexIntf.VehicleList("https://api.gbox.pl", "<user>", "<password>", "<client_id>");
+            tbOutput.Text = GalvedexIntf.VehicleList(webservice.RestClient.BaseUrl, webservice.RestClient.AuthUser, webservice.RestClient.AuthPass, client_id);
           }
           finally
           {

@@ -14,7 +14,9 @@ namespace DraleTra
         /// </summary>
         static void Main(string[] args)
         {
-            Service.path = Path.GetDirectoryName(Application.ExecutablePath) + "\\";
+            // The program's own folder (under a service host such as mono-service the host's exe is the
+            // process's executable).
+            Service.path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
             if (args.Length == 0)
             {
                 // Blocks until the service stops.

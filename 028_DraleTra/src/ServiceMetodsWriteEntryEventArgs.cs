@@ -4,6 +4,8 @@ using Galvedex;
 
 namespace DraleTra
 {
+    public delegate void ServiceMetodsWriteEntryHandler(object sender, ServiceMetodsWriteEntryEventArgs data);
+
     /// <summary>
     /// Carries one log line from ServiceMetods to the service, which passes it on to WriteEntry.
     /// </summary>
