@@ -1445,7 +1445,7 @@ namespace torronix
 
                 return result.ToString();
             }
-            catch (Exception e) { checkLastError(e, "GetNextNewTrackingDataV2"); }
+            catch (Exception e) { checkLastError(e, "getNextNewTrackingData"); }
             return null;
         }
 
