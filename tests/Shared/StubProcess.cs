@@ -50,39 +50,43 @@ namespace TestSupport
             var bin = Path.Combine(RepoRoot, "stubs", name, "bin");
             var exe = Directory.GetFiles(bin, name + ".exe", SearchOption.AllDirectories)
                 .OrderByDescending(File.GetLastWriteTimeUtc).First();
-            var stub = new StubProcess { Port = FreePort() };
-            var info = new ProcessStartInfo("mono", "\"" + exe + "\" " + args.Replace("{port}", stub.Port.ToString()))
+            // a port taken by another process between FreePort and the stand-in's bind ends the stand-in: try another
+            for (int attempt = 1; ; attempt++)
             {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                WorkingDirectory = Path.GetDirectoryName(exe),
-            };
-            stub.Process = Process.Start(info);
-            stub.Process.OutputDataReceived += (s, e) => { lock (stub.output) stub.output.AppendLine(e.Data); };
-            stub.Process.ErrorDataReceived += (s, e) => { lock (stub.output) stub.output.AppendLine(e.Data); };
-            stub.Process.BeginOutputReadLine();
-            stub.Process.BeginErrorReadLine();
-            var until = DateTime.UtcNow.AddSeconds(30);
-            while (true)
-            {
-                try
+                var stub = new StubProcess { Port = FreePort() };
+                var info = new ProcessStartInfo("mono", "\"" + exe + "\" " + args.Replace("{port}", stub.Port.ToString()))
                 {
-                    using (var client = new TcpClient())
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                    WorkingDirectory = Path.GetDirectoryName(exe),
+                };
+                stub.Process = Process.Start(info);
+                stub.Process.OutputDataReceived += (s, e) => { lock (stub.output) stub.output.AppendLine(e.Data); };
+                stub.Process.ErrorDataReceived += (s, e) => { lock (stub.output) stub.output.AppendLine(e.Data); };
+                stub.Process.BeginOutputReadLine();
+                stub.Process.BeginErrorReadLine();
+                var until = DateTime.UtcNow.AddSeconds(60);
+                while (!stub.Process.HasExited && DateTime.UtcNow < until)
+                {
+                    try
                     {
-                        client.Connect(IPAddress.Loopback, stub.Port);
-                        return stub;
+                        using (var client = new TcpClient())
+                        {
+                            client.Connect(IPAddress.Loopback, stub.Port);
+                        }
+                        Thread.Sleep(200);
+                        if (!stub.Process.HasExited)
+                            return stub;
+                    }
+                    catch (SocketException)
+                    {
+                        Thread.Sleep(100);
                     }
                 }
-                catch (SocketException)
-                {
-                    if (stub.Process.HasExited || DateTime.UtcNow > until)
-                    {
-                        stub.Dispose();
-                        throw new InvalidOperationException(name + " did not start: " + stub.Output);
-                    }
-                    Thread.Sleep(100);
-                }
+                stub.Dispose();
+                if (attempt == 3)
+                    throw new InvalidOperationException(name + " did not start: " + stub.Output);
             }
         }
 

@@ -9,69 +9,6 @@ namespace wsPocztexIntf.webAPI4PP {
     public partial class ElektronicznyNadawca : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
-        public event addOdwolanieDoReklamacjiCompletedEventHandler addOdwolanieDoReklamacjiCompleted;
-        
-        /// <remarks/>
-        public event cancelReklamacjaCompletedEventHandler cancelReklamacjaCompleted;
-        
-        /// <remarks/>
-        public event getListaPowodowReklamacjiCompletedEventHandler getListaPowodowReklamacjiCompleted;
-        
-        /// <remarks/>
-        public event getZapowiedziFakturCompletedEventHandler getZapowiedziFakturCompleted;
-        
-        /// <remarks/>
-        public event addRozbieznoscDoZapowiedziFakturCompletedEventHandler addRozbieznoscDoZapowiedziFakturCompleted;
-        
-        /// <remarks/>
-        public event zamowKurieraCompletedEventHandler zamowKurieraCompleted;
-        
-        /// <remarks/>
-        public event getEZDOCompletedEventHandler getEZDOCompleted;
-        
-        /// <remarks/>
-        public event getEZDOListCompletedEventHandler getEZDOListCompleted;
-        
-        /// <remarks/>
-        public event getWplatyCKPCompletedEventHandler getWplatyCKPCompleted;
-        
-        /// <remarks/>
-        public event updateShopEZwrotyCompletedEventHandler updateShopEZwrotyCompleted;
-        
-        /// <remarks/>
-        public event getListaZgodEZwrotowCompletedEventHandler getListaZgodEZwrotowCompleted;
-        
-        /// <remarks/>
-        public event setStatusZgodyNaEZwrotCompletedEventHandler setStatusZgodyNaEZwrotCompleted;
-        
-        /// <remarks/>
-        public event wyslijLinkaOStatusieEZwrotuCompletedEventHandler wyslijLinkaOStatusieEZwrotuCompleted;
-        
-        /// <remarks/>
-        public event isObszarMiastoCompletedEventHandler isObszarMiastoCompleted;
-        
-        /// <remarks/>
-        public event getPaczkaKorzysciInfoCompletedEventHandler getPaczkaKorzysciInfoCompleted;
-        
-        /// <remarks/>
-        public event setJednostkaOrganizacyjnaCompletedEventHandler setJednostkaOrganizacyjnaCompleted;
-        
-        /// <remarks/>
-        public event getJednostkaOrganizacyjnaCompletedEventHandler getJednostkaOrganizacyjnaCompleted;
-        
-        /// <remarks/>
-        public event getPrintForParcelCompletedEventHandler getPrintForParcelCompleted;
-        
-        /// <remarks/>
-        public event createShopEZwrotyCompletedEventHandler createShopEZwrotyCompleted;
-        
-        /// <remarks/>
-        public event deleteShopEZwrotyCompletedEventHandler deleteShopEZwrotyCompleted;
-        
-        /// <remarks/>
-        public event getShopEZwrotyListCompletedEventHandler getShopEZwrotyListCompleted;
-        
-        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://e-nadawca.poczta-polska.pl/addShipment", RequestNamespace="http://e-nadawca.poczta-polska.pl", ResponseNamespace="http://e-nadawca.poczta-polska.pl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("retval", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public addShipmentResponseItemType[] addShipment([System.Xml.Serialization.XmlElementAttribute("przesylki", Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] przesylkaType[] przesylki, [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] int idBufor, [System.Xml.Serialization.XmlIgnoreAttribute()] [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)] bool idBuforSpecified) {

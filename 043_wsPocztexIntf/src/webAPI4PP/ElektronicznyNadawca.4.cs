@@ -34,13 +34,13 @@ namespace wsPocztexIntf.webAPI4PP {
         /// here, the result, including any exception, is discarded without notice.
         /// </summary>
         private void OnsendEnvelopeOperationCompleted(object arg) {
-            if ((this.n != null)) {
+            if ((this.sendEnvelopeCompleted != null)) {
                 // The argument is always the InvokeCompletedEventArgs built by InvokeAsync. The
                 // cast exposes Results, Error, Cancelled and the caller's UserState.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results may be null when Error is set, so consumers must check Error before
                 // reading typed results from the event args.
-                this.n(this, new sendEnvelopeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sendEnvelopeCompleted(this, new sendEnvelopeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -84,9 +84,9 @@ namespace wsPocztexIntf.webAPI4PP {
         /// same index layout as the synchronous method.
         /// </summary>
         private void OngetEnvelopeBuforOperationCompleted(object arg) {
-            if ((this.o != null)) {
+            if ((this.getEnvelopeBuforCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.o(this, new getEnvelopeBuforCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEnvelopeBuforCompleted(this, new getEnvelopeBuforCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -116,9 +116,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetEnvelopeBuforListOperationCompleted(object arg) {
-            if ((this.p != null)) {
+            if ((this.getEnvelopeBuforListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.p(this, new getEnvelopeBuforListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEnvelopeBuforListCompleted(this, new getEnvelopeBuforListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -149,9 +149,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OncreateEnvelopeBuforOperationCompleted(object arg) {
-            if ((this.q != null)) {
+            if ((this.createEnvelopeBuforCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.q(this, new createEnvelopeBuforCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createEnvelopeBuforCompleted(this, new createEnvelopeBuforCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -181,9 +181,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
 
         private void OnupdateEnvelopeBuforOperationCompleted(object arg) {
-            if ((this.r != null)) {
+            if ((this.updateEnvelopeBuforCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.r(this, new updateEnvelopeBuforCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateEnvelopeBuforCompleted(this, new updateEnvelopeBuforCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -219,9 +219,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnclearEnvelopeByGuidsOperationCompleted(object arg) {
-            if ((this.s != null)) {
+            if ((this.clearEnvelopeByGuidsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.s(this, new clearEnvelopeByGuidsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.clearEnvelopeByGuidsCompleted(this, new clearEnvelopeByGuidsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -253,9 +253,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnclearEnvelopeOperationCompleted(object arg) {
-            if ((this.t != null)) {
+            if ((this.clearEnvelopeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.t(this, new clearEnvelopeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.clearEnvelopeCompleted(this, new clearEnvelopeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -291,9 +291,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnmoveShipmentsOperationCompleted(object arg) {
-            if ((this.u != null)) {
+            if ((this.moveShipmentsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.u(this, new moveShipmentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.moveShipmentsCompleted(this, new moveShipmentsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetAddressLabelOperationCompleted(object arg) {
-            if ((this.v != null)) {
+            if ((this.getAddressLabelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.v(this, new getAddressLabelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAddressLabelCompleted(this, new getAddressLabelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -354,9 +354,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetAddresLabelCompactOperationCompleted(object arg) {
-            if ((this.w != null)) {
+            if ((this.getAddresLabelCompactCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.w(this, new getAddresLabelCompactCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAddresLabelCompactCompleted(this, new getAddresLabelCompactCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -390,9 +390,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetOutboxBookOperationCompleted(object arg) {
-            if ((this.x != null)) {
+            if ((this.getOutboxBookCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.x(this, new getOutboxBookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getOutboxBookCompleted(this, new getOutboxBookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -420,9 +420,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetFirmowaPocztaBookOperationCompleted(object arg) {
-            if ((this.y != null)) {
+            if ((this.getFirmowaPocztaBookCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.y(this, new getFirmowaPocztaBookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirmowaPocztaBookCompleted(this, new getFirmowaPocztaBookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -457,9 +457,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetEnvelopeStatusOperationCompleted(object arg) {
-            if ((this.z != null)) {
+            if ((this.getEnvelopeStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.z(this, new getEnvelopeStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEnvelopeStatusCompleted(this, new getEnvelopeStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -491,9 +491,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetEnvelopeListOperationCompleted(object arg) {
-            if ((this.aa != null)) {
+            if ((this.getEnvelopeListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aa(this, new getEnvelopeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEnvelopeListCompleted(this, new getEnvelopeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -8,29 +8,7 @@ namespace wsPocztexIntf.webAPI4PP {
     
     
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2558.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ENBinding", Namespace="http://e-nadawca.poczta-polska.pl")]
     public partial class ElektronicznyNadawca : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        
-        private System.Threading.SendOrPostCallback wyslijLinkaOStatusieEZwrotuOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback isObszarMiastoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getPaczkaKorzysciInfoOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback setJednostkaOrganizacyjnaOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getJednostkaOrganizacyjnaOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getPrintForParcelOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback createShopEZwrotyOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback deleteShopEZwrotyOperationCompleted;
-        
-        private System.Threading.SendOrPostCallback getShopEZwrotyListOperationCompleted;
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://e-nadawca.poczta-polska.pl/wyslijLinkaOStatusieEZwrotu", RequestNamespace="http://e-nadawca.poczta-polska.pl", ResponseNamespace="http://e-nadawca.poczta-polska.pl", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -56,9 +34,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnwyslijLinkaOStatusieEZwrotuOperationCompleted(object arg) {
-            if ((this.bt != null)) {
+            if ((this.wyslijLinkaOStatusieEZwrotuCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bt(this, new wyslijLinkaOStatusieEZwrotuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.wyslijLinkaOStatusieEZwrotuCompleted(this, new wyslijLinkaOStatusieEZwrotuCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -86,9 +64,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnisObszarMiastoOperationCompleted(object arg) {
-            if ((this.bu != null)) {
+            if ((this.isObszarMiastoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bu(this, new isObszarMiastoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.isObszarMiastoCompleted(this, new isObszarMiastoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -118,9 +96,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetPaczkaKorzysciInfoOperationCompleted(object arg) {
-            if ((this.bv != null)) {
+            if ((this.getPaczkaKorzysciInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bv(this, new getPaczkaKorzysciInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPaczkaKorzysciInfoCompleted(this, new getPaczkaKorzysciInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -149,9 +127,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnsetJednostkaOrganizacyjnaOperationCompleted(object arg) {
-            if ((this.bw != null)) {
+            if ((this.setJednostkaOrganizacyjnaCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bw(this, new setJednostkaOrganizacyjnaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setJednostkaOrganizacyjnaCompleted(this, new setJednostkaOrganizacyjnaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -180,9 +158,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetJednostkaOrganizacyjnaOperationCompleted(object arg) {
-            if ((this.bx != null)) {
+            if ((this.getJednostkaOrganizacyjnaCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bx(this, new getJednostkaOrganizacyjnaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getJednostkaOrganizacyjnaCompleted(this, new getJednostkaOrganizacyjnaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -213,9 +191,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetPrintForParcelOperationCompleted(object arg) {
-            if ((this.bz != null)) {
+            if ((this.getPrintForParcelCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bz(this, new getPrintForParcelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPrintForParcelCompleted(this, new getPrintForParcelCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -244,9 +222,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OncreateShopEZwrotyOperationCompleted(object arg) {
-            if ((this.ca != null)) {
+            if ((this.createShopEZwrotyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new createShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createShopEZwrotyCompleted(this, new createShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -274,9 +252,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OndeleteShopEZwrotyOperationCompleted(object arg) {
-            if ((this.cb != null)) {
+            if ((this.deleteShopEZwrotyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new deleteShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.deleteShopEZwrotyCompleted(this, new deleteShopEZwrotyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -302,9 +280,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetShopEZwrotyListOperationCompleted(object arg) {
-            if ((this.cc != null)) {
+            if ((this.getShopEZwrotyListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new getShopEZwrotyListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getShopEZwrotyListCompleted(this, new getShopEZwrotyListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -22,12 +22,12 @@ namespace wsPocztexIntf.webAPI4PP {
         /// so the caller never sees a failure.
         /// </summary>
         private void OngetGuidOperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.getGuidCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. The event
                 // args type reads the typed values out of Results using the same index layout as
                 // the synchronous call.
-                this.ap(this, new getGuidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getGuidCompleted(this, new getGuidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -71,9 +71,9 @@ namespace wsPocztexIntf.webAPI4PP {
         /// checks is set. Otherwise a failed call goes unnoticed.
         /// </summary>
         private void OngetKierunkiOperationCompleted(object arg) {
-            if ((this.aq != null)) {
+            if ((this.getKierunkiCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new getKierunkiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getKierunkiCompleted(this, new getKierunkiCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -108,9 +108,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetKierunkiInfoOperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.getKierunkiInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new getKierunkiInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getKierunkiInfoCompleted(this, new getKierunkiInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -157,9 +157,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetEPOStatusOperationCompleted(object arg) {
-            if ((this.at != null)) {
+            if ((this.getEPOStatusCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new getEPOStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getEPOStatusCompleted(this, new getEPOStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -192,9 +192,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnsetEnvelopeBuforDataNadaniaOperationCompleted(object arg) {
-            if ((this.au != null)) {
+            if ((this.setEnvelopeBuforDataNadaniaCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new setEnvelopeBuforDataNadaniaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.setEnvelopeBuforDataNadaniaCompleted(this, new setEnvelopeBuforDataNadaniaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -223,9 +223,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetUbezpieczeniaInfoOperationCompleted(object arg) {
-            if ((this.av != null)) {
+            if ((this.getUbezpieczeniaInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new getUbezpieczeniaInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getUbezpieczeniaInfoCompleted(this, new getUbezpieczeniaInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -255,9 +255,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnisMiejscowaOperationCompleted(object arg) {
-            if ((this.aw != null)) {
+            if ((this.isMiejscowaCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new isMiejscowaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.isMiejscowaCompleted(this, new isMiejscowaCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -297,9 +297,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetBlankietPobraniaByGuidsOperationCompleted(object arg) {
-            if ((this.ax != null)) {
+            if ((this.getBlankietPobraniaByGuidsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new getBlankietPobraniaByGuidsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getBlankietPobraniaByGuidsCompleted(this, new getBlankietPobraniaByGuidsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -327,9 +327,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetAccountListOperationCompleted(object arg) {
-            if ((this.ay != null)) {
+            if ((this.getAccountListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new getAccountListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getAccountListCompleted(this, new getAccountListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -359,9 +359,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OncreateAccountOperationCompleted(object arg) {
-            if ((this.az != null)) {
+            if ((this.createAccountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new createAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createAccountCompleted(this, new createAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -391,9 +391,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnupdateAccountOperationCompleted(object arg) {
-            if ((this.ba != null)) {
+            if ((this.updateAccountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new updateAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateAccountCompleted(this, new updateAccountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -421,9 +421,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OngetProfilListOperationCompleted(object arg) {
-            if ((this.bb != null)) {
+            if ((this.getProfilListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new getProfilListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getProfilListCompleted(this, new getProfilListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -453,9 +453,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OncreateProfilOperationCompleted(object arg) {
-            if ((this.bc != null)) {
+            if ((this.createProfilCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new createProfilCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.createProfilCompleted(this, new createProfilCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -484,9 +484,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnupdateProfilOperationCompleted(object arg) {
-            if ((this.bd != null)) {
+            if ((this.updateProfilCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new updateProfilCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateProfilCompleted(this, new updateProfilCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -521,9 +521,9 @@ namespace wsPocztexIntf.webAPI4PP {
         }
         
         private void OnaddReklamacjeOperationCompleted(object arg) {
-            if ((this.be != null)) {
+            if ((this.addReklamacjeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.be(this, new addReklamacjeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.addReklamacjeCompleted(this, new addReklamacjeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
