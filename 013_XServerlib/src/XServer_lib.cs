@@ -590,7 +590,7 @@ namespace XServer_lib
                 // final desc:
                 WaypointDesc[] waypoints = desc;
                 // for showing routes:
-                List<LineString> line_strings = new List<LineString>();
+                List<XServerWS.XRouteWebReference.LineString> line_strings = new List<XServerWS.XRouteWebReference.LineString>();
                 // calc and write result:
 
                 List<MyExtendedRoute> routes = xRoute.CalculateRoute(

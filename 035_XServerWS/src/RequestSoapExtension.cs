@@ -148,7 +148,9 @@ namespace XServerWS
 		
             // The collection is marked read-only once configuration is loaded; clearing this
             // private flag by reflection is what lets Add succeed at runtime instead of throwing.
-            typeof(ConfigurationElementCollection).GetField("bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(current.SoapExtensionTypes, false);
+            // (Mono keeps the flag in ConfigurationElement's readOnly field.)
+            (typeof(ConfigurationElementCollection).GetField("bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic) ??
+             typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic)).SetValue(current.SoapExtensionTypes, false);
 
             current.SoapExtensionTypes.Add(new SoapExtensionTypeElement(type, priority, group));
 		

@@ -12,14 +12,9 @@ using System.Web;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Net;
-using  XServerWS.XRoutingWebReference;
 using  XServerWS.XRouteWebReference;
-using  XServerWS.XTourPlanningWebReference;
-using  XServerWS.XMatrixWebReference;
-using  XServerWS.XAddressWebReference;
 using  XServerWS.XMapWebReference;
 using  XServerWS.XSequenceWebReference;
-using  XServerWS.XServicePointWebReference;
 
 
 namespace XServerWS
@@ -519,6 +514,7 @@ namespace XServerWS
             _opts.costDistanceKm = options.costDistanceKm;
             _opts.costPeriodMinute = options.costPeriodMinute;
             _opts.maxProcessorPeriod = options.maxProcessorPeriod;
+            _opts.costDistanceKmSpecified = _opts.costPeriodMinuteSpecified = _opts.maxProcessorPeriodSpecified = true;
 
             XServerWS.XSequenceWebReference.InputTour inputtour = new XServerWS.XSequenceWebReference.InputTour();
             // Stop IDs must be exactly 1..n with no duplicates. A larger ID throws
