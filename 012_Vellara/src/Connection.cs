@@ -19,7 +19,7 @@ namespace Vellara
 			PasswordHash = "";
 		}
 		public Connection(string SessionID)
-			: base()
+			: this()
 		{
 			this.SessionID = SessionID;
 		}

@@ -100,8 +100,8 @@ namespace FenmeDor
                          + Utils.attrXml("isVisible", this.isVisible ? 1 : 0),
                     
                 //Child elements
-                    string.IsNullOrEmpty(routesXML) ? null : Utils.nodeXml("routes", null, routesXML, 2)
-                    + this.vehicle.GetXML()
+                    (string.IsNullOrEmpty(routesXML) ? null : Utils.nodeXml("routes", null, routesXML, 2))
+                    + this.vehicle.GetXML(), 0
 
                 );
 

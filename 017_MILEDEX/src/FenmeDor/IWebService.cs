@@ -73,10 +73,10 @@ namespace FenmeDor
         [DispId(104)]
         String GetDeviceStatisticVeh(DateTime dt, Int32 id);
 
-        [DispId(104)]
+        [DispId(105)]
         String GetDeviceStatistics(DateTime from, DateTime to);
 
-        [DispId(104)]
+        [DispId(106)]
         String GetDeviceStatisticsVeh(DateTime from, DateTime to, Int32 id);
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace FenmeDor
                                 {
                                     gpsr = service.GetLocationByDateAddInfo(session, InitDeviceDate(i.intIdDevice, i.dtaTime));
                                     if (gpsr != null && gpsr.strResult == "OK" && gpsr.arrLocation != null && gpsr.arrLocation.Length > 0
-                                        && gpsr.arrLocation[0].enuLocationValidity == struLocationEx.enuLocationValidityType.LocationTimeValid) 
+                                        && gpsr.arrLocation[0].enuLocationValidity == enumLocationValidity.LocationTimeValid) 
                                         ev.GPS = gpsr.arrLocation[0];
                                 }
                                 EventList.Add(ev);
@@ -607,7 +607,7 @@ namespace FenmeDor
             propNextTachoData[1] = tacho.intIdDevice.ToString();
             propNextTachoData[2] = tacho.strDriverId;
             // Writes "1" when the source is the driver card and "2" for every other source.
-            propNextTachoData[3] = tacho.enuSourceId == enuTachoActivitySourceType.DriverCard ? "1" : "2";
+            propNextTachoData[3] = tacho.enuSourceId == enuTachoSource.DriverCard ? "1" : "2";
             propNextTachoData[4] = type;
             propNextTachoData[5] = tacho.intIdActivityExport.ToString();
             propNextTachoData[6] = tacho.strIdTachoDriverCard;
@@ -652,6 +652,7 @@ namespace FenmeDor
         /// </summary>
         private static string encodeWin1250(string inputText)
         {
+            if (inputText == null) return null; // the end of a list: nothing to encode
             Encoding win1250 = Encoding.GetEncoding("Windows-1250");
             return win1250.GetString(win1250.GetBytes(inputText));
         }
@@ -1568,7 +1569,7 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                         clsLocationExportAddInfoResult gpsr = internalService.GetLocationByDateAddInfo(m_user_id, InitDeviceDate(idDevice, dt));
                         if (setErr) IsResultOK(gpsr.strResult);
                         if (gpsr != null && gpsr.strResult == "OK" && gpsr.arrLocation != null && gpsr.arrLocation.Length > 0 
-                            && gpsr.arrLocation[0].enuLocationValidity == struLocationEx.enuLocationValidityType.LocationTimeValid)
+                            && gpsr.arrLocation[0].enuLocationValidity == enumLocationValidity.LocationTimeValid)
                             return gpsr.arrLocation[0];
                     }
                     catch (Exception e)
@@ -2647,7 +2648,7 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
 
                     clsDeviceStatisticFlow r1 = internalService.GetDeviceStatisticFlow(m_user_id, from, to, arrDevices);
                     if (IsResultOK(r1.strResult))
-                        if (r1.arrDeviceStatistic != null && r1.arrDeviceStatistic.Length > 0 && r1.arrDeviceStatistic[0].enuStatisticCode == struDeviceStatistic.enuStatisticCodeType.StatisticValid)
+                        if (r1.arrDeviceStatistic != null && r1.arrDeviceStatistic.Length > 0 && r1.arrDeviceStatistic[0].enuStatisticCode == enuDeviceStatisticCode.StatisticValid)
                         {
                             res[3] = r1.arrDeviceStatistic[0].dblDistance.ToString();
                             res[4] = r1.arrDeviceStatistic[0].dblFuelConsumed.ToString();

@@ -14,7 +14,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// means each parameter name becomes an element name on the wire, so renaming a parameter
         /// changes the request.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetLocationByDate", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetLocationByDate", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsSingleLocationExportResult GetLocationByDate(long lngSessionId, int intIdDevice, System.DateTime dtaLocationDate) {
             // Invoke blocks until the reply arrives or the timeout of the base class expires. A
             // SOAP fault is thrown as SoapException and a transport failure as WebException;
@@ -71,7 +71,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/CommitLocations", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/CommitLocations", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsCommitResult CommitLocations(long lngSessionId, long[] arrIdLocations) {
             object[] results = this.Invoke("CommitLocations", new object[] {
                         lngSessionId,
@@ -99,7 +99,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetEventsEx", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetEventsEx", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsEventsExportResult GetEventsEx(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetEventsEx", new object[] {
                         lngSessionId,
@@ -133,7 +133,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetEvents", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetEvents", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsEventsExportResult GetEvents(long lngSessionId, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetEvents", new object[] {
                         lngSessionId,
@@ -161,7 +161,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetEventsExAddInfo", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetEventsExAddInfo", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsEventsExportAddInfoResult GetEventsExAddInfo(long lngSessionId, int[] arrEventsMask) {
             object[] results = this.Invoke("GetEventsExAddInfo", new object[] {
                         lngSessionId,
@@ -189,7 +189,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetRoutePartsEx", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetRoutePartsEx", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsRoutePartsExportResult GetRoutePartsEx(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetRoutePartsEx", new object[] {
                         lngSessionId,
@@ -223,7 +223,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetRouteParts", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetRouteParts", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsRoutePartsExportResult GetRouteParts(long lngSessionId, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetRouteParts", new object[] {
                         lngSessionId,
@@ -251,7 +251,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/CommitEvents", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/CommitEvents", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsCommitResult CommitEvents(long lngSessionId, long[] arrIdEvents) {
             object[] results = this.Invoke("CommitEvents", new object[] {
                         lngSessionId,
@@ -279,7 +279,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetParameters", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetParameters", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsParametersExportResult GetParameters(long lngSessionId, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetParameters", new object[] {
                         lngSessionId,
@@ -307,7 +307,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetParametersEx", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetParametersEx", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsParametersExportResult GetParametersEx(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetParametersEx", new object[] {
                         lngSessionId,
@@ -341,7 +341,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/CommitParameters", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/CommitParameters", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsCommitResult CommitParameters(long lngSessionId, long[] arrIdParameters) {
             object[] results = this.Invoke("CommitParameters", new object[] {
                         lngSessionId,
@@ -369,7 +369,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/SendTextMessage", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/SendTextMessage", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsSendMessageResult SendTextMessage(ref long lngSessionId, string strTextMessage, int[] arrIdDevices) {
             object[] results = this.Invoke("SendTextMessage", new object[] {
                         lngSessionId,
@@ -408,7 +408,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/SendTextMessageEx", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/SendTextMessageEx", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsSendMessageResult SendTextMessageEx(ref long lngSessionId, string strTextMessage, int intReferencedOrderId, bool boolIncomingOrderDirection, string strSendingUser, int intPriority, int intDeviceId) {
             object[] results = this.Invoke("SendTextMessageEx", new object[] {
                         lngSessionId,
@@ -454,7 +454,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetTextMessagesEx", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetTextMessagesEx", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsMessagesExportResult GetTextMessagesEx(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetTextMessagesEx", new object[] {
                         lngSessionId,
@@ -488,7 +488,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetTextMessages", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetTextMessages", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsMessagesExportResult GetTextMessages(long lngSessionId, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetTextMessages", new object[] {
                         lngSessionId,
@@ -516,7 +516,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/CommitTextMessages", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/CommitTextMessages", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsCommitResult CommitTextMessages(long lngSessionId, long[] arrIdMessages) {
             object[] results = this.Invoke("CommitTextMessages", new object[] {
                         lngSessionId,
@@ -544,7 +544,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleet-service.example/GetTextMessageDeliveryStatusesEx", RequestNamespace="http://www.fleet-service.example/", ResponseNamespace="http://www.fleet-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetTextMessageDeliveryStatusesEx", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsMessageDeliveryStatusExportResult GetTextMessageDeliveryStatusesEx(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetTextMessageDeliveryStatusesEx", new object[] {
                         lngSessionId,

@@ -46,7 +46,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// element name in the request, so renaming a parameter here changes what goes over the
         /// wire even though the C# signature still compiles.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/SendTransportationRoute", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/SendTransportationRoute", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsSendTransportationRouteResult SendTransportationRoute(ref long lngSessionId, string intIdTransportationRoute, int intIdDevice) {
             // lngSessionId is a ref parameter, so the response carries the return value first and
             // the updated session id second.
@@ -103,7 +103,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// DateTime.Kind, so a Local value and a Utc value for the same wall-clock time reach the
         /// service as different instants.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/GetTaskStatusesEx", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetTaskStatusesEx", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsTaskStatusesExportResult GetTaskStatusesEx(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             // boolForceFetchAll is passed through unchanged. Whether it widens the result beyond
             // the date range or the devices is decided by the service.
@@ -158,7 +158,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// Unlike GetTaskStatusesEx, this variant takes no date range and no force flag, so the
         /// request carries only the session and the devices.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/GetTaskStatuses", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetTaskStatuses", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsTaskStatusesExportResult GetTaskStatuses(long lngSessionId, int[] arrSelectedDevices) {
             // Two values only; their order must match the signature.
             object[] results = this.Invoke("GetTaskStatuses", new object[] {
@@ -201,7 +201,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// Confirms processed task-status records. The ids are 64-bit, unlike the 32-bit device ids
         /// used by the fetch calls.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/CommitTaskStatuses", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/CommitTaskStatuses", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsCommitResult CommitTaskStatuses(long lngSessionId, long[] arrIdTaskStatusesStatuses) {
             // An empty id array is still sent as a request. What the service does with it depends
             // on the service.
@@ -246,7 +246,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// receives fewer items than the array holds, and positions in the request no longer match
         /// positions in the caller's array.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/SynchronizeDriverDatabase", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/SynchronizeDriverDatabase", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsSynchronizeDriverResult SynchronizeDriverDatabase(long lngSessionId, [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)] struDriver[] arrDriverDatabaseToSynchronize) {
             // The driver array is serialized as-is. Any duplicate drivers in it are sent as
             // duplicates.
@@ -290,7 +290,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// The credentials are sent in the SOAP body as given. Whether they are protected in
         /// transit depends on the proxy's Url scheme.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/LoginUser", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/LoginUser", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public long LoginUser(string strUser, string strPass) {
             // No session id yet; this is the call that creates one.
             object[] results = this.Invoke("LoginUser", new object[] {
@@ -334,7 +334,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// <summary>
         /// Ends the session on the service. The id should not be reused after this call.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/LogOffSession", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/LogOffSession", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string LogOffSession(long lngSessionId) {
             // Only the session id is sent.
             object[] results = this.Invoke("LogOffSession", new object[] {
@@ -375,7 +375,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// Same parameters as GetTaskStatusesEx, and the same DateTime.Kind rule applies to the
         /// date range.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/GetRouteCard", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetRouteCard", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsRouteCardExportResult GetRouteCard(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             // Parameter order must match the signature.
             object[] results = this.Invoke("GetRouteCard", new object[] {
@@ -426,7 +426,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// Fetches the tasks of route cards. The ids can be confirmed later with
         /// CommitRouteCardTask.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/GetRouteCardTask", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetRouteCardTask", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsRouteCardTaskExportResult GetRouteCardTask(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             // Parameter order must match the signature.
             object[] results = this.Invoke("GetRouteCardTask", new object[] {
@@ -475,7 +475,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// Fetches task attributes. The ids can be confirmed later with
         /// CommitRouteCardTaskAttribute.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/GetRouteCardTaskAttribute", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetRouteCardTaskAttribute", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsRouteCardTaskAttributeExportResult GetRouteCardTaskAttribute(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             // Parameter order must match the signature.
             object[] results = this.Invoke("GetRouteCardTaskAttribute", new object[] {
@@ -524,7 +524,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// Takes only the session. There is no device or date filter on loadings, so any narrowing
         /// is done by the service.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/GetLoadingsWithAttributes", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetLoadingsWithAttributes", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsLoadingWithAttributeExportResult GetLoadingsWithAttributes(long lngSessionId) {
             // A single value is sent.
             object[] results = this.Invoke("GetLoadingsWithAttributes", new object[] {
@@ -564,7 +564,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// <summary>
         /// Confirms loadings by their 64-bit ids.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/CommitLoadings", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/CommitLoadings", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsCommitResult CommitLoadings(long lngSessionId, long[] arrIdLoadings) {
             // Parameter order must match the signature.
             object[] results = this.Invoke("CommitLoadings", new object[] {
@@ -606,7 +606,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// <summary>
         /// Same filter parameters as the other route-card fetch calls.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/GetRouteCardTaskStatus", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetRouteCardTaskStatus", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsRouteCardTaskStatusExportResult GetRouteCardTaskStatus(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             // Parameter order must match the signature.
             object[] results = this.Invoke("GetRouteCardTaskStatus", new object[] {
@@ -654,7 +654,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// <summary>
         /// Confirms route cards by the ids that GetRouteCard returned.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/CommitRouteCard", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/CommitRouteCard", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsCommitResult CommitRouteCard(long lngSessionId, long[] arrIdRouteCards) {
             // Parameter order must match the signature.
             object[] results = this.Invoke("CommitRouteCard", new object[] {
@@ -696,7 +696,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// <summary>
         /// Confirms route-card tasks by the ids that GetRouteCardTask returned.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/CommitRouteCardTask", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/CommitRouteCardTask", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsCommitResult CommitRouteCardTask(long lngSessionId, long[] arrIdRouteCardTasks) {
             // Parameter order must match the signature.
             object[] results = this.Invoke("CommitRouteCardTask", new object[] {
@@ -739,7 +739,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         /// The parameter name is kept exactly as it is, because in wrapped style it becomes the
         /// request element name.
         /// </summary>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.transport-service.example/CommitRouteCardTaskAttribute", RequestNamespace="http://www.transport-service.example/", ResponseNamespace="http://www.transport-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/CommitRouteCardTaskAttribute", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsCommitResult CommitRouteCardTaskAttribute(long lngSessionId, long[] arrIdRouteCardTastAttributes) {
             // Parameter order must match the signature.
             object[] results = this.Invoke("CommitRouteCardTaskAttribute", new object[] {

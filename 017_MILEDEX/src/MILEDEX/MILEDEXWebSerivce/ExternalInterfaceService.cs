@@ -12,7 +12,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ExternalInterfaceServiceSoap", Namespace="http://www.fleetgateway.example/")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="ExternalInterfaceServiceSoap", Namespace="http://www.miledex.com.pl/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(clsBaseResult))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(struRouteCardActivity[]))]
     public partial class ExternalInterfaceService : System.Web.Services.Protocols.SoapHttpClientProtocol {
@@ -426,7 +426,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
         
         public event GetLocationsExNCCompletedEventHandler GetLocationsExNCCompleted;
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleetgateway.example/GetClientObjects", RequestNamespace="http://www.fleetgateway.example/", ResponseNamespace="http://www.fleetgateway.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetClientObjects", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsObjectsExportResult GetClientObjects(long lngSessionId) {
             object[] results = this.Invoke("GetClientObjects", new object[] {
                         lngSessionId});
@@ -452,7 +452,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleetgateway.example/GetLocationsEx", RequestNamespace="http://www.fleetgateway.example/", ResponseNamespace="http://www.fleetgateway.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetLocationsEx", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsLocationExportResult GetLocationsEx(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetLocationsEx", new object[] {
                         lngSessionId,
@@ -486,7 +486,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleetgateway.example/GetLocations", RequestNamespace="http://www.fleetgateway.example/", ResponseNamespace="http://www.fleetgateway.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetLocations", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsLocationExportResult GetLocations(long lngSessionId, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetLocations", new object[] {
                         lngSessionId,
@@ -514,7 +514,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleetgateway.example/GetLocationsExAddInfo", RequestNamespace="http://www.fleetgateway.example/", ResponseNamespace="http://www.fleetgateway.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetLocationsExAddInfo", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsLocationExportAddInfoResult GetLocationsExAddInfo(long lngSessionId, bool boolForceFetchAll, System.DateTime dtaDateFrom, System.DateTime dtaDateTo, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetLocationsExAddInfo", new object[] {
                         lngSessionId,
@@ -548,7 +548,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleetgateway.example/GetLastLocations", RequestNamespace="http://www.fleetgateway.example/", ResponseNamespace="http://www.fleetgateway.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetLastLocations", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsLocationExportResult GetLastLocations(long lngSessionId, int[] arrSelectedDevices) {
             object[] results = this.Invoke("GetLastLocations", new object[] {
                         lngSessionId,
@@ -576,7 +576,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleetgateway.example/GetLastLocationsAddInfoNC", RequestNamespace="http://www.fleetgateway.example/", ResponseNamespace="http://www.fleetgateway.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetLastLocationsAddInfoNC", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsLocationExportAddInfoResultNC GetLastLocationsAddInfoNC(long lngSessionId, System.DateTime limitDate) {
             object[] results = this.Invoke("GetLastLocationsAddInfoNC", new object[] {
                         lngSessionId,
@@ -604,7 +604,7 @@ namespace MILEDEX.MILEDEXWebSerivce {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.fleetgateway.example/GetLocationByDateAddInfo", RequestNamespace="http://www.fleetgateway.example/", ResponseNamespace="http://www.fleetgateway.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.miledex.com.pl/GetLocationByDateAddInfo", RequestNamespace="http://www.miledex.com.pl/", ResponseNamespace="http://www.miledex.com.pl/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public clsLocationExportAddInfoResult GetLocationByDateAddInfo(long lngSessionId, [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)] struDeviceDate[] arrDeviceRequest) {
             object[] results = this.Invoke("GetLocationByDateAddInfo", new object[] {
                         lngSessionId,

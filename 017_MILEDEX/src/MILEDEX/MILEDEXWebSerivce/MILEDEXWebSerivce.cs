@@ -7,10 +7,6 @@ namespace MILEDEX.MILEDEXWebSerivce {
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1055.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ExternalInterfaceServiceSoap", Namespace="http://www.miledex.com.pl/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(clsBaseResult))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(struRouteCardActivity[]))]
     public partial class ExternalInterfaceService : System.Web.Services.Protocols.SoapHttpClientProtocol {
