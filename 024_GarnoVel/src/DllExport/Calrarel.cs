@@ -191,8 +191,8 @@ namespace GarnoVel.DllExport
                 webservice.Url = u.ToString();
                 webservice.Credentials = CredentialCache.DefaultCredentials;
                 webservice.UseDefaultCredentials = true;
-                // SOAP client timeouts are in milliseconds, so 900 means under one second.
-                webservice.Timeout = 900;
+                // SOAP client timeouts are in milliseconds: 900 seconds.
+                webservice.Timeout = 900 * 1000;
                 return true;
             }
             catch (Exception am)
@@ -744,6 +744,7 @@ namespace GarnoVel.DllExport
                     o.DestPlaces = (int)dt.Rows[0]["DestPlaces"];
                     o.DestPlacesSpecified = true;
                     o.OtherBody = (int)dt.Rows[0]["OtherBody"] == 1;
+                    o.OtherBodySpecified = true;
                     o.Remark = dt.Rows[0]["Remark"].ToString();
                     o.TruckRemark = dt.Rows[0]["TruckRemark"].ToString();
                     // Every cargo names the same contact, the one sent below with ContactId equal

@@ -5,7 +5,6 @@ using System.Runtime;
 using System.Security.Cryptography.X509Certificates;
 using Utility;
 using bpsPOD.bpsApi;
-using Utility.cqlCore;
 using System.Xml;
 
 namespace bpsPOD

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Runtime;
 using Utility;
 using bpsPOD.bpsPODApi;
-using Utility.cqlCore;
 using System.Security.Cryptography.X509Certificates;
 
 namespace bpsPOD

@@ -31,7 +31,7 @@ namespace Punch
     /// </summary>
     public class Punch : IPunch
     {
-        private static readonly string baseTrimbleURL = "https://soap.box.trimbletl.com/fleet-service/";
+        private static readonly string baseTrimbleURL = System.Configuration.ConfigurationManager.AppSettings["Punch.baseTrimbleURL"] ?? "https://soap.box.trimbletl.com/fleet-service/";
         /// <summary>
         /// 300 * 1000 milliseconds = 5 minutes per web service call.
         /// </summary>
