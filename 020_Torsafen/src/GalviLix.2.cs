@@ -584,7 +584,7 @@ namespace Torsafen
 
             xRep.SetAttrValue("trailer_ext", R.Trailer_External)
                 .SetAttrValue("dt1", R.BeginDate.ToStdString(false, '.')).SetAttrValue("dt2", R.EndDate.ToStdString(false, '.'))
-                .SetAttrValue("dtModify", Utils.ToModificationDateString(lastDT = R.ModificationDate))
+                .SetAttrValue("dtModify", ToModificationDateString(lastDT = R.ModificationDate))
                 .SetAttrValue("lkm1", R.KmBegin).SetAttrValue("lkm2", R.KmEnd).SetAttrValue("tacho", sTacho).SetAttrValue("speed", R.SpeedAvg);
             if (R.Position != null)
             {

@@ -97,7 +97,7 @@ namespace Torsafen
             rec.SetAttrValue("trailer_ext", R.Trailer_External, true)
                .SetAttrValue("dt1", R.BeginDate.ToStdString(false), true)
                .SetAttrValue("dt2", R.EndDate.ToStdString(false), true)
-               .SetAttrValue("dtModify", Utils.ToModificationDateString(lastDT = R.ModificationDate), true)
+               .SetAttrValue("dtModify", ToModificationDateString(lastDT = R.ModificationDate), true)
                .SetAttrValue("lkm1", R.KmBegin, true).SetAttrValue("lkm2", R.KmEnd, true)
                .SetAttrValue("tacho", tacho, true)
                .SetAttrValue("speed", R.SpeedAvg, true);
@@ -220,7 +220,7 @@ namespace Torsafen
             rec.SetAttrValue("trailer_ext", R.Trailer_External, true)
                .SetAttrValue("dt1", R.BeginDate.ToStdString(false), true)
                .SetAttrValue("dt2", R.EndDate.ToStdString(false), true)
-               .SetAttrValue("dtModify", Utils.ToModificationDateString(R.SynchronizationDate), true)
+               .SetAttrValue("dtModify", ToModificationDateString(R.SynchronizationDate), true)
                .SetAttrValue("lkm1", R.KmBegin, true).SetAttrValue("lkm2", R.KmEnd, true)
                .SetAttrValue("tacho", tacho, true)
                .SetAttrValue("speed", R.SpeedAvg, true);
@@ -350,7 +350,7 @@ namespace Torsafen
             rec.SetAttrValue("trailer_ext", R.Trailer_External, true)
                .SetAttrValue("dt1", R.BeginDate.ToStdString(false), true)
                .SetAttrValue("dt2", R.EndDate.ToStdString(false), true)
-               .SetAttrValue("dtModify", Utils.ToModificationDateString(R.SynchronizationDate), true)
+               .SetAttrValue("dtModify", ToModificationDateString(R.SynchronizationDate), true)
                .SetAttrValue("lkm1", R.KmBegin, true).SetAttrValue("lkm2", R.KmEnd, true)
                .SetAttrValue("tacho", tacho, true)
                .SetAttrValue("speed", R.SpeedAvg, true);
@@ -433,7 +433,7 @@ namespace Torsafen
             Utils.setAttrValue(rec, "ModifyID", Alarm.ModificationID);
             // The modification date is derived from the modification ID, not taken from a date
             // field.
-            Utils.setAttrValue(rec, "DT_Modify", Utils.ToModificationDateString(DateTime_From_ID(Alarm.ModificationID)));
+            Utils.setAttrValue(rec, "DT_Modify", ToModificationDateString(DateTime_From_ID(Alarm.ModificationID)));
             Utils.setAttrValue(rec, "DT_Receive", Alarm.DateReceived.ToStdString(false, '.'));
             Utils.setAttrValue(rec, "Message", Alarm.Message);
 
@@ -488,7 +488,7 @@ namespace Torsafen
             Utils.setAttrValue(rec, "DT_Create", Anomaly.AnomalyDateTime.ToStdString(false, '.'));
             Utils.setAttrValue(rec, "DT_Arrival", Anomaly.AnomalyDateTime.ToStdString(false, '.'));
             Utils.setAttrValue(rec, "DT_Delivered", Anomaly.AnomalyDateTime.ToStdString(false, '.'));
-            Utils.setAttrValue(rec, "DT_Modify", Utils.ToModificationDateString(Anomaly.AnomalyDateTime));
+            Utils.setAttrValue(rec, "DT_Modify", ToModificationDateString(Anomaly.AnomalyDateTime));
 
             // For example, code "X1", name "Damage", a place, no product and no description gives
             // "Anomalia: (X1) Damage - place" plus a CRLF. A line is present only when its value
@@ -522,7 +522,7 @@ namespace Torsafen
             Utils.setAttrValue(rec, "DT_Create", Comment.CommentDate.ToStdString(false, '.'));
             Utils.setAttrValue(rec, "DT_Arrival", Comment.CommentDate.ToStdString(false, '.'));
             Utils.setAttrValue(rec, "DT_Delivered", Comment.CommentDate.ToStdString(false, '.'));
-            Utils.setAttrValue(rec, "DT_Modify", Utils.ToModificationDateString(Comment.CommentDate));
+            Utils.setAttrValue(rec, "DT_Modify", ToModificationDateString(Comment.CommentDate));
             Utils.setAttrValue(rec, "Message", Comment.CommentInfo);
            
             // xml
@@ -544,7 +544,7 @@ namespace Torsafen
                         + Utils.attrXml("file", FileData.FileName)
                         + Utils.attrXml("comment", FileData.Comment)
                         + Utils.attrXml("ModifyID", FileData.ModificationID)
-                        + Utils.attrXml("DT_Modify", Utils.ToModificationDateString(DateTime_From_ID(FileData.ModificationID)))
+                        + Utils.attrXml("DT_Modify", ToModificationDateString(DateTime_From_ID(FileData.ModificationID)))
                         + ToXmlAttr(FileData.Vehicle, true)
                         + ToXmlAttr(FileData.Driver, true)
                         + ToXmlAttr(FileData.Place)

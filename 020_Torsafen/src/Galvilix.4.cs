@@ -7,8 +7,6 @@ using System.Xml;
 using System.Data.SqlClient;
 
 using FenmeDor;
-using FenmeDor.CSharp;
-using FenmeDor.Win32;
 
 using Torsafen.TorsafenWebSerwice;
 
@@ -84,7 +82,7 @@ namespace Torsafen
                 FenmeDor.Utils.setAttrValue(root, "country", Activity.item.Position.CountryCode);
 
             }
-            FenmeDor.Utils.setAttrValue(root, "DT_Modify", FenmeDor.Utils.ToModificationDateString(Activity.item.ModificationDate));
+            FenmeDor.Utils.setAttrValue(root, "DT_Modify", ToModificationDateString(Activity.item.ModificationDate));
 
             return xmlDoc.InnerXml;
         } 
@@ -118,7 +116,7 @@ namespace Torsafen
             }
 
             FenmeDor.Utils.setAttrValue(root, "DT", Place.ExecutionDate.ToStdString());
-            FenmeDor.Utils.setAttrValue(root, "DT_Modify", FenmeDor.Utils.ToModificationDateString(Place.ModificationDate));
+            FenmeDor.Utils.setAttrValue(root, "DT_Modify", ToModificationDateString(Place.ModificationDate));
             FenmeDor.Utils.setAttrValue(root, "DT_Begin", Place.StartDate.ToStdString());
 
             // The end date is written only for finished stops. For other statuses the service's
@@ -255,7 +253,7 @@ namespace Torsafen
             FenmeDor.Utils.setAttrValue(root, "DT_Begin", Hist.Place.StartDate.ToStdString());
             FenmeDor.Utils.setAttrValue(root, "DT_End", Hist.Place.EndDate.ToStdString());
             FenmeDor.Utils.setAttrValue(root, "DT_Read", Hist.Place.ReadDateTime.ToStdString());
-            FenmeDor.Utils.setAttrValue(root, "DT_Modify", FenmeDor.Utils.ToModificationDateString(Hist.Place.ModificationDate));
+            FenmeDor.Utils.setAttrValue(root, "DT_Modify", ToModificationDateString(Hist.Place.ModificationDate));
             if (Hist.Place.Transfer != null)
             {
                 FenmeDor.Utils.setAttrValue(root, "DT_Send", Hist.Place.Transfer.SendDateTime.ToStdString());
@@ -403,7 +401,7 @@ namespace Torsafen
 
                     FenmeDor.Utils.setAttrValue(node, "DT_Begin", cons.ArrivalDate.ToStdString());
                     FenmeDor.Utils.setAttrValue(node, "DT_End", cons.LeavingDate.ToStdString());
-                    FenmeDor.Utils.setAttrValue(node, "DT_Modify", FenmeDor.Utils.ToModificationDateString(cons.ModificationDate));
+                    FenmeDor.Utils.setAttrValue(node, "DT_Modify", ToModificationDateString(cons.ModificationDate));
                     FenmeDor.Utils.setAttrValue(node, "KM", cons.Km);
 
                     // The consultation's PlaceID, activity, vehicle and driver are written only

@@ -223,7 +223,7 @@ namespace Torsafen
             XmlNode xItem = xPlanning.DocumentElement;
             xItem.SetAttrValue(ExtAttrName, ExtAttrValue, true)
                  .SetAttrValue("DT", Item.Date.ToStdString(false, '.'), true)
-                 .SetAttrValue("DT_Modify", Utils.ToModificationDateString(Item.SynchronizationDate), true)
+                 .SetAttrValue("DT_Modify", ToModificationDateString(Item.SynchronizationDate), true)
                  .SetAttrValue("TraID", Item.Trailer.TorsafenID, (Item.Trailer.TorsafenID > 0));
             if (Item.Vehicle != null)
                 xItem.SetAttrValue("VehID", Item.Vehicle.TorsafenID, (Item.Vehicle.TorsafenID > 0));
@@ -331,7 +331,7 @@ namespace Torsafen
             xPos.InnerXml = "<?xml version=\"1.0\" encoding=\"UTF-16\"?>\r\n<position/>";
             XmlNode xItem = xPos.DocumentElement;
             xItem.setAttrValue("DT", Position.DateTime.ToStdString(false, '.'));
-            xItem.setAttrValue("DT_Modify", Utils.ToModificationDateString(Position.SynchronizationDate));
+            xItem.setAttrValue("DT_Modify", ToModificationDateString(Position.SynchronizationDate));
             if (Position.Driver != null)
                 xItem.setAttrValue("DrvID", Position.Driver.TorsafenID);
             if (Position.CoDriver != null)
@@ -424,7 +424,7 @@ namespace Torsafen
             xItem.setAttrValue("lon", TachoData.Position.Longitude);
             xItem.setAttrValue("lat", TachoData.Position.Latitude);
             xItem.setAttrValue("isCoDriver", TachoData.IsCoDriver ? 1 : 0);
-            xItem.setAttrValue("DT_Modify", Utils.ToModificationDateString(TachoData.ModificationDate));
+            xItem.setAttrValue("DT_Modify", ToModificationDateString(TachoData.ModificationDate));
 
             return xPos.InnerXml;
         }
@@ -457,7 +457,7 @@ namespace Torsafen
             xItem.setAttrValue("ModifyID", Message.ModificationID);
             // The modification timestamp is taken from the modification id rather than from a date
             // field of the message.
-            xItem.setAttrValue("DT_Modify", Utils.ToModificationDateString(DateTime_From_ID(Message.ModificationID)));
+            xItem.setAttrValue("DT_Modify", ToModificationDateString(DateTime_From_ID(Message.ModificationID)));
             xItem.setAttrValue("Message", Message.Message);
 
             return xMsg.InnerXml;
@@ -490,7 +490,7 @@ namespace Torsafen
             xItem.setAttrValue("DT_Delivered", StatusMsg.DeliveredDate.ToStdString(false, '.'));
             xItem.setAttrValue("DT_Read", StatusMsg.ReadDate.ToStdString(false, '.'));
             xItem.setAttrValue("ModifyID", StatusMsg.ModificationID);
-            xItem.setAttrValue("DT_Modify", Utils.ToModificationDateString(DateTime_From_ID(StatusMsg.ModificationID)));
+            xItem.setAttrValue("DT_Modify", ToModificationDateString(DateTime_From_ID(StatusMsg.ModificationID)));
             if (StatusMsg.Status != null)
                 xItem.setAttrValue("Status", (int)StatusMsg.Status);
             xItem.setAttrValue("Message", StatusMsg.Message);

@@ -67,7 +67,7 @@ namespace Torsafen {
             }
 
             if (VehStatOp.Modified.HasValue) {
-                Utils.setAttrValue(veh_stat, "DT_Modify", Utils.ToModificationDateString(VehStatOp.Modified));
+                Utils.setAttrValue(veh_stat, "DT_Modify", ToModificationDateString(VehStatOp.Modified));
             }
 
             if (VehStatOp.UpdateDatesList != null) {
@@ -369,10 +369,10 @@ namespace Torsafen {
                 double? Temp_min = null;
                 double? Temp_max = null;
                 if (!AMin.IsNullOrEmpty()) {
-                    Temp_min = AMin.ToDouble();
+                    Temp_min = FenmeDor.Extensions.ToDouble(AMin);
                 }
                 if (!AMax.IsNullOrEmpty()) {
-                    Temp_max = AMax.ToDouble();
+                    Temp_max = FenmeDor.Extensions.ToDouble(AMax);
                 }
                 for (int i = 0; i < TempZoneArr.Length; i++) {
                     zoneArr[0].TemperatureSettings[i] = new TemperatureSetting();

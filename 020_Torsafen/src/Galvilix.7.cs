@@ -314,7 +314,7 @@ namespace Torsafen
 						@"<list type=""TelemetricData""" +
 						@" count=""{0}""".FormatArgs(loc.Count) +
 						@" startDate=""" + AStartDate.ToStdString(false) + @"""" +
-						@" lastModificationDate=""" + lastDT.ToModificationDateString() + @"""" +
+						@" lastModificationDate=""" + ToModificationDateString(lastDT) + @"""" +
 						@" times=""" + stime + @"""" +
 						@">" + Environment.NewLine +
 						 sb.ToString() + Environment.NewLine +

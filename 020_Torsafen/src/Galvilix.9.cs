@@ -48,7 +48,7 @@ namespace Torsafen
                         References = new Reference { InternalReference = nbase.GetAttrValue("MsgID", -1) },
                         CustomNr = int.Parse(ntask.GetAttrValue("ID", -1)),
                         PlaceId = ntask.GetAttrValue("PlaceID", -1),
-                        ExecutionDate = ntask.GetAttrValue("DT", -1).ToDateTime(),
+                        ExecutionDate = FenmeDor.Extensions.ToDateTime(ntask.GetAttrValue("DT", -1)),
                         DispatcherDisplay = ntask.GetAttrValue("Number", -1),
                         DriverDisplay = ntask.GetAttrValue("Display", 50),
                         Comment = ntask.GetAttrValue("Comment", -1),
@@ -56,9 +56,9 @@ namespace Torsafen
                     };
 
                     string sLon = ntask.GetAttrValue("Lon", -1);
-                    double longit = string.IsNullOrEmpty(sLon) ? 0 : sLon.ToDouble();
+                    double longit = string.IsNullOrEmpty(sLon) ? 0 : FenmeDor.Extensions.ToDouble(sLon);
                     string sLat = ntask.GetAttrValue("Lat", -1);
-                    double lat = string.IsNullOrEmpty(sLat) ? 0 : sLat.ToDouble();
+                    double lat = string.IsNullOrEmpty(sLat) ? 0 : FenmeDor.Extensions.ToDouble(sLat);
                     // A coordinate pair of exactly 0,0 (or both attributes missing or empty) means
                     // no position, so no Position and no geofence are set for the task.
                     if (longit != 0 || lat != 0)
@@ -144,9 +144,9 @@ namespace Torsafen
                         else if (ntask1.Name == "point")
                         {
                             sLon = ntask1.GetAttrValue("Lon", -1);
-                            longit = string.IsNullOrEmpty(sLon) ? 0 : sLon.ToDouble();
+                            longit = string.IsNullOrEmpty(sLon) ? 0 : FenmeDor.Extensions.ToDouble(sLon);
                             sLat = ntask1.GetAttrValue("Lat", -1);
-                            lat = string.IsNullOrEmpty(sLat) ? 0 : sLat.ToDouble();
+                            lat = string.IsNullOrEmpty(sLat) ? 0 : FenmeDor.Extensions.ToDouble(sLat);
                             // A route point with 0,0 coordinates is skipped, so OrderSeq values
                             // sent may have gaps.
                             if (longit != 0 || lat != 0)

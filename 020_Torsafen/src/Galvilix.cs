@@ -168,7 +168,7 @@ namespace Torsafen {
             mainCultureInfo.DateTimeFormat.ShortDatePattern = "yyyy/MM/dd";
             mainCultureInfo.DateTimeFormat.ShortTimePattern = "HH:mm:ss,fff";
             // Set before the service client is created so its connections use TLS 1.2.
-            Extensions.SetSecurityProtocols(SecurityProtocolType.Tls12);
+            fenmeDor.Extensions.SetSecurityProtocols(fenmeDor.SecurityProtocolType.Tls12);
             // 300 000 ms, i.e. five minutes per web service call.
             wsTorsafen = new Service(){ Timeout = intDefaultTimeout };
             debugReports.Clear();
@@ -177,7 +177,7 @@ namespace Torsafen {
             // are kept out and a missing file leaves the list empty.
             if (File.Exists(full)) {
                 foreach (String str in File.ReadAllLines(full)) {
-                    if ( (!Extensions.IsNullOrEmpty(str)) && (!debugReports.Contains(str)) ) {
+                    if ( (!FenmeDor.Extensions.IsNullOrEmpty(str)) && (!debugReports.Contains(str)) ) {
                         debugReports.Add(str);
                     }
                 }
@@ -194,6 +194,10 @@ namespace Torsafen {
             }
         }
 
+        private void FormatExceptionError(Exception e) => FormatExceptionError(e, null);
+        // The modification date handed back to the caller (dtModify, DT_Modify, lastModificationDate),
+        // to be passed in again as the next start date: milliseconds kept, empty for no date.
+        private static string ToModificationDateString(DateTime? date) => date.ToStdString(true, '.');
         private void FormatExceptionError(Exception e, DateTimeRangeSelection r) {
             // Overwrites any earlier error text rather than appending to it.
             errorMessage = String.Format("Exception: {0}", (e.Message));
@@ -272,11 +276,11 @@ namespace Torsafen {
         /// </summary>
         private int[] StrToIntArray(String ids) {
             warningMessage = String.Empty;
-            return (Utils.StrToIntArray(ids, ref errorMessage));
+            return (FenmeDor.Extensions.ToIntArray(ids, ref errorMessage));
         }
         private Int64[] StrToLongArray(String ids) {
             warningMessage = String.Empty;
-            return (Utils.StrToLongArray(ids, ref errorMessage));
+            return (FenmeDor.Extensions.ToLongArray(ids, ref errorMessage));
         }
         private Boolean TestPlaceID(string PlaceID) {
             // Valid only when the id holds at least two ':' separators; "A:B:C" passes, "A:B" and
@@ -367,7 +371,7 @@ namespace Torsafen {
         /// </summary>
         private Boolean IsNextEnumList(ref IEnumerator listEnum) {
             warningMessage = String.Empty;
-            return (Extensions.IsNextEnumList(listEnum, ref errorMessage));
+            return (FenmeDor.Extensions.IsNextEnumList(listEnum, ref errorMessage));
         }
         public String TEST_INTERFACE() {
             String Result = String.Empty;

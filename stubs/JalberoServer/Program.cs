@@ -55,6 +55,8 @@ namespace JalberoServer
             while (true)
             {
                 var context = listener.GetContext();
+                // one request a connection: Mono's listener can lose a request sent on a kept-alive connection
+                context.Response.KeepAlive = false;
                 try { Handle(context); }
                 catch (Exception ex) { Console.WriteLine(ex); }
                 finally { context.Response.Close(); }

@@ -5,10 +5,6 @@ using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
 namespace Torsafen.TorsafenWebSerwice {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://torsafen.org")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(UpdatePlanning))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Planning))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Trip_V2))]

@@ -6,10 +6,6 @@ namespace Torsafen.TorsafenWebSerwice {
     using System.Xml.Serialization;
 
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://torsafen.org")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(UpdatePlanning))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Planning))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Trip_V2))]
@@ -53,37 +49,21 @@ namespace Torsafen.TorsafenWebSerwice {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AlarmMessageResult_V3[]))]
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private System.Threading.SendOrPostCallback Update_Trailer_V2OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Update_Trailer_V3OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_InfringementReportOperationCompleted;
 
-        private System.Threading.SendOrPostCallback Get_InfringementCodesOperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_VehiclesOperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Vehicles_V2OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Vehicles_V3OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Vehicles_V4OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Vehicles_V5OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Vehicles_V6OperationCompleted;
 
-        private System.Threading.SendOrPostCallback Get_Vehicles_V7OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Vehicles_V8OperationCompleted;
 
-        private System.Threading.SendOrPostCallback Get_Vehicles_V9OperationCompleted;
 
-        private System.Threading.SendOrPostCallback Get_Vehicles_V10OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Vehicles_V11OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Vehicles_V12OperationCompleted;
         
 
         public void Update_Trailer_V2Async(Login Login, VehicleUpdate TrailerUpdate, object userState) {

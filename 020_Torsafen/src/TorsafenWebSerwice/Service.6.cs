@@ -10,10 +10,6 @@ namespace Torsafen.TorsafenWebSerwice {
 
 
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://torsafen.org")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(UpdatePlanning))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Planning))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Trip_V2))]
@@ -57,35 +53,20 @@ namespace Torsafen.TorsafenWebSerwice {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AlarmMessageResult_V3[]))]
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private System.Threading.SendOrPostCallback Get_ActivityReportDetail_V8OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_ActivityReportDetail_V9OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_ActivityReportDetail_V10OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_ActivityReportDetail_V11OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_ActivityTrailerReportOperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_ActivityReportDetail_V12OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_AlarmMessagesOperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_AlarmMessages_V2OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_AlarmMessages_V3OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_AlarmMessages_V4OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_AlarmMessages_V5OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_AlarmMessages_V6OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_AlarmMessages_V7OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_AlarmMessages_V8OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_AlarmMessages_V9OperationCompleted;
 
         /// <remarks/>
         public void Get_ActivityReportDetail_V8Async(Login Login, ActivityReportSelectionDetail_V2 ActivityReportSelection) {

@@ -1,9 +1,5 @@
 namespace Torsafen.TorsafenWebSerwice {
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="ServiceSoap", Namespace="http://torsafen.org")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(UpdatePlanning))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Planning))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Trip_V2))]
@@ -47,37 +43,21 @@ namespace Torsafen.TorsafenWebSerwice {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AlarmMessageResult_V3[]))]
     public partial class Service : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private System.Threading.SendOrPostCallback Get_Dispatchers_V3OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Insert_DispatcherOperationCompleted;
         
-        private System.Threading.SendOrPostCallback Insert_Dispatcher_V2OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Update_DispatcherOperationCompleted;
         
-        private System.Threading.SendOrPostCallback Update_Dispatcher_V2OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Delete_DispatcherOperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Dispatchers_V4OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Insert_Dispatcher_V3OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Update_Dispatcher_V3OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_DistanceReportSummaryOperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_DistanceReportSummary_V2OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_DistanceReportSummary_V3OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Scanned_DocumentOperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Scanned_Document_V2OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Scanned_Document_V3OperationCompleted;
         
-        private System.Threading.SendOrPostCallback Get_Scanned_Document_V4OperationCompleted;
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://torsafen.org/Get_Dispatchers_V3", RequestNamespace="http://torsafen.org", ResponseNamespace="http://torsafen.org", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
