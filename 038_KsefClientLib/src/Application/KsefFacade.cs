@@ -11,6 +11,7 @@ using KsefClientLib.Core.Security.Certificates;
 using KsefClientLib.KsefApi.Exceptions;
 using KsefClientLib.KsefApi.Models.Authorization;
 using KsefClientLib.KsefApi.Models.Invoices;
+using InvoiceQuery = KsefClientLib.KsefApi.Models.Invoices.InvoiceQuery;
 using KsefClientLib.KsefApi.Models.Limits;
 using KsefClientLib.KsefApi.Models.Sessions;
 using KsefClientLib.KsefApi.Models.Sessions.OnlineSession;

@@ -125,7 +125,7 @@ namespace KsefClientLib.Workflow.Store.Contracts
                 // Otherwise it authenticates by the certificate itself.
                 SubjectIdentifierType subjectIdentifierType =
                 string.IsNullOrWhiteSpace(x509.GetKsefSubjectIdentifier()) ?
-                SubjectIdentifierType.Certificate : SubjectIdentifierType.CertificateSubject;
+                SubjectIdentifierType.CertificateFingerprint : SubjectIdentifierType.CertificateSubject;
                 AuthenticationOperationStatusResponse resp = await app.AuthCoordinator.AuthAsync(
                     ContextIdentifierType, ContextIdentifier,
                     subjectIdentifierType,
