@@ -11,6 +11,7 @@ using Newtonsoft.Json;
 using Fenmedor.Xades;
 using System.Windows.Forms;
 using System.Net.Security;
+using RGiesecke.DllExport;
 
 namespace JPK
 {
@@ -718,6 +719,7 @@ namespace JPK
     //Klasa eksportująca metody
     internal static class UnmanagedExports
     {
+        [DllExport]
         public static string SendFiles(string fileList, string url, string publicKey)
         {
             // This callback is process-wide. It accepts a server certificate only when there are
@@ -753,6 +755,7 @@ namespace JPK
 
         
 
+        [DllExport]
         public static string GetStatus(string url,string referenceNumber)
         {
             ServicePointManager.ServerCertificateValidationCallback = delegate (object obj, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors errors) { return errors == SslPolicyErrors.None; };

@@ -1,3 +1,5 @@
+using RGiesecke.DllExport;
+
 namespace Trans
 {
     /// <summary>
@@ -11,6 +13,7 @@ namespace Trans
         /// <summary>
         /// Signs in with user credentials; the reply text is returned as is and is not parsed here.
         /// </summary>
+        [DllExport]
         static string
         Trans_GetAccessTokenRequest(string username, string password, string client_id, string client_secret,
            string api_key)
@@ -21,6 +24,7 @@ namespace Trans
         /// <summary>
         /// Gets a new access token from a refresh token without the user's password.
         /// </summary>
+        [DllExport]
         static string
         Trans_GetRefreshAccessToken(string refresh_token, string client_id, string client_secret,
           string api_key)
@@ -29,12 +33,14 @@ namespace Trans
         }
 
         //Token
+        [DllExport]
         static string
         Trans_GetRefreshToken(string code, string client_id, string client_secret, string redirect)
         {
             return Trans.GetRefreshToken(code, client_id, client_secret, redirect);
         }
 
+        [DllExport]
         static string
         Trans_GetAccessToken(string refresh_token, string client_id, string client_secret)
         {
@@ -42,17 +48,20 @@ namespace Trans
         }
 
         //Transport orders
+        [DllExport]
         static string
         Trans_AddTransportOrder(string access_token, string apiKey, string order)
         {
             return Trans.AddTransportOrder(access_token, apiKey, order);
         }
 
+        [DllExport]
         static string
        Trans_UpdateTransportOrder(string access_token, string apiKey, string order,string orderId)
         {
             return Trans.UpdateTransportOrder(access_token, apiKey, order, orderId);
         }
+        [DllExport]
         static string
        Trans_GetTransportOrder(string access_token, string apiKey, string order)
         {
@@ -62,12 +71,14 @@ namespace Trans
         /// Unlike the other exports, this method has no Trans_ prefix, so callers must use the name
         /// CancelOrder as it stands.
         /// </summary>
+        [DllExport]
         static string
       CancelOrder(string access_token, string apiKey, string order,string reason)
         {
             return Trans.CancelOrder(access_token, apiKey,order, reason);
         }
        
+        [DllExport]
         static string
       Trans_GetTransportOrderByFreight(string access_token, string apiKey, string freight)
         {
@@ -75,6 +86,7 @@ namespace Trans
         }
         
         //Assets
+        [DllExport]
         static string
         Trans_AddAssets(string access_token, string apiKey, string file)
         {
@@ -82,6 +94,7 @@ namespace Trans
         }
 
         //Documents
+        [DllExport]
         static string
         Trans_AttachDocument(string access_token, string apiKey, string orderId, string attach)
         {
@@ -89,12 +102,14 @@ namespace Trans
         }
 
         //Offers
+        [DllExport]
         static string
         Trans_GetOffers(string access_token, string filter, int page = 1, int perPage = 50)
         {
             return Trans.GetOffers(access_token, filter, page, perPage);
         }
 
+        [DllExport]
         static string
         Trans_AddOffer(string access_token, string offer, int publicationMethod, string apiKey)
         {
@@ -112,30 +127,35 @@ namespace Trans
             return "Nieznana metoda publikacji";
         }
 
+        [DllExport]
         static string
         Trans_DeleteOffer(string access_token, string offer)
         {
             return Trans.DeleteOffer(access_token, offer);
         }
 
+        [DllExport]
         static string
         Trans_GetFreightById(string access_token, string apiKey, string freightId)
         {
             return Trans.GetFreightById(access_token, apiKey, freightId);
         }
 
+        [DllExport]
         static string
          Trans_ArchiveFreight(string access_token, string apiKey, string freightId)
         {
             return Trans.ArchiveFreight(access_token, apiKey, freightId);
         }
 
+        [DllExport]
         static string
          Trans_RefreshFreight(string access_token, string apiKey, string freightId)
         {
             return Trans.RefreshFreight(access_token, apiKey, freightId);
         }
 
+        [DllExport]
         static string
          Trans_CancelFreight(string access_token, string apiKey, string freightId)
         {
@@ -145,29 +165,34 @@ namespace Trans
         /// <summary>
         /// version is passed on unchanged, and the same applies to rejecting and negotiating below.
         /// </summary>
+        [DllExport]
         static string
         Trans_AcceptFreightOffer(string access_token, string apiKey, string offerId, int version)
         {
             return Trans.AcceptFreightOffer(access_token, apiKey, offerId, version);
         }
 
+        [DllExport]
         static string
         Trans_RejectFreightOffer(string access_token, string apiKey, string offerId, int version)
         {
             return Trans.RejectFreightOffer(access_token, apiKey, offerId, version);
         }
 
+        [DllExport]
         static string
         Trans_NegotiateFreightOffer(string access_token, string apiKey, string offerId, int version, string dataString)
         {
             return Trans.NegotiateFreightOffer(access_token, apiKey, offerId, version,dataString);
         }
 
+        [DllExport]
         static string
         Trans_DetailsFreightOffer(string access_token, string apiKey, string offerId)
         {
             return Trans.DetailsFreightOffer(access_token, apiKey, offerId);
         }
+        [DllExport]
         static string
         Trans_ListFreightOffers(string access_token, string apiKey, string freightId)
         {
@@ -175,11 +200,13 @@ namespace Trans
         }
 
         //Vehicle
+        [DllExport]
         static string
         Trans_AddVehicle(string access_token, string vehicle)
         {
             return Trans.AddVehicle(access_token, vehicle);
         }
+        [DllExport]
         static string
         Trans_DeleteVehicle(string access_token, string vehicle)
         {

@@ -34,10 +34,10 @@ namespace WebApi
                     request.AddFile("name", file, "image/png");
                     break;
                 case ".jpeg":
-                    request.AddFile("name", file, "application/jpeg");
+                    request.AddFile("name", file, "image/jpeg");
                     break;
                 case ".jpg":
-                    request.AddFile("name", file, "application/jpeg");
+                    request.AddFile("name", file, "image/jpeg");
                     break;
                 case ".xlsx":
                     request.AddFile("name", file, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet");

@@ -201,8 +201,9 @@ namespace GusLib
                         }
 
                         // The result is the search document enriched with report data, not the
-                        // full report itself.
-                        result = xoGusFullReport.InnerXml;
+                        // full report itself; a deletion or end date keeps its status text.
+                        if ((xnDelDate == null || string.IsNullOrEmpty(xnDelDate.InnerText)) && (xnEndDate == null || string.IsNullOrEmpty(xnEndDate.InnerText)))
+                            result = xoGusFullReport.InnerXml;
                     }
                 }
 
