@@ -29,6 +29,7 @@ namespace Spy
 
         public override WriteState WriteState => _inner.WriteState;
         public override void Flush() { _inner.Flush(); _copy.Flush(); }
+        public override void Close() { _inner.Close(); _copy.Flush(); }
         public override string LookupPrefix(string ns) => _inner.LookupPrefix(ns);
         public override void WriteBase64(byte[] buffer, int index, int count) { _inner.WriteBase64(buffer, index, count); _copy.WriteBase64(buffer, index, count); }
         public override void WriteCData(string text) { _inner.WriteCData(text); _copy.WriteCData(text); }
