@@ -408,7 +408,7 @@ namespace QuadeLix
                 {
                     foreach (ADOR.Field onefield in msgList.Fields)
                     {
-                        if (onefield.Value != null)
+                        if (onefield.Value != null && onefield.Value != DBNull.Value)
                         {
                             switch (onefield.Type)
                             {
