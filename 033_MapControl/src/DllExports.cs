@@ -10,14 +10,15 @@ namespace MapControl
         /// <summary>
         /// Holds only the latest control; each call replaces it.
         /// </summary>
-        private static DevExpress.XtraMap.MapControl map;
+        private static MapControl map;
         /// <summary>
         /// Result is marshalled as a raw IUnknown pointer, so unmanaged callers receive a COM
         /// interface.
         /// </summary>
+        [RGiesecke.DllExport.DllExport]
         public static void CreateMapControl([MarshalAs(UnmanagedType.IUnknown)] out Object Result)
         {
-            map = new DevExpress.XtraMap.MapControl();
+            map = new MapControl();
             Result = map;
         }
     }

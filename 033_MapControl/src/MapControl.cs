@@ -32,7 +32,7 @@ namespace MapControl
             //------------ Parse Init Params ----------
             dynamic initParams = null;
             if (AInitParams != null)
-                initParams = (AInitParams.ToString()).JsonToDynamicObject();
+                initParams = ((string)AInitParams.ToString()).JsonToDynamicObject();
 
             if (initParams != null)
             {
@@ -130,7 +130,7 @@ namespace MapControl
             if ((null == mapClient) || (null == AParams))
                 return false;
 
-            dynamic regionParams = AParams.ToString().JsonToDynamicObject();
+            dynamic regionParams = ((string)AParams.ToString()).JsonToDynamicObject();
 
 
             // A region needs at least one complete corner. If only one corner is given, it is used
