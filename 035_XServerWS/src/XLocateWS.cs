@@ -12,8 +12,8 @@ namespace XServerWS
     {
         private string lastError = "";
         /// <summary>
-        /// Set this to "OG_GEODECIMAL" to have FindLocation convert its input and ask the service
-        /// for that format. Any other value leaves the coordinates as they are and asks for
+        /// Set this to "OG_GEODECIMAL" to have FindLocation convert its input and FindAddress and
+        /// FindLocation ask the service for that format. Any other value leaves the coordinates as they are and asks for
         /// PTV_MERCATOR.
         /// </summary>
         public string coordFormat = "";
@@ -106,7 +106,11 @@ namespace XServerWS
             ServicePointManager.Expect100Continue = false; 
 
 
-            return wsXLocate.findAddress(addr, sos, null, null, null);
+            XServerWS.XLocateWebReference.CallerContext cc = new XServerWS.XLocateWebReference.CallerContext();
+            cc.wrappedProperties = new[] { new XLocateWebReference.CallerContextProperty { key = "CoordFormat",
+                value = coordFormat == "OG_GEODECIMAL" ? "OG_GEODECIMAL" : "PTV_MERCATOR" } };
+
+            return wsXLocate.findAddress(addr, sos, null, null, cc);
         }
 
         /// <summary>

@@ -183,7 +183,7 @@ namespace XServer
                 Attr(a, f).StartsWith(Given(f), StringComparison.OrdinalIgnoreCase))).ToList();
             return new L.AddressResponse
             {
-                wrappedResultList = found.Select(a => ToResult(a, Attr(given, "houseNumber") == Attr(a, "houseNumber") ? 100 : 90, false)).ToArray(),
+                wrappedResultList = found.Select(a => ToResult(a, Attr(given, "houseNumber") == Attr(a, "houseNumber") ? 100 : 90, Geodecimal(call))).ToArray(),
             };
         }
 

@@ -47,10 +47,14 @@ namespace XServer_lib.Tests
             "speed8='0' speed9='20' speed10='40' speed11='0' speed12='18' length='10' width='2.5' height='4' weight='7.5' axleLoad='11.5' axleCount='5' trailerLength='13.6' " +
             "trailerWeight='24' PASS_VEHICLE_PARAMETERS_METHOD='0'/></x>";
 
-        [Fact]
-        public void FindAddressDropsTheNumberFromTheStreetAndGivesMercator()
+        [Theory]
+        [InlineData("PTV_MERCATOR")]
+        [InlineData("OG_GEODECIMAL")] // asked for in degrees, turned back into Mercator
+        public void FindAddressDropsTheNumberFromTheStreetAndGivesMercator(string coordFormat)
         {
-            var result = XElement.Parse(Lib().XLocate_FindAddress("PL", "61", "Poznan", "Glogowska 10", "10"));
+            var lib = Lib();
+            lib.XLocate_CreateUrl("<xlocate coordFormat='" + coordFormat + "'/>");
+            var result = XElement.Parse(lib.XLocate_FindAddress("PL", "61", "Poznan", "Glogowska 10", "10"));
             Assert.Equal("Glogowska ", (string)result.Attribute("street"));
             var address = Assert.Single(result.Elements("address"));
             Assert.Equal(new[] { "Poznan", "Glogowska", "10", "1881978", "6823010", "100" },
