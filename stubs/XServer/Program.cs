@@ -5,9 +5,10 @@
 // Listens on 127.0.0.1:PORT and answers POSTs to /xlocate/ws/XLocate, /xroute/ws/XRoute, /xsequence/ws/XSequence and
 // /xmap/ws/XMap from DATAFILE (default xserver.xml beside the exe: addresses, combined-transport links, toll rates):
 //   findAddress (addresses whose given fields match), findLocation (the nearest address), findCombinedTransportByLocation
-//   (links within 200 km), calculateRouteInfo / calculateExtendedRoute (straight legs between the waypoints: great-circle
-//   distance, time at the data's speed, cost per km, toll per country of each leg's start), planTour (nearest-neighbour
-//   order from the first stop), renderMap / renderMapBoundingBox (a plain generated GIF: white, frame, the route layer's
+//   (links whose start port is within 200 km), calculateRouteInfo / calculateExtendedRoute (straight legs between the
+//   waypoints: great-circle distance, time at the data's speed, cost per km, toll per country of each road leg's start; a
+//   COMBINED_TRANSPORT via goes over its combinedTransportID's link from port to port at the link's speed), planTour
+//   (nearest-neighbour order from the first stop), renderMap / renderMapBoundingBox (a plain generated GIF: white, frame, the route layer's
 //   lines; served at GET /xmap/images/N.gif). Replies are written with 035's xServer data types. An unknown
 //   operation or bad input gets a SOAP fault. Each request is printed as a line.
 using System;
@@ -215,11 +216,34 @@ namespace XServer
 
         // ---- xRoute ----
 
-        /// <summary>The route through the waypoints (in the request's coordinate format): one straight leg per pair.</summary>
+        /// <summary>
+        /// The route through the waypoints (in the request's coordinate format): one straight leg per pair. A COMBINED_TRANSPORT
+        /// via stands for its combinedTransportID's link: to the link's start port, the link's leg (at its speed, no toll), on from its end port.
+        /// </summary>
         static R.Route Route(XElement call)
         {
             bool geo = Geodecimal(call);
-            var points = All(First(call, "ArrayOfWaypointDesc_1"), "point").Select(p => geo ? ToMerc(Num(p, "x"), Num(p, "y")) : new[] { Num(p, "x"), Num(p, "y") }).ToList();
+            var points = new List<double[]>();
+            var vias = new List<int>(); // the waypoint each point stands for; -1 for a link's end port
+            var links = new List<XElement>(); // the link of a port
+            var waypoints = First(call, "ArrayOfWaypointDesc_1").Elements().ToList();
+            for (int w = 0; w < waypoints.Count; w++)
+            {
+                if (Attr(First(waypoints[w], "viaType"), "viaType") == "COMBINED_TRANSPORT")
+                {
+                    var link = data.Elements("ferry").FirstOrDefault(f => Attr(f, "id") == Attr(waypoints[w], "combinedTransportID"))
+                        ?? throw new ArgumentException("Unknown combined transport '" + Attr(waypoints[w], "combinedTransportID") + "'");
+                    points.AddRange(new[] { Xy(link), new[] { Num(link, "destinationX"), Num(link, "destinationY") } });
+                    vias.AddRange(new[] { w, -1 });
+                    links.AddRange(new[] { link, link });
+                }
+                else foreach (var p in All(waypoints[w], "point").Take(1))
+                {
+                    points.Add(geo ? ToMerc(Num(p, "x"), Num(p, "y")) : new[] { Num(p, "x"), Num(p, "y") });
+                    vias.Add(w);
+                    links.Add(null);
+                }
+            }
             if (points.Count < 2)
                 throw new ArgumentException("A route needs at least two waypoints with coordinates");
             double speed = (double)data.Attribute("speed") / 3.6, costPerKm = (double)data.Attribute("costPerKm");
@@ -227,21 +251,28 @@ namespace XServer
             var segments = new List<R.RouteListSegment>();
             var manoeuvres = new List<R.RouteManoeuvre>();
             var texts = new List<string>();
-            double dist = 0;
+            double dist = 0, time = 0;
             for (int i = 0; i < points.Count; i++)
             {
                 if (i > 0)
-                    dist += Distance(points[i - 1], points[i]);
+                {
+                    double leg = Distance(points[i - 1], points[i]);
+                    dist += leg;
+                    time += leg / (vias[i] == -1 ? (double)links[i].Attribute("speed") / 3.6 : speed);
+                }
                 var near = Nearest(points[i]);
-                texts.Add(Attr(near, "street"));
-                segments.Add(new R.RouteListSegment { accDist = (int)Math.Round(dist), accTime = (int)Math.Round(dist / speed), countryCode = Attr(near, "country"),
-                    firstPolyIdx = i, streetNameIdx = i, streetNoIdx = -1 });
-                manoeuvres.Add(new R.RouteManoeuvre { routeListSegmentIdx = i, viaIdx = i, detailLevel = R.DetailLevel.STANDARD,
-                    manoeuvreDesc = i == 0 ? "Start" : i == points.Count - 1 ? "Destination" : "Via " + Attr(near, "city") });
+                var link = links[i];
+                texts.Add(link == null ? Attr(near, "street") : Attr(link, vias[i] == -1 ? "destinationName" : "startName"));
+                segments.Add(new R.RouteListSegment { accDist = (int)Math.Round(dist), accTime = (int)Math.Round(time),
+                    countryCode = link == null ? Attr(near, "country") : Attr(link, vias[i] == -1 ? "destinationCountry" : "startCountry"),
+                    firstPolyIdx = i, streetNameIdx = i, streetNoIdx = -1, segmentAttr = link != null && vias[i] != -1 ? new R.SegmentAttributes { isFerry = true } : null });
+                manoeuvres.Add(new R.RouteManoeuvre { routeListSegmentIdx = i, viaIdx = vias[i], detailLevel = R.DetailLevel.STANDARD,
+                    manoeuvreDesc = i == 0 ? "Start" : i == points.Count - 1 ? "Destination" : link == null ? "Via " + Attr(near, "city")
+                        : vias[i] == -1 ? "Via " + Attr(link, "destinationName") : "Combined transport " + Attr(link, "startName") + " - " + Attr(link, "destinationName") });
             }
             return new R.Route
             {
-                info = new R.RouteInfo { distance = (int)Math.Round(dist), time = (int)Math.Round(dist / speed), cost = Math.Round(dist / 1000 * costPerKm, 2) },
+                info = new R.RouteInfo { distance = (int)Math.Round(dist), time = (int)Math.Round(time), cost = Math.Round(dist / 1000 * costPerKm, 2) },
                 polygon = new R.LineString { lineString = new R.PlainLineString { wrappedPoints = output.Select(p => new R.PlainPoint { x = p[0], y = p[1] }).ToArray() } },
                 totalRectangle = new R.BoundingRectangle
                 {
@@ -255,7 +286,7 @@ namespace XServer
             };
         }
 
-        /// <summary>The route with toll per country: each leg is charged at the rate of its start's country.</summary>
+        /// <summary>The route with toll per country: each road leg is charged at the rate of its start's country.</summary>
         static R.ExtendedRoute ExtendedRoute(XElement call)
         {
             var route = Route(call);
@@ -272,7 +303,7 @@ namespace XServer
                         additionalInfo = Attr(toll, "info"), currency = toll == null ? R.Currency.EUR : (R.Currency)Enum.Parse(typeof(R.Currency), Attr(toll, "currency")),
                         wrappedTollCostInfos = new R.TollCostInfo[0] });
                 }
-                if (toll != null)
+                if (toll != null && route.wrappedSegments[i - 1].segmentAttr == null)
                     info.wrappedTollCostInfos = info.wrappedTollCostInfos.Concat(new[] { new R.TollCostInfo { tollDistance = legDist,
                         tollPrice = (int)Math.Round(legDist / 1000.0 * (int)toll.Attribute("centsPerKm")) } }).ToArray();
             }

@@ -3,6 +3,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using TestSupport;
 using XServerWS;
@@ -90,6 +92,33 @@ namespace XServer_lib.Tests
             Assert.Equal(new[] { "DE", "PL" }, maut.Select(m => (string)m.Attribute("country")));
             Assert.Equal((int)route.Attribute("distance"), maut.Sum(m => (int)m.Attribute("tollDistance")));
             Assert.Equal(maut.Sum(m => (int)m.Attribute("tollPrice")), (int)route.Attribute("toll"));
+        }
+
+        [Fact]
+        public async Task CombinedTransportGoesOverTheLinkChosenInTheDialog()
+        {
+            var lib = Lib();
+            var options = Options().Replace("useCombinedTransport='0' LocateHost='' LocatePort='0'", "useCombinedTransport='1' LocateHost='127.0.0.1' LocatePort='" + port + "'");
+            var routing = Task.Run(() => lib.XRoute_CalculateRoute(
+                "<points><p type='' " + Poz + "/><p type='PR+' lon='1587000' lat='7003000'/><p type='PR-' lon='1445534' lat='7471811'/></points>", options));
+            SelectFerryConnection dialog = null;
+            while (dialog == null && !routing.IsCompleted)
+            {
+                await Task.Delay(100);
+                dialog = Application.OpenForms.OfType<SelectFerryConnection>().FirstOrDefault(f => f.Visible);
+            }
+            // the user picks Swinoujscie - Ystad and clicks OK
+            dialog?.Invoke((Action)(() =>
+            {
+                dialog.Controls.OfType<ListBox>().Single().SelectedValue = "CT-SWI-YST";
+                ((Button)dialog.AcceptButton).PerformClick();
+            }));
+            var route = XElement.Parse(await routing).Element("route");
+            var details = route.Elements("detail").ToList();
+            Assert.Equal(new[] { "Start", "Combined transport Swinoujscie - Ystad", "Via Ystad", "Destination" }, details.Select(d => (string)d.Attribute("desc")));
+            Assert.Equal(new[] { "1587000", "7003000", "1536714", "7437440" }, new[] { details[1], details[2] }.SelectMany(d => new[] { (string)d.Attribute("x"), (string)d.Attribute("y") }));
+            // road toll up to the start port, none over the sea
+            Assert.Equal((int)details[1].Attribute("distance"), route.Elements("maut").Sum(m => (int)m.Attribute("tollDistance")));
         }
 
         [Theory]
