@@ -13,6 +13,9 @@ namespace GalvedexIntf
 	/// </summary>
 	public static class UnmanagedExports
 	{
+		// The settings file the process had before Init (the host's own, as 028's test window has).
+		private static string hostIniFileName;
+
 		/// <summary>
 		/// The host's first call (028's test window: Init, then the lists, then Close). Reads the
 		/// library's settings, galvedex.settings.ini beside GalvedexIntf.dll, so the proxy is taken
@@ -24,6 +27,7 @@ namespace GalvedexIntf
 		{
 			try
 			{
+				hostIniFileName = Galvedex.Ini.IniFileName;
 				Galvedex.Ini.ReadIni(Path.Combine(Path.GetDirectoryName(typeof(UnmanagedExports).Assembly.Location), "galvedex.settings.ini"));
 				return String.Empty;
 			}
@@ -34,13 +38,14 @@ namespace GalvedexIntf
 		}
 
 		/// <summary>
-		/// Pairs every successful Init: the settings file is let go, so nothing is read from it
-		/// lazily afterwards. Returns true.
+		/// Pairs every successful Init: the settings file the process had before Init is read again
+		/// (none for a native host), so a host in the same process keeps its own settings. Returns true.
 		/// </summary>
 		[DllExport("Close", CallingConvention = CallingConvention.StdCall)]
 		public static bool Close()
 		{
-			Galvedex.Ini.IniFileName = null;
+			Galvedex.Ini.IniFileName = hostIniFileName;
+			Galvedex.Ini.ReadIni();
 			return true;
 		}
 

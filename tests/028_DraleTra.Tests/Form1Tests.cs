@@ -42,16 +42,16 @@ public class Form1Tests
                     Call(form, "btnReport_Click", form.btnReportDef, EventArgs.Empty);
                     Assert.Contains("<ReportDefinition id=\"trip\" org_id=\"501\"", form.tbOutput.Text);
 
-                    Call(form, "btnTEST_Click", form.btnTEST, EventArgs.Empty);    // one service pass
+                    Call(form, "btnTA_Click", form.btnTA, EventArgs.Empty);       // GalvedexIntf.dll's Init, VehicleList, Close
+                    Assert.Contains("registration=\"KR 54321\"", form.tbOutput.Text);
+
+                    Call(form, "btnTEST_Click", form.btnTEST, EventArgs.Empty);    // one service pass, on the window's settings after TA's Close
                     Assert.Contains("- GetAttachments", form.rtbLog.Text);
                     Assert.DoesNotContain("(Error)", form.rtbLog.Text);
                     Assert.True(File.Exists(Path.Combine(st.Dir, "C:", "Fenmedor", "SFM_TEST", "Services", "Galvedex", "TEST", "gbox.messages.xml")));
                     // the call history shows the paths below the window's base URL
                     Assert.Contains("GET: /client/1001/errandList", form.rtbCallHistory.Text);
                     Assert.Contains("PUT: /client/1001/box/12/passage", form.rtbCallHistory.Text);
-
-                    Call(form, "btnTA_Click", form.btnTA, EventArgs.Empty);       // GalvedexIntf.dll's Init, VehicleList, Close
-                    Assert.Contains("registration=\"KR 54321\"", form.tbOutput.Text);
                 }
             }
             finally
