@@ -525,9 +525,9 @@ namespace Jalbero {
 
                         doc.DocumentElement.AppendChild(param);
 
-                        // The folder is two levels above the executable's folder, in SFM_IC. It is
-                        // created when missing.
-                        string folder = string.Format(@"{0}\..\..\SFM_IC\", Path.GetDirectoryName(Application.ExecutablePath));
+                        // The folder is two levels above the program's folder (this library's, which a
+                        // service host's exe is not), in SFM_IC. It is created when missing.
+                        string folder = string.Format(@"{0}\..\..\SFM_IC\", Path.GetDirectoryName(typeof(Database).Assembly.Location));
                         // For example, an event at 2:03:04.005 on terminal 7 with id "A" and
                         // report 12 gives a name of the form
                         // <yyyyMMdd>_020304005_SET_7_A_id_12.xml.

@@ -30,7 +30,10 @@ public class ServiceTests
     [Fact]
     public void DoServiceWorkSequence_SendsAndFetchesEveryStep()
     {
-        using (var st = new Stands(Example, "event_max_route_point_count=3"))
+        // report 701 with a new id (the example's 0 writes no file), saved two folders above the program's (the tests' bin)
+        string reports = Path.Combine(Path.GetDirectoryName(typeof(ServiceMetods).Assembly.Location), "..", "..", "SFM_IC");
+        if (Directory.Exists(reports)) Directory.Delete(reports, true);
+        using (var st = new Stands(Example.Replace("[[\"701\",0,", "[[\"701\",702,"), "event_max_route_point_count=3"))
         {
             var log = new List<string>();
             var m = st.Metods<ServiceMetods>(log);
@@ -47,6 +50,7 @@ public class ServiceTests
             Assert.Contains("number=\"ZL/7/2024\"", m.webservice.RestClient.GET("/client/1001/errandList"));
             Assert.InRange(PassagePoints(m), 2, 5);
             Assert.Equal("PDF-1.4 scan of a delivery note", File.ReadAllText(Path.Combine(st.Dir, "att", "cmr51.pdf")));
+            Assert.Contains("<Response id=\"701\"", File.ReadAllText(Path.Combine(reports, "20240106_120000000_GBX_7_701_id_702.xml")));
 
             // to the database: the send results and the new sync marks
             string sql = st.SqlText;

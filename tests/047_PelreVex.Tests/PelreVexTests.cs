@@ -18,6 +18,8 @@ namespace PelreVex.Tests
         readonly string dir = Path.Combine(Path.GetTempPath(), "pelrevex-" + Guid.NewGuid().ToString("N"));
         readonly List<StubProcess> stubs = new List<StubProcess>();
         StubProcess jalbero;
+        // SaveReports' folder: two above the program's (here the tests' bin), not the process's exe (the test host's)
+        static readonly string Reports = Path.Combine(Path.GetDirectoryName(typeof(Service).Assembly.Location), "..", "..", "SFM_IC");
 
         string SqlLog => Path.Combine(dir, "sql.log");
 
@@ -25,14 +27,13 @@ namespace PelreVex.Tests
         void Start(string sysParam = "2024-05-01 00:00:00.000", string systems = null)
         {
             Directory.CreateDirectory(dir);
+            if (Directory.Exists(Reports)) Directory.Delete(Reports, true);
             var ftp = Stub("FtpServer", "{port}");
             jalbero = Stub("JalberoServer", "{port} jalbero.xml " + ftp.Port);
             string json = File.ReadAllText(Path.Combine(StubProcess.RepoRoot, "stubs", "JalberoServer", "sqlserver.json"))
                 .Replace("2024-05-01 00:00:00.000", sysParam)
                 .Replace("/tmp/jalbero-attachments/", dir + "/att/")
-                .Replace("127.0.0.1:18021", "127.0.0.1:" + ftp.Port)
-                // SaveReports writes its files two folders above the process's exe (here the test host's): id 0 writes none
-                .Replace("\"DS\", 1, 7001,", "\"DS\", 1, 0,");
+                .Replace("127.0.0.1:18021", "127.0.0.1:" + ftp.Port);
             if (systems != null)
                 json = json.Replace("[[1, \"Trans-Pol\", \"sfm\", \"sfm-pass\", \"http://127.0.0.1:18080/\"]]", systems);
             File.WriteAllText(Path.Combine(dir, "sql.json"), json.Replace("127.0.0.1:18080", "127.0.0.1:" + jalbero.Port));
@@ -97,6 +98,7 @@ namespace PelreVex.Tests
             Assert.Equal(File.ReadAllText(Path.Combine(StubProcess.RepoRoot, "stubs", "FtpServer", "files", "att", "cmr1.jpg")),
                 File.ReadAllText(Path.Combine(dir, "att", "5001_cmr1.jpg")));
             Assert.Contains("LAST_DT_ATTACH=2024-05-02 09:01:00.000", MarksWritten());
+            Assert.Contains("<Report id=\"DS\"", File.ReadAllText(Assert.Single(Directory.GetFiles(Reports, "*_SET_7_DS_id_7001.xml"))));
         }
 
         [Theory]

@@ -539,8 +539,9 @@ namespace Galvedex
 
             rxml.DocumentElement.AppendChild(xIC);
 
-            // Files go to a SFM_IC folder two levels above the program folder, created if missing.
-            string path = "{0}\\..\\..\\SFM_IC\\".FormatArgs(Path.GetDirectoryName(Application.ExecutablePath));
+            // Files go to a SFM_IC folder two levels above the program folder (this library's, which
+            // a service host's exe is not), created if missing.
+            string path = "{0}\\..\\..\\SFM_IC\\".FormatArgs(Path.GetDirectoryName(typeof(Database).Assembly.Location));
             // The file name starts with the event time to the millisecond, then terminal, report
             // id and new id, so names do not collide and sort by time.
             string filename = "{0}_GBX_{1}_{2}_id_{3}.xml".FormatArgs(
