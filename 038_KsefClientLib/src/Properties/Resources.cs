@@ -1,7 +1,6 @@
 // Written for the build: the strongly-typed accessor of the part's Properties/Resources.resx (SQL scripts of the
-// [ksef] schema, the FA(2)/FA(3) XSD bundles, the KSeF v1 InitToken XML template). The .resx itself was not in the
-// first commit; the accessor reads it by name when it is embedded (KsefClientLib.Properties.Resources) and
-// otherwise fails with MissingManifestResourceException naming the resource.
+// [ksef] schema, the FA(2)/FA(3) XSD bundles, the KSeF v1 InitToken XML template), embedded as
+// KsefClientLib.Properties.Resources.
 using System.Globalization;
 using System.Resources;
 
