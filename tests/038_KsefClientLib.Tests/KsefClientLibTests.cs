@@ -1,15 +1,21 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
+using System.Resources;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Text.RegularExpressions;
 using KsefClientLib.Http;
 using KsefClientLib.KsefApi.Services;
 using KsefClientLib.Workflow.Configuration;
 using KsefClientLib.Workflow.Hosting;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
 using Newtonsoft.Json.Linq;
 using TestSupport;
 using Xunit;
@@ -138,6 +144,7 @@ namespace KsefClientLib.Tests
         {
             var content = Stored(ksef.Job(Action("DownloadByKsef"), out _), "InvoiceImportContentUpdate");
             Assert.Contains("<P_2>FV/1/2025</P_2>", Encoding.UTF8.GetString(Convert.FromBase64String((string)content["content"])));
+            Assert.Equal("OK", (string)content["statusInfo"]);     // the SHA-256 KSeF gave matches the group's invoiceHash
         }
 
         [Fact]
@@ -146,6 +153,24 @@ namespace KsefClientLib.Tests
             var log = ksef.Job(Action("UpdateLimits"), out _);
             Assert.Equal(10000, (int)Stored(log, "SessionLimitsUpdate")["onlineSession"]["maxInvoices"]);
             Assert.Equal(30, (int)Stored(log, "SubjectRateLimitsUpdate")["rateLimits"]["invoiceSend"]["perMinute"]);
+        }
+
+        [Fact]
+        public void CheckDatabaseStructureCreatesTheTablesOnlyTheMissingObjectsThenTheLimitGroups()
+        {
+            var log = ksef.Job(new JObject { ["action"] = "CheckDatabaseStructure" }, out var result);
+            Assert.Null(result);
+            Assert.DoesNotContain("\nGO", log.Replace("\r", ""));   // batches split on the GO lines
+            int tables = log.IndexOf("create table [ksef].[AuthCredential]");
+            var checks = Regex.Matches(log, @"object_id\(N'\[ksef\]\.\[\w+\]'\) is null then");
+            var created = Regex.Matches(log, @"create (procedure|function) \[ksef\]\.\[(\w+)\]").Cast<Match>().ToList();
+            Assert.Equal(29, checks.Count);
+            Assert.InRange(tables, 0, checks[0].Index);
+            // db.json reports these four missing (object_id is null) and the other 25 present.
+            Assert.Equal(new[] { "GetQRCodeI", "InvoiceXmlUpdate", "GetLimitGroups", "RequestSimulation" }, created.Select(m => m.Groups[2].Value));
+            int init = log.IndexOf("merge [ksef].[LimitGroup]");
+            Assert.True(init > created.Last().Index && init > checks[28].Index);
+            Assert.True(log.IndexOf("select [ksef].[GetLimitGroups]()") > init);
         }
 
         [Theory]
@@ -220,7 +245,7 @@ namespace KsefClientLib.Tests
         {
             var input = JObject.Parse(Example("decrypt_rsa.json"));
             input["password"] = "wrong";
-            Assert.False(KsefFixture.Execute(input).StartsWith("{"));
+            Assert.Equal("Bad PKCS7 padding. Invalid length 100.", KsefFixture.Execute(input));
         }
 
         [Fact]
@@ -243,6 +268,36 @@ namespace KsefClientLib.Tests
             var input = JObject.Parse(Example("test_certificate.json"));
             input["privateKey"] = (string)JObject.Parse(File.ReadAllText(Path.Combine(StubProcess.RepoRoot, "stubs", "KsefServer", "data.json")))["privateKey"];
             Assert.Equal("RSA private key does not match certificate.", KsefFixture.Execute(input));
+        }
+    }
+
+    public class KsefResourcesTests
+    {
+        static JObject Example(string name) => JObject.Parse(File.ReadAllText(Path.Combine(KsefFixture.Examples, name)));
+
+        [Fact]
+        public void EverySqlResourceParsesAsTSql()
+        {
+            var set = new ResourceManager("KsefClientLib.Properties.Resources", typeof(KsefClientFactory).Assembly).GetResourceSet(CultureInfo.InvariantCulture, true, false);
+            var scripts = set.Cast<DictionaryEntry>().Where(e => ((string)e.Key).StartsWith("KSeF_") || ((string)e.Key).StartsWith("MS_KSeF_")).ToList();
+            Assert.Equal(31, scripts.Count);
+            foreach (var script in scripts)
+            {
+                new TSql160Parser(true).Parse(new StringReader((string)script.Value), out IList<ParseError> errors);
+                Assert.True(errors.Count == 0, script.Key + ": " + string.Join("; ", errors.Select(e => $"{e.Line}:{e.Column} {e.Message}")));
+            }
+        }
+
+        [Fact]
+        public void ValidateInvoiceAcceptsTheValidSample() => Assert.Equal("[]", KsefFixture.Execute(Example("validate_invoice.json")));
+
+        [Fact]
+        public void ValidateInvoiceReportsTheMalformedNipAndTheMissingElementWithTheirLabels()
+        {
+            var faults = JArray.Parse(KsefFixture.Execute(Example("validate_invoice_wrong.json")));
+            Assert.Equal(new[] { "Identyfikator podatkowy NIP /Faktura/Podmiot1/NIP", "Dane faktury /Faktura/Fa" }, faults.Select(f => $"{f["label"]} {f["path"]}"));
+            Assert.Equal("[0-9]{10}", (string)faults[0]["patterns"].Single());
+            Assert.Contains("List of possible elements expected: 'P_2'", (string)faults[1]["message"]);
         }
     }
 }
