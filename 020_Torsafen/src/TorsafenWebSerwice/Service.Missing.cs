@@ -2,7 +2,9 @@
 // the data classes, enums and async plumbing the operations name, with the members Galvilix uses (types
 // from its use; a nested result type Galvilix only reaches through a member, e.g. StreetPosition, AnswerResult,
 // PlanningHistoricalResult, PlanningItemSelectionResult, is named here). The values of an enum are the ones the
-// code uses; an enum the code never sets holds UNKNOWN only, since the XML serializer refuses an empty enum.
+// code uses (enumTemperatureZone: the zone numbers SetTemperatureSettings casts to it; enumPlanningStatus: PLANNED at
+// the number of enumPlanningPlaceItemResultStatus.PLANNED, which it is compared with); an enum the code never sets
+// holds UNKNOWN only, since the XML serializer refuses an empty enum.
 namespace Torsafen.TorsafenWebSerwice {
     using System;
     using System.Xml.Serialization;
@@ -987,7 +989,6 @@ namespace Torsafen.TorsafenWebSerwice {
     public enum enumGeoFenceTransferStatus {
         DELETED,
         DELIVERED,
-        Value,
     }
     [XmlType(Namespace="http://torsafen.org")]
     public enum enumGeoFencingEventType {
@@ -1061,6 +1062,7 @@ namespace Torsafen.TorsafenWebSerwice {
     }
     [XmlType(Namespace="http://torsafen.org")]
     public enum enumPlanningStatus {
+        PLANNED,
         FINISHED,
     }
     [XmlType(Namespace="http://torsafen.org")]
@@ -1090,7 +1092,7 @@ namespace Torsafen.TorsafenWebSerwice {
     }
     [XmlType(Namespace="http://torsafen.org")]
     public enum enumTemperatureZone {
-        UNKNOWN,
+        UNKNOWN, TEMPERATURE1, TEMPERATURE2, TEMPERATURE3, TEMPERATURE4, TEMPERATURE5, TEMPERATURE6,
     }
     [XmlType(Namespace="http://torsafen.org")]
     public enum enumTextMessageStatus {

@@ -1114,7 +1114,7 @@ namespace Torsafen.TorsafenWebSerwice {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PlanningPlaceItemResult))]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://torsafen.example")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://torsafen.org")]
     public class PlaceItemResult : Place {
         
         private IdentifierPerson driverField;
