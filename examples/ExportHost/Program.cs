@@ -42,8 +42,10 @@ namespace ExportHost
                     var words = Split(line);
                     if (words.Count == 0 || words[0].StartsWith("#"))
                         continue;
+                    // of overloads with as many parameters, the first whose types the words convert to
                     var method = type.GetMethods(AnyInstance)
-                        .FirstOrDefault(m => m.Name == words[0] && m.GetParameters().Length == words.Count - 1);
+                        .Where(m => m.Name == words[0] && m.GetParameters().Length == words.Count - 1)
+                        .OrderBy(m => Converts(m, words.Skip(1).ToArray()) ? 0 : 1).FirstOrDefault();
                     if (method == null)
                     {
                         Console.WriteLine(words[0] + ": no such method with " + (words.Count - 1) + " argument(s)");
@@ -130,6 +132,19 @@ namespace ExportHost
                     e = e.InnerException;
                 Console.WriteLine(e.Message);
             }
+        }
+
+        static bool Converts(MethodInfo method, string[] words)
+        {
+            var parameters = method.GetParameters();
+            try
+            {
+                for (int i = 0; i < words.Length; i++)
+                    if (!parameters[i].IsOut)
+                        Convert(words[i], parameters[i].ParameterType.IsByRef ? parameters[i].ParameterType.GetElementType() : parameters[i].ParameterType);
+                return true;
+            }
+            catch (Exception) { return false; }
         }
 
         /// <summary>A word as the parameter's type: DateTime, numbers, bool, enum or string (invariant culture).</summary>
