@@ -763,8 +763,6 @@ namespace torronix
                 retVal.Append(field.fieldDescription);
                 retVal.AppendLine("</fieldDescription>");
                 retVal.Append("      <maxStringLength>");
-                // Here the inner value is written; the getFormResponse overload writes the wrapper
-                // object instead, so the two overloads can differ for this field.
                 retVal.Append(field.maxStringLength.value);
                 retVal.AppendLine("</maxStringLength>");
                 retVal.Append("      <mobileManadatory>");
@@ -827,7 +825,7 @@ namespace torronix
                 retVal.Append(field.fieldDescription);
                 retVal.AppendLine("</fieldDescription>");
                 retVal.Append("      <maxStringLength>");
-                retVal.Append(field.maxStringLength);
+                retVal.Append(field.maxStringLength.value);
                 retVal.AppendLine("</maxStringLength>");
                 retVal.Append("      <mobileManadatory>");
                 retVal.Append(field.mobileManadatory);
@@ -1742,8 +1740,8 @@ namespace torronix
 #region  form message API
 
         /// <summary>
-        /// Writes the wrapper objects for isRead and sendstatusLastChangeTime rather than their
-        /// inner values. Their text is whatever those types' ToString gives. Any missing id throws.
+        /// Writes the inner values of isRead and sendstatusLastChangeTime (empty when the latter is
+        /// absent). Any missing id throws.
         /// </summary>
         private string formMessageToXML(Api_FormMessageTO message)
         {
@@ -1754,7 +1752,7 @@ namespace torronix
             retVal.Append(message.formId.id);
             retVal.AppendLine("</formId>");
             retVal.Append("  <isRead>");
-            retVal.Append(message.isRead);
+            retVal.Append(message.isRead.value);
             retVal.AppendLine("</isRead>");
             retVal.Append("  <messageId>");
             retVal.Append(message.messageId.id);
@@ -1763,7 +1761,7 @@ namespace torronix
             retVal.Append(message.sendstatus);
             retVal.AppendLine("</sendstatus>");            
             retVal.Append("  <sendstatusLastChangeTime>");
-            retVal.Append(message.sendstatusLastChangeTime);
+            retVal.Append(message.sendstatusLastChangeTime?.value);
             retVal.AppendLine("</sendstatusLastChangeTime>");
             retVal.Append("  <timestamp>");
             retVal.Append(message.timestamp.value);

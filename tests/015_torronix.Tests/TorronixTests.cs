@@ -71,7 +71,9 @@ namespace Torronix.Tests
             Assert.Contains("<displayName>Order form</displayName>", client.getFormById(126));
             Assert.Null(client.getFormById(999));
             Assert.Contains("<fomrId>125</fomrId>", client.getFormByName("Delivery report"));
-            Assert.Contains("<fieldDescription>Pallets</fieldDescription>", client.getForm(125, true));
+            var form = client.getForm(125, true);
+            Assert.Contains("<fieldDescription>Pallets</fieldDescription>", form);
+            Assert.Contains("<maxStringLength>4</maxStringLength>", form);
             Assert.Null(client.getForm(126, true));
             Assert.Contains("Message form 126 not found", client.getLastError());
         }
@@ -146,6 +148,7 @@ namespace Torronix.Tests
             Assert.Single(messages);
             Assert.Contains("<messageId>9101</messageId>", messages[0]);
             Assert.Contains("<fieldData>Jan Nowicki</fieldData>", messages[0]);
+            Assert.Contains("<isRead>False</isRead>", messages[0]);
             Assert.True(client.getFormMessagesInInbox(new DateTime(2024, 5, 1), new DateTime(2024, 5, 31)));
             Assert.Single(All(client.isNextFormMessageInInbox, client.getNextFormMessageInInbox));
             Assert.False(client.getFormMessagesInInbox(new DateTime(2024, 6, 1), new DateTime(2024, 6, 30)));
