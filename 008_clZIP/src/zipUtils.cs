@@ -3,6 +3,9 @@ using System;
 // IO
 using System.IO;
 using System.IO.Compression; 
+using System.Runtime.InteropServices;
+
+using RGiesecke.DllExport;
 
 namespace clZIP
 {
@@ -67,6 +70,7 @@ namespace clZIP
 
     static class DllExportFunction
     {
+        [DllExport("compressFiles", CallingConvention = CallingConvention.StdCall)]
         static string compressFiles(
             string AFiles, 
             string ADestinationFile) 

@@ -1,16 +1,19 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using fenmeDor;
+using RGiesecke.DllExport;
 using System.IO;
 
 namespace HereMapLib
 {
     static class UnmanagedExports
     {
+        [DllExport("Execute", CallingConvention = CallingConvention.StdCall)]
         public static void Execute(object inputData, out object result)
         {
             result = HereClient.Execute(inputData);
@@ -20,6 +23,7 @@ namespace HereMapLib
         /// Returns 1 when the input text matches an action name exactly (case-sensitive), otherwise
         /// 0.
         /// </summary>
+        [DllExport("IsAction", CallingConvention = CallingConvention.StdCall)]
         public static void IsAction(object inputData, out object result)
         {
             string _action = $"{inputData}";

@@ -1,10 +1,12 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
+using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using System.Security;
 
 using fenmeDor;
+using RGiesecke.DllExport;
 
 namespace RestClientLib
 {
@@ -13,6 +15,7 @@ namespace RestClientLib
         /// <summary>
         /// REST client - execute request
         /// </summary>
+        [DllExport("Execute", CallingConvention = CallingConvention.StdCall)]
         public static void Execute(object inputData, out object result)
         {
             try
@@ -25,6 +28,7 @@ namespace RestClientLib
             }
         }
 
+        [DllExport("IsAction", CallingConvention = CallingConvention.StdCall)]
         public static void IsAction(object inputData, out object result)
         {
             try
