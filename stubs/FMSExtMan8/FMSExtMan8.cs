@@ -3,8 +3,9 @@
 // tables its SQL reads (FuelUsage, SubTripData, TripData, GPSData, Messages, MessageStateHistory, FMTerminalData)
 // come from an XML data file: the path in the environment variable FMSEXTMAN8_DATA, else FMSExtMan8.xml beside
 // this DLL. Organisation.ExecuteSQLQuery runs no SQL engine: it recognises the query shapes 002 sends by the
-// tables they name, reads their filters (TOP, key bounds, dates, type lists, order) and computes the rows from the
-// tables; any other "select … from TABLE" returns that table's rows (TOP honoured).
+// tables they name (FuelUsage's by the whole query), reads their filters (TOP, key bounds, dates, type lists, order)
+// and computes the rows from the tables; any other "select * from TABLE" returns that table's rows (TOP honoured),
+// and any other query is refused.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -162,7 +163,7 @@ namespace FMSExtMan8
 
         public GPSPositions get_GPSPositionsXMostRecent(int x) => new GPSPositions(positions.Skip(Math.Max(0, positions.Count - x)));
         public GPSPositions get_GPSPositionsByIDBetweenXY(int x, int y, bool active) => new GPSPositions(Active(positions.Where(p => p.ID >= x && p.ID <= y), active));
-        public GPSPositions get_GPSPositionsSinceID(int id, bool active) => new GPSPositions(Active(positions.Where(p => p.ID > id), active));
+        public GPSPositions get_GPSPositionsSinceID(int id, bool active) => new GPSPositions(Active(positions.Where(p => p.ID >= id), active));
         public GPSPositions get_GPSPositionsAfterDate(DateTime date) => new GPSPositions(positions.Where(p => p.TimeStamp > date));
         public GPSPositions get_GPSPositionsByDateRange(DateTime from, DateTime to) => new GPSPositions(positions.Where(p => p.TimeStamp >= from && p.TimeStamp <= to));
 
@@ -178,7 +179,7 @@ namespace FMSExtMan8
         public Events get_EventsXMostRecent(int x, string ids) { var l = OfIds(ids).ToList(); return new Events(l.Skip(Math.Max(0, l.Count - x))); }
         public Events get_EventsByID(int id) => new Events(events.Where(e => e.ID == id));
         public Events get_EventsByIDBetweenXY(int x, int y, string ids) => new Events(OfIds(ids).Where(e => e.ID >= x && e.ID <= y));
-        public Events get_EventsSinceID(int id, string ids) => new Events(OfIds(ids).Where(e => e.ID > id));
+        public Events get_EventsSinceID(int id, string ids) => new Events(OfIds(ids).Where(e => e.ID >= id));
         public Events get_EventsAfterDate(DateTime from, string ids) => new Events(OfIds(ids).Where(e => e.StartTime > from));
         public Events get_EventsByDateRange(DateTime from, DateTime to, string ids) => new Events(OfIds(ids).Where(e => e.StartTime >= from && e.StartTime <= to));
 

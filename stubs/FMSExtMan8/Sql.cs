@@ -1,6 +1,6 @@
 // Part of the FMSExtMan8 stand-in: answers Organisation.ExecuteSQLQuery for the query shapes 002_QuadeLix sends,
-// from the data file's tables (no SQL engine). The shape is told by the tables the query names; its filters are
-// read from the query text.
+// from the data file's tables (no SQL engine). The shape is told by the tables the query names (FuelUsage's by
+// the whole query: 002's select list with its where or order by); its filters are read from the query text.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -42,7 +42,7 @@ namespace FMSExtMan8
             if (Regex.IsMatch(sql, @"from\s+dbo\.FMTerminalData\s+f\b", I)) return TerminalData(sql);
             if (Regex.IsMatch(sql, @"from\s+dbo\.MessageStateHistory\s+st\b", I)) return StateMessages(sql);
             if (Regex.IsMatch(sql, @"from\s+SubTripData\s+st\b", I)) return SubTrips(sql);
-            if (Regex.IsMatch(sql, @"from\s+FuelUsage\b", I)) return Fuel(sql);
+            if (Regex.IsMatch(sql, FuelQuery, I)) return Fuel(sql);
             Match t = Regex.Match(sql, @"^\s*select\s+(?:top\s+-?\d+\s+)?\*\s+from\s+(?:dbo\.)?(\w+)\s*$", I);
             if (!t.Success) throw new InvalidOperationException("Query not supported by the FMSExtMan8 stand-in: " + sql);
             List<XElement> table = Data.Table(t.Groups[1].Value);
@@ -51,6 +51,8 @@ namespace FMSExtMan8
         }
 
         static readonly string[] FuelColumns = { "iVehicleID", "liFuelKey", "dtFillDate", "fFillOdo", "liEngineSeconds", "fLitres", "fCost", "sCur", "fBaseCost", "sBaseCur" };
+        static readonly string FuelQuery = @"^\s*select\s+(?:top\s+-?\d+\s+)?" + string.Join(@"\s*,\s*", FuelColumns) + @"\s+from\s+FuelUsage\s+"
+            + @"(?:where\s+liFuelKey\s*>=\s*-?\d+(?:\s+and\s+liFuelKey\s*<=\s*-?\d+)?|order\s+by\s+dtFillDate\s+desc)\s*$";
 
         static ADOR.Recordset Fuel(string sql)
         {

@@ -52,10 +52,11 @@ namespace QuadeLix.Tests
         public void GpsPositions_SinceIdOfActiveVehicles()
         {
             ISiemens q = Logged();
-            Assert.Equal(1, q.GetGPSPositionsSinceID(501, true));
-            var line = All(q.IsNextGPSPosition, q.GetNextGPSPosition).Single();
-            Assert.Equal(13, line.Split(';').Length - 1);
-            Assert.Equal("101;7;502", string.Join(";", line.Split(';').Take(3)));
+            // from the given position on, that one included ("w tym"); 503's vehicle is not in the organisation
+            Assert.Equal(2, q.GetGPSPositionsSinceID(501, true));
+            var lines = All(q.IsNextGPSPosition, q.GetNextGPSPosition);
+            Assert.Equal(13, lines[1].Split(';').Length - 1);
+            Assert.Equal(new[] { "101;7;501", "101;7;502" }, lines.Select(l => string.Join(";", l.Split(';').Take(3))));
         }
 
         [Fact]
