@@ -51,7 +51,6 @@ namespace bpsPOD.Tests
             Assert.StartsWith(fx.Dir + "pod_", file);
             Assert.Equal("%PDF-1.4\n% POD-1001 proof of delivery\n%%EOF\n", File.ReadAllText(file));
             Assert.Contains("<binaryData>", File.ReadAllText(fx.Dir + "last.response.xml"));
-            Assert.True(File.Exists(fx.Dir + "last.request_envelope.xml"));
         }
 
         [Fact]

@@ -50,6 +50,7 @@ public class GusLibTests : IClassFixture<GusServerFixture>
     [Fact]
     public void GetCompanyInfo_BadSourceXml_ReturnsExceptionMessage()
     {
-        Assert.False(string.IsNullOrEmpty(GusLib.Main.GetCompanyInfo(GusServerFixture.Key, gus.Url, "not xml")));
+        var parse = Assert.Throws<System.Xml.XmlException>(() => new System.Xml.XmlDocument().LoadXml("not xml"));
+        Assert.Equal(parse.Message, GusLib.Main.GetCompanyInfo(GusServerFixture.Key, gus.Url, "not xml"));
     }
 }

@@ -90,8 +90,9 @@ namespace wsPocztexIntf.Tests
             Assert.Contains("errorNumber=\"1002\"", Call("zapiszList", "<Dane " + Login + "><listZwyklyType guid=\"D0001\" /></Dane>"));
         }
 
+        /// <summary>The service's 401 refusal (Mono's web services leave that message's {0}: {1} unfilled).</summary>
         [Fact]
         public void AWrongLoginIsAnError() =>
-            Assert.StartsWith("ERROR: ", Call("clearEnvelope", "<Dane uzytkownik=\"fenmedor\" haslo=\"zle\" />"));
+            Assert.Matches(@"^ERROR: The request failed with HTTP status (401: Unauthorized|\{0\}: \{1\})\.$", Call("clearEnvelope", "<Dane uzytkownik=\"fenmedor\" haslo=\"zle\" />"));
     }
 }
