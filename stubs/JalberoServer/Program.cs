@@ -48,14 +48,14 @@ namespace JalberoServer
             string text = File.ReadAllText(file);
             if (args.Length > 2) text = text.Replace("{ftpport}", args[2]);
             data = (Data)new XmlSerializer(typeof(Data)).Deserialize(new StringReader(text));
-            var listener = new HttpListener { AuthenticationSchemes = AuthenticationSchemes.Basic, Realm = "Jalbero" };
+            var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + int.Parse(args[0]) + "/");
             listener.Start();
             Console.WriteLine("JalberoServer listening on 127.0.0.1:" + args[0]);
             while (true)
             {
                 var context = listener.GetContext();
-                // one request a connection: Mono's listener can lose a request sent on a kept-alive connection
+                // one request a connection: on kept-alive connections Mono answered the calls here many times slower
                 context.Response.KeepAlive = false;
                 try { Handle(context); }
                 catch (Exception ex) { Console.WriteLine(ex); }
@@ -65,8 +65,11 @@ namespace JalberoServer
 
         static void Handle(HttpListenerContext context)
         {
-            var identity = context.User?.Identity as HttpListenerBasicIdentity;
-            if (identity == null || identity.Name != data.user || identity.Password != data.password)
+            // the Basic login is checked here, not by the listener: Mono's listener answering its own 401 can
+            // leave this serving thread waiting forever for the next request
+            string auth = context.Request.Headers["Authorization"];
+            if (auth == null || !auth.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase)
+                || Encoding.UTF8.GetString(Convert.FromBase64String(auth.Substring(6).Trim())) != data.user + ":" + data.password)
             {
                 context.Response.StatusCode = 401;
                 context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"Jalbero\"");
@@ -77,7 +80,7 @@ namespace JalberoServer
                 request.LoadXml(reader.ReadToEnd());
             var body = request.GetElementsByTagName("Body", SoapNs).Cast<XmlElement>().First();
             var call = body.ChildNodes.OfType<XmlElement>().First();
-            Console.WriteLine("{0} {1} {2}", call.LocalName, identity.Name, context.Request.Url.AbsolutePath);
+            Console.WriteLine("{0} {1} {2}", call.LocalName, data.user, context.Request.Url.AbsolutePath);
             string reply;
             int status = 200;
             lock (data)
