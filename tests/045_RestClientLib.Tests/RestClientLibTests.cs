@@ -169,15 +169,23 @@ namespace RestClientLib.Tests
         public async Task BasicCredentialsAnswerTheServersChallenge()
         {
             int port = StubProcess.FreePort();
-            using (var listener = new HttpListener { AuthenticationSchemes = AuthenticationSchemes.Basic })
+            // the challenge is answered here, not by the listener (Mono's own 401 can leave GetContext waiting)
+            using (var listener = new HttpListener())
             {
                 listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
                 listener.Start();
                 var served = Task.Run(() =>
                 {
                     var context = listener.GetContext();
-                    var identity = (HttpListenerBasicIdentity)context.User.Identity;
-                    var bytes = System.Text.Encoding.UTF8.GetBytes(identity.Name + ":" + identity.Password);
+                    while (context.Request.Headers["Authorization"] == null)
+                    {
+                        context.Response.StatusCode = 401;
+                        context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"erp\"");
+                        context.Response.Close();
+                        context = listener.GetContext();
+                    }
+                    string login = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(context.Request.Headers["Authorization"].Substring(6)));
+                    var bytes = System.Text.Encoding.UTF8.GetBytes(login);
                     context.Response.ContentType = "text/plain; charset=utf-8";
                     context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     context.Response.Close();
