@@ -6,9 +6,7 @@ using System.Windows;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DevExpress.Utils;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Native;
 
 namespace LorraVio {
   public static class Extensions {
@@ -213,7 +211,7 @@ namespace LorraVio {
       // A cluster passes this check even when it is not selected. Its children are then filtered
       // one by one below, so with onlySelected the array may be created and still get nothing
       // added.
-      if (!onlySelected || item.IsSelectedMapItem() || item.ClusteredItems?.Count > 0) {
+      if (!onlySelected || CustomClusterItemFactory.IsSelectedMapItem(item) || item.ClusteredItems?.Count > 0) {
         if (itemJsonArray == null) {
           itemJsonArray = new JArray();
         }
@@ -230,10 +228,10 @@ namespace LorraVio {
               // written as null.
               jitem.layer = i.Layer?.Name;
               jitem.id = id;
-              if (i.IsSelectedMapItem()) {
+              if (CustomClusterItemFactory.IsSelectedMapItem(i)) {
                 jitem.selected = 1;
               }
-              if (!onlySelected || i.IsSelectedMapItem()) {
+              if (!onlySelected || CustomClusterItemFactory.IsSelectedMapItem(i)) {
                 itemJsonArray.Add(jitem);
               }
             }
@@ -245,10 +243,10 @@ namespace LorraVio {
             dynamic jitem = new JObject();
             jitem.layer = item.Layer?.Name;
             jitem.id = id;
-            if (item.IsSelectedMapItem()) {
+            if (CustomClusterItemFactory.IsSelectedMapItem(item)) {
               jitem.selected = 1;
             }
-            if (!onlySelected || item.IsSelectedMapItem()) {
+            if (!onlySelected || CustomClusterItemFactory.IsSelectedMapItem(item)) {
               itemJsonArray.Add(jitem);
             }
           }

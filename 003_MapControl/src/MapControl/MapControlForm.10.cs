@@ -2,20 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Input;
 using System.Drawing.Drawing2D;
 
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Native;
 using LorraVio;
 
 using System.Net.Sockets;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MapControl;
-using DevExpress.XtraEditors.Container;
 
 namespace MapControl
 {
@@ -38,7 +35,7 @@ namespace MapControl
 					// With Control held, counts the unclustered items already selected in every
 					// vector layer; the count is sent to the listener with the request. Without
 					// Control it stays 0.
-					if (Keyboard.Modifiers == System.Windows.Input.ModifierKeys.Control)
+					if (ModifierKeys == Keys.Control)
 					{
 						foreach (var layer in mapClient?.Layers)
 						{

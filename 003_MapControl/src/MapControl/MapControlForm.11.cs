@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Native;
 using LorraVio;
 using Newtonsoft.Json.Linq;
 
@@ -28,13 +27,13 @@ namespace MapControl
             {
                 // Scrolling stays on with no modifiers or with exactly Ctrl+Shift; any other key
                 // combination turns it off.
-                if (System.Windows.Input.Keyboard.Modifiers == System.Windows.Input.ModifierKeys.None || System.Windows.Input.Keyboard.Modifiers == mkCtrlShift)
+                if (ModifierKeys == Keys.None || ModifierKeys == mkCtrlShift)
                 {
                     scrolling = true;
                 }
                 // Drag preparation runs only with no modifiers; a Ctrl+Shift press scrolls but
                 // never starts a drag.
-                if (System.Windows.Input.Keyboard.Modifiers != System.Windows.Input.ModifierKeys.None)
+                if (ModifierKeys != Keys.None)
                 {
                     return;
                 }

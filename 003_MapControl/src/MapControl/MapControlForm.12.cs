@@ -1,7 +1,6 @@
 using LorraVio;
 using DevExpress.Map;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Native;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -10,8 +9,6 @@ using System.Drawing;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Keyboard = System.Windows.Input.Keyboard;
-using Key = System.Windows.Input.Key;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
 
@@ -21,14 +18,14 @@ namespace MapControl
     {
         private static readonly String defaultDragContentFormat = System.Windows.Forms.DataFormats.Text;
         private static readonly System.Windows.Point nullPoint = new System.Windows.Point(0, 0);
-        private static System.Windows.Input.ModifierKeys mkCtrlShift = System.Windows.Input.ModifierKeys.Control | System.Windows.Input.ModifierKeys.Shift;
+        private static Keys mkCtrlShift = Keys.Control | Keys.Shift;
 
         private void mapClient_MouseMove(object sender, MouseEventArgs e)
         {
             if (dragContent != null
                 && dragMouseButton == e.Button
                 && dragMouseButton == MouseButtons.Left
-                && Keyboard.Modifiers == 0
+                && ModifierKeys == 0
                 && sender is DevExpress.XtraMap.MapControl)
             {
                 System.Windows.Point srcPoint = new System.Windows.Point(e.Location.X, e.Location.Y);
@@ -43,7 +40,7 @@ namespace MapControl
             else mapClient_CancelDragDrop();
 
 
-            if (mapClient.EnableScrolling && Keyboard.IsKeyUp(Key.LeftShift) && Keyboard.IsKeyUp(Key.RightShift) && Keyboard.Modifiers != 0)
+            if (mapClient.EnableScrolling && (ModifierKeys & Keys.Shift) == 0 && ModifierKeys != 0)
                 mapClient.EnableScrolling = false;
         }
 
@@ -55,7 +52,7 @@ namespace MapControl
             if (!(sender is DevExpress.XtraMap.MapControl))
                 return;
 
-            if (e.Button == MouseButtons.Right && Keyboard.Modifiers == 0 && mapProxy.ListenerSupportCommand((int)MapControlCommand.MenuCommand))
+            if (e.Button == MouseButtons.Right && ModifierKeys == 0 && mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapItemPopup))
             {
                 dynamic items = mapClient_GetHitItems(e.Location, false);
                 // Null or empty hit results send no menu command to the listener.
@@ -69,7 +66,7 @@ namespace MapControl
                     obj.location.y = screenPoint.Y;
                     obj.items = ((string)items.ToString(Formatting.None)).JsonToDynamicObject();
 
-                    dynamic reply = mapProxy.ListenerExecCommand((int)MapControlCommand.MenuCommand, obj.ToString(Formatting.None));
+                    dynamic reply = mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapItemPopup, obj.ToString(Formatting.None));
                     if (reply != null)
                         reply.ToString();
                 }
@@ -115,8 +112,8 @@ namespace MapControl
                     {
                         mapOverlayItem1_zoom.Text = String.Format("zoom:{0}", this.lastZoomLevel);
                         mapOverlayItem2_zoom.Text = String.Format("GC:{0:F3}", GC.GetTotalMemory(false) / 1024.0);
-                        if (mapProxy.ListenerSupportCommand((int)MapControlCommand.MapZoomLevelChanged))
-                            mapProxy.ListenerExecCommand((int)MapControlCommand.MapZoomLevelChanged, zoom);
+                        if (mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapZoomChanged))
+                            mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapZoomChanged, zoom);
                     }), String.Format("{0}", this.lastZoomLevel).Replace(',', '.'));
                 }
                 catch (Exception ex) { Logger.exception(ex, "Task(mapClient_OverlaysArranged)"); }

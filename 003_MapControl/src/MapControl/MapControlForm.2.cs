@@ -1,9 +1,6 @@
 using LorraVio;
 using DevExpress.Map;
-using DevExpress.Map.Native;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
-using DevExpress.Utils.MVVM.Services;
 using DevExpress.XtraMap;
 using System;
 using System.Collections.Generic;
@@ -57,7 +54,7 @@ namespace MapControl
 
             // Without parameters the whole block is skipped, leaving the designer defaults and no
             // overlays.
-            var lInitParams = AInitParams!=null ? AInitParams.ToString().JsonToDynamicObject() : null;
+            dynamic lInitParams = AInitParams!=null ? AInitParams.ToString().JsonToDynamicObject() : null;
             if (lInitParams != null)
             {
                 ((ISupportInitialize)mapClient).BeginInit(); SuspendLayout();

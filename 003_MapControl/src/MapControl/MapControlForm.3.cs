@@ -6,7 +6,6 @@ using DevExpress.XtraMap;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using static LorraVio.Extensions;
-using MapControl.Properties;
 
 namespace MapControl
 {
@@ -77,7 +76,7 @@ namespace MapControl
                             checkKind == null
                             ||
                             (
-                                ((MapVectorLayerKind)checkKind == MapVectorLayerKind.bing)
+                                ((MapVectorLayerKind)checkKind == MapVectorLayerKind.items)
                                 && ((result as VectorItemsLayer).Data as MapItemStorage) != null
                             )
                             ||

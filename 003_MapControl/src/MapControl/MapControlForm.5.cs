@@ -2,7 +2,6 @@ using LorraVio;
 using DevExpress.Map;
 using DevExpress.Utils;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Drawing;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

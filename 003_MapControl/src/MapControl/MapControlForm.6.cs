@@ -1,32 +1,9 @@
 using System.CodeDom.Compiler;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Alerter;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.FluentDesignSystem;
-using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ColorPicker;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraEditors.Registrator;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Helpers;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Drawing;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpressProxy;
-using DevExpress.Map.Native;
-using System.Windows.Media.TextFormatting;
 using LorraVio;
-using static LorraVio.HelperFunc;
-using static LorraVio.MyFunc;
 using static LorraVio.Extensions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -57,7 +34,7 @@ namespace MapControl
 
             // The drop point arrives in screen coordinates, so it is converted to map client
             // coordinates before the hit test.
-            var items = mapClient_GetHitItems(mapClient.PointToClient(new Point(e.X, e.Y)), false);
+            dynamic items = mapClient_GetHitItems(mapClient.PointToClient(new Point(e.X, e.Y)), false);
             MapControlEvents eventId = items != null && items.Count > 0 && mapProxy.ListenerSupportCommand(105) ? MapControlEvents.mceMapItemDragDrop :
                 !mapProxy.ListenerSupportCommand(33) ? MapControlEvents.mceMapDragDrop : 0;
 

@@ -9,7 +9,6 @@ using System.Linq;
 
 using DevExpress.XtraMap;
 using DevExpress.Utils;
-using DevExpress.XtraMap.Native;
 using DevExpress.Map;
 using System.Drawing.Drawing2D;
 
@@ -205,7 +204,7 @@ namespace MapControl
 
                 if (mapProxy.ListenerSupportCommand(102))
                 {
-                    mapProxy.ListenerExecCommand(102);
+                    mapProxy.ListenerExecCommand(102, null);
                 }
 
                 this.m_lock_selection_change = false;

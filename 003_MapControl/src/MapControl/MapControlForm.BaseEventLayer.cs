@@ -25,7 +25,7 @@ namespace MapControl {
                     this.tbTarget.Text += "  - {0}\r\n".FormatArgs(item);
                 }
             }
-            if (!this.mapProxy.ListenerSupportCommand((int)MapControlAPI.OnDragEnter)) {
+            if (!this.mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapDragEnter)) {
                 return;
             }
 
@@ -42,7 +42,7 @@ namespace MapControl {
                 dragEventArgs.data = e.Data.GetData(defaultDragContentFormat);
             }
 
-            string outputObjStr = this.mapProxy.ListenerExecCommand((int)MapControlAPI.OnDragEnter, dragEventArgs.ToString(Newtonsoft.Json.Formatting.None))?.ToString();
+            string outputObjStr = this.mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapDragEnter, dragEventArgs.ToString(Newtonsoft.Json.Formatting.None))?.ToString();
             if (outputObjStr.IsNullOrEmpty()) {
                 return;
             }
@@ -61,9 +61,9 @@ namespace MapControl {
                 this.tbTarget.Text = "mapClient_DragLeave\r\n";
             }
 
-            if (this.mapProxy.ListenerSupportCommand((int)MapControlAPI.OnDragLeave)) {
+            if (this.mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapDragLeave)) {
                 // Drag leave carries no payload, so null is sent as the argument.
-                this.mapProxy.ListenerExecCommand((int)MapControlAPI.OnDragLeave, (object)null);
+                this.mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapDragLeave, (object)null);
             }
         }
 

@@ -1,11 +1,6 @@
 using DevExpress.Map;
-using DevExpress.Map.Kml.Model;
-using DevExpress.Map.Native;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
-using DevExpress.Utils.Serializing.Helpers;
 using DevExpress.XtraMap;
-using DevExpress.XtraMap.Native;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -16,7 +11,6 @@ using System.Windows.Forms;
 
 using LorraVio;
 using static LorraVio.Extensions;
-using DevExpress.XtraMap.Drawing;
 
 
 namespace MapControl

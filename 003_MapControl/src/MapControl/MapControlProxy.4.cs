@@ -5,7 +5,6 @@ using LorraVio;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using DevExpress.XtraMap;
-using DevExpress.Data.Map;
 using DevExpress.Utils;
 
 namespace MapControl

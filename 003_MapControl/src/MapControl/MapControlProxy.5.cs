@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Map;
-using DevExpress.Map.Native;
 using DevExpress.Utils;
 using DevExpress.XtraMap;
 using Newtonsoft.Json;

@@ -11,7 +11,6 @@ using System.Resources;
 using System.Drawing.Imaging;
 #else
 using System.Windows.Media;
-using System.Windows.Controls;
 using System.Windows;
 using System.Windows.Interop;
 #endif

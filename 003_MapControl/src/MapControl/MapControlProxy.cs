@@ -14,6 +14,7 @@ namespace MapControl
         private object m_Listener;
         StreamWriter m_logStream;
 
+        [RGiesecke.DllExport.DllExport]
         public static void CreateMapControl(
             [MarshalAs(UnmanagedType.IUnknown)] out object Result)
         {
@@ -44,7 +45,7 @@ namespace MapControl
             // Shapes are built outside the lock, so only the storage update below holds it;
             // AddResult sums what LoadItems returns for each item.
             foreach (var parameterItem in parameter.items) {
-                AddResult += mapForm.LoadItems(typeof(GeoJsonMapItem), items, selectItems, parameterItem, mapForm.mapClient);
+                AddResult += GeoJsonMapItem.LoadItems(items, selectItems, parameterItem, mapForm.mapClient);
             }
 
             lock (lock_AddItem) {
