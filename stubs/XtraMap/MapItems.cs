@@ -291,7 +291,7 @@ namespace DevExpress.XtraMap
     /// <summary>What a layer shows: the map's zoom and scale when the clusterer is asked.</summary>
     public class MapViewport
     {
-        internal double PixelsPerDegree;
+        internal double PixelsPerDegree = 256 / 360.0;
     }
 
     public abstract class MapClustererBase

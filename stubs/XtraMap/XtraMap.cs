@@ -192,7 +192,6 @@ namespace DevExpress.XtraMap
         internal MapSelectedItemCollection(MapItemsLayerBase layer) { this.layer = layer; }
 
         public int Count => items.Count;
-        public object this[int index] => items[index];
         public bool Contains(object item) => items.Contains(item);
         public void Add(object item) { if (!items.Contains(item)) { items.Add(item); Changed(); } }
         public void AddRange(IEnumerable list) { BeginUpdate(); foreach (var item in list) Add(item); EndUpdate(); }
@@ -246,7 +245,6 @@ namespace DevExpress.XtraMap
     public class LayerCollection : Collection<LayerBase>
     {
         private readonly MapControl map;
-        public LayerCollection() { }
         internal LayerCollection(MapControl map) { this.map = map; }
         public LayerBase Find(Predicate<LayerBase> match) => this.FirstOrDefault(l => match(l));
         protected override void InsertItem(int index, LayerBase item) { item.Map = map; base.InsertItem(index, item); }
