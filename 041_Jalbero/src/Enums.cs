@@ -7,8 +7,8 @@ namespace Jalbero
     /// <summary>
     /// Report kinds. The first three are the reports Webservice builds, in the order
     /// 047 ServiceMetods.GetReports casts 0..2 (its LAST_DT_REP_ names come from them);
-    /// 044 asks for Driver / Vehicle / Trailer definitions; 047's test window uses the other names
-    /// of the first three.
+    /// 044 asks for Driver / Vehicle / Trailer definitions (the EVENT, DAILYSERVICE and TASK ones);
+    /// 047's test window uses the other names of the first three.
     /// </summary>
     public enum ReportType
     {

@@ -607,11 +607,11 @@ namespace Jalbero
             // An unknown report type returns null rather than throwing.
             switch (reportId)
             {
-                case ReportType.DAILYSERVICE: case ReportType.DailyService:
+                case ReportType.DAILYSERVICE: case ReportType.DailyService: case ReportType.Vehicle:
                     return (getReportDef_dailyServiceXml());
-                case ReportType.EVENT: case ReportType.Events:
+                case ReportType.EVENT: case ReportType.Events: case ReportType.Driver:
                     return (getReportDef_eventXml());
-                case ReportType.TASK: case ReportType.TasksReports:
+                case ReportType.TASK: case ReportType.TasksReports: case ReportType.Trailer:
                     return (getReportDef_taskXml());
                 default:
                     return (null);

@@ -45,7 +45,7 @@ namespace Jalbero.Tests
             Assert.Equal("PID>T12,T12>T11,T11>CN,CN>C21,C21>NEXT,NEXT>",
                 string.Join(",", def.SelectNodes("/ReportDefinition/Question").Cast<XmlNode>().Select(q => q.Attributes["id"].Value + ">" + q.GetAttrValue("nextquestion"))));
             Assert.Equal(def.OuterXml, ws.getReportDefXml(ReportType.TasksReports).OuterXml);
-            Assert.Null(ws.getReportDefXml(ReportType.Driver));
+            Assert.Equal(def.OuterXml, ws.getReportDefXml(ReportType.Trailer).OuterXml);
         }
 
         [Theory]

@@ -34,8 +34,12 @@ namespace JalberoIntf.Tests
                 defs.LoadXml((string)Call("ReportDefList", url, "sfm", "sfm-pass", "c1"));
                 Assert.Equal("DS,EVENT,TASK", string.Join(",", Ids(defs, "/List/ReportDefinition")));
 
-                // 041 builds no Driver / Vehicle / Trailer definitions, so ReportDef answers its error text.
-                Assert.Equal("Błąd pobierania listy definicji raportu (id=Driver)", Call("ReportDef", "Driver", url, "sfm", "sfm-pass", "c1"));
+                // Vehicle is the daily service report; a name that is no report type answers the error text.
+                var vehicleDef = new XmlDocument();
+                vehicleDef.LoadXml((string)Call("ReportDef", "Vehicle", url, "sfm", "sfm-pass", "c1"));
+                Assert.Equal("DS", vehicleDef.SelectSingleNode("/ReportDefinition/@id").Value);
+                Assert.Equal("Q10,Q20", string.Join(",", Ids(vehicleDef, "/ReportDefinition/Question")));
+                Assert.Equal("Błąd pobierania listy definicji raportu (id=Truck)", Call("ReportDef", "Truck", url, "sfm", "sfm-pass", "c1"));
 
                 Assert.Equal(true, Call("Close"));
                 Assert.StartsWith("Object reference not set", (string)Call("DriverList", url, "sfm", "sfm-pass", "c1"));
