@@ -215,6 +215,7 @@ namespace QuadeLix
                 while (!tmpRow.EOF)
                 {
                     xmlOut.Append("\n<row");
+                    pom = 1;
 
                     foreach (ADOR.Field onecolumn in tmpRow.Fields)
                     {
@@ -230,9 +231,9 @@ namespace QuadeLix
                         if ((fName != "") && (onecolumn.Value != null))
                         {
                             tmpValue = onecolumn.Value.ToString();
-                            // Double quotes in values are turned into &quot; so the value stays
-                            // inside its attribute.
-                            xmlOut.Append(" " + fName + "=\"" + tmpValue.Replace("\"", "&quot;") + "\"");
+                            // Ampersands, less-than signs and double quotes in values are turned
+                            // into entities so the value stays inside its attribute.
+                            xmlOut.Append(" " + fName + "=\"" + tmpValue.Replace("&", "&amp;").Replace("<", "&lt;").Replace("\"", "&quot;") + "\"");
                         }
                     }
                     xmlOut.Append("/>");
