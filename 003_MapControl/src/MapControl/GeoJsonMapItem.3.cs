@@ -159,7 +159,7 @@ namespace MapControl
                     }
                     // Each entry in segments becomes one slice; a missing value counts as 0 and a
                     // missing width as -1.
-                    foreach (dynamic seg in style?.segments)
+                    foreach (dynamic seg in style?.segments ?? new object[0])
                     {
                         PieSegment pieSeg = new PieSegment()
                         {
