@@ -33,6 +33,7 @@ namespace MapControl
                     return index;
                 // Every property except style and hint, and except null values, becomes an
                 // attribute.
+                if (json.properties != null)
                 foreach (var prop in json.properties)
                 {
                     if (prop.Name != "style" && prop.Name != "hint" && prop.Value != null)
