@@ -118,6 +118,7 @@ namespace MapControl
                     this.toolTipController.KeepWhileHovered = (bool)((lInitParams.hintHover ?? 1) == 1);
                     this.toolTipController.ShowShadow = (bool)((lInitParams.hintShadow ?? 1) == 1);
                     // добавление сток в Layers (for json stream result)
+                    if (lInitParams.layers != null)
                     foreach (var i in lInitParams.layers)
                     {
                         this.InitLayerFromParams(i);
