@@ -127,8 +127,8 @@ namespace MapControl
                 if (cacheOptions != null && layerParams?.provider?.cache != null)
                 {
                     cacheOptions.DiskFolder = (string)layerParams.provider.cache.folder;
-                    cacheOptions.DiskLimit = (((int)layerParams.provider.cache.diskLimit > 0) ? ((int)layerParams.provider.cache.diskLimit) : (-1));
-                    cacheOptions.MemoryLimit = (((int)layerParams.provider.cache.memoryLimit > 0) ? ((int)layerParams.provider.cache.memoryLimit) : 64);
+                    cacheOptions.DiskLimit = ((((int?)layerParams.provider.cache.diskLimit ?? 0) > 0) ? ((int)layerParams.provider.cache.diskLimit) : (-1));
+                    cacheOptions.MemoryLimit = ((((int?)layerParams.provider.cache.memoryLimit ?? 0) > 0) ? ((int)layerParams.provider.cache.memoryLimit) : 64);
                 }
             }
             else if (layerParams.type == MapLayerType.vector.ToString())
@@ -176,7 +176,7 @@ namespace MapControl
                 }
                 // The clusterer and its Clustered handler are attached only once per layer, so
                 // repeated calls do not subscribe the handler again.
-                if (isNew)
+                if (isNew && vectorLayer.Data != null)
                 {
                     DistanceBasedClusterer distanceBasedClusterer = new DistanceBasedClusterer();
                     distanceBasedClusterer.ItemMinSize = 35;
