@@ -42,7 +42,7 @@ namespace MapControl
 				evt = MapControlEvents.mceMapItemDragOver;
 			}
 			else {
-				if (!mapProxy.ListenerSupportCommand(32))
+				if (mapProxy.ListenerSupportCommand(32))
 					evt = MapControlEvents.mceMapDragOver;
 				else
 					return;
