@@ -29,7 +29,7 @@ namespace MapControl
 				vIndice = 0;
 				// Copies each JSON argument into a plain object array so the logger receives them
 				// as separate format arguments.
-				while ((vIndice < vJson.args.Count))
+				while ((vJson.args != null) && (vIndice < vJson.args.Count))
 				{
 					vLista.Add(vJson.args[vIndice]);
 					vIndice = vIndice + 1;
