@@ -494,8 +494,8 @@ namespace WebUtils
                 request.Method = method;
                 request.PreAuthenticate = true;
 
-                request.Headers.Add("Accept", "application/json");
-                request.Headers.Add("Authorization", "Bearer <ACCESS_TOKEN>");
+                if (string.IsNullOrEmpty(accept)) request.Accept = "application/json";
+                if (!string.IsNullOrEmpty(authorization)) request.Headers.Add("Authorization", authorization);
                 request.Headers.Add("Cookie", "JSESSIONID=<SESSION_ID>; path=/");
 
                 // password is used both inside the Basic credentials and, on its own, as a Cookie
@@ -535,7 +535,7 @@ namespace WebUtils
                     if (responseToBinaryFileName != string.Empty)
                     {  //for example application/pdf
 
-                        using (var fileStream = File.OpenWrite(responseToBinaryFileName))
+                        using (var fileStream = File.Create(responseToBinaryFileName))
                         {
                             using (var httpStream = response.GetResponseStream())
                             {
