@@ -116,7 +116,7 @@ namespace WebUtils
                 {
                     if (responseToBinaryFileName != string.Empty)
                     {
-                        using (Stream output = File.OpenWrite(responseToBinaryFileName))
+                        using (Stream output = File.Create(responseToBinaryFileName))
                         using (Stream input = resp.GetResponseStream())
                         {
                             input.CopyTo(output);
