@@ -364,7 +364,7 @@ namespace JPK
             {
                 // The file list is newline-separated. Carriage returns are stripped first, so both
                 // CRLF and LF input split the same way.
-                string[] repFiles = files.Replace("\r", "").Split('\n');
+                string[] repFiles = files.Replace("\r", "").Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
                 string initUploadSigned = InitUpload(repFiles, publicKey);
                 
@@ -507,6 +507,12 @@ namespace JPK
                         stream.Write(aesCryptedFile, 0, aesCryptedFile.Length);
                     }
                     string str = RestTools.CallWebRequest(request);
+                    if (str == "" && RestTools.error)
+                    {
+                        MessageBox.Show("[PutBlob] Wystąpił błąd podczas wysyłania zawartości pliku \n\n" + fileName, "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                        noerror = false;
+                        break;
+                    }
                     // A successful upload returns an empty body. Any text is treated as an XML
                     // error document, and the loop stops without sending the remaining parts.
                     if (str != "")
@@ -555,7 +561,12 @@ namespace JPK
                 stream.Write(bytes, 0, bytes.Length);
             }
             
-            RestTools.CallWebRequest(request);
+            string str = RestTools.CallWebRequest(request);
+            if (RestTools.error)
+            {
+                MessageBox.Show("[FinishUpload] Wystąpił błąd podczas wysyłania komunikatu FinishUpload \n\n" + str, "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return false;
+            }
 
             return true;
         }
