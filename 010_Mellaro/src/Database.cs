@@ -59,6 +59,7 @@ namespace Mellaro
             try
             {
                 db.Close();
+                db = null;
                 return true;
             }
             catch (Exception ex)
