@@ -73,6 +73,7 @@ namespace Mellaro
 
                     places.Proxy = myProxy;
                     positions.Proxy = myProxy;
+                    objects.Proxy = myProxy;
                 }
                 return true;
             }
