@@ -151,9 +151,9 @@ namespace fenmeDor
             {
                 get
                 {
-                    // When the server gave no character set, the text is replaced by a
-                    // placeholder. The raw bytes are still in contentStream.
-                    if (this.contentStream == null || string.IsNullOrWhiteSpace(this.characterSet))
+                    // When no text was stored and the server gave no character set, a
+                    // placeholder is returned. The raw bytes are still in contentStream.
+                    if (this._content == null && (this.contentStream == null || string.IsNullOrWhiteSpace(this.characterSet)))
                         return "[binary data, content type: " + this.contentType + "]";
                     return this._content;
                 }
