@@ -451,12 +451,11 @@ namespace XServer_lib
 
                 doc.DocumentElement.AppendChild(xml_child);
             }
+            ret = doc.OuterXml;
             try
             {
                 doc.Save(filename);
 
-                
-                ret = doc.OuterXml;
                 // Clear doc and release memory
                 doc = null;
                 // Collect garbage, i.e. clear doc
@@ -501,7 +500,8 @@ namespace XServer_lib
 
                 ret += string.Format(
                     "<address country=\"{0}\" state=\"{1}\" postCode=\"{2}\" city=\"{3}\" city2=\"{4}\" street=\"{5}\" number=\"{6}\" xmerc=\"{7}\" ymerc=\"{8}\"/>\n",
-                    adr.country, adr.state, adr.postCode, adr.city, adr.city2, adr.street, adr.houseNumber, x_mercator, y_mercator);
+                    ConvertXML(adr.country ?? ""), ConvertXML(adr.state ?? ""), ConvertXML(adr.postCode ?? ""), ConvertXML(adr.city ?? ""),
+                    ConvertXML(adr.city2 ?? ""), ConvertXML(adr.street ?? ""), ConvertXML(adr.houseNumber ?? ""), x_mercator, y_mercator);
             }
             ret += "</findAddress>";
             return ret;
