@@ -117,6 +117,7 @@ namespace FenmeDor {
 
 			try {
 				db.Close();
+				db = null;
 				return true;
 			}
 			catch (Exception e) {
