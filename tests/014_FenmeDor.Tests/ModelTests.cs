@@ -73,6 +73,8 @@ public class ModelTests
     [InlineData(52.06, 21.04, 52.0, 21.0, 52.1, 21.1, 52.05, 21.05)]  // slanted: to the projection
     [InlineData(52.05, 21.2, 52.0, 21.0, 52.1, 21.0, 52.05, 21.0)]    // along a meridian: to the foot on it
     [InlineData(52.1, 21.1, 52.0, 21.0, 52.0, 21.0, 52.0, 21.0)]      // a segment of one point
+    [InlineData(52.2, 21.0, 52.0, 21.0, 52.1, 21.0, 52.1, 21.0)]      // past the end of a meridian: to the nearer end
+    [InlineData(52.2, 21.2, 52.0, 21.0, 52.1, 21.1, 52.1, 21.1)]      // past the end of a slanted one: to the nearer end
     public void DistanceToSegment_MeasuresToTheFootWithinTheSegment(double lat, double lon, double lat1, double lon1, double lat2, double lon2, double footLat, double footLon)
     {
         long expected = new LaLoDegPoint(lat, lon).MetersTo(footLat, footLon);

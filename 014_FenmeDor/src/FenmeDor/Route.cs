@@ -123,7 +123,7 @@ namespace FenmeDor
           if (GeoP.Latitude.InRange(Geo1.Latitude, Geo2.Latitude))
             return GeoP.MetersTo(GeoP.Latitude, Geo1.Longitude);
 
-          return GeoP.MetersTo(Geo1);
+          return Math.Min(GeoP.MetersTo(Geo1), GeoP.MetersTo(Geo2));
         }
 
         // Near-horizontal segment, handled the same way along longitude.
@@ -132,7 +132,7 @@ namespace FenmeDor
           if (GeoP.Longitude.InRange(Geo1.Longitude, Geo2.Longitude))
             return GeoP.MetersTo(Geo1.Latitude, GeoP.Longitude);
 
-          return GeoP.MetersTo(Geo1);
+          return Math.Min(GeoP.MetersTo(Geo1), GeoP.MetersTo(Geo2));
         }
 
         // A is the projection parameter of GeoP onto the line through Geo1 and Geo2. It is 0 at
@@ -152,7 +152,7 @@ namespace FenmeDor
       long dist1 = GeoP.MetersTo(Geo1);
       long dist2 = GeoP.MetersTo(Geo2);
 
-      return (dist1 < dist2) ? dist2 : dist1;
+      return (dist1 < dist2) ? dist1 : dist2;
     }
     #endregion
 
