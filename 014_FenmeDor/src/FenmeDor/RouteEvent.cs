@@ -245,12 +245,14 @@ namespace FenmeDor
           if (points2Del.Count <= 0)
             break;
 
+          // Candidates closest to their segment are removed first.
+          points2Del.Sort((a, b) => a.m_Factor.CompareTo(b.m_Factor));
+
           while (this.count > AMaxCount && points2Del.Count > 0)
           {
             var geoSmall = points2Del[0];
-            // Points are matched by lp, so points that share an lp can remove a different point
-            // than the candidate.
-            var Geo = points.Find(item => item.lp == geoSmall.lp);
+            // Points are matched by reference, so only the candidate itself is removed.
+            var Geo = points.Find(item => ReferenceEquals(item, geoSmall));
             if (Geo != null)
               m_Points.Remove(Geo);
 
