@@ -384,6 +384,8 @@ namespace Galvedex
                         _lastResponse.contentStream.SaveToFile(outputFileName);
 
                         _lastResponse.content = outputFileName;
+
+                        return outputFileName;
                     }
                 }
 
