@@ -63,7 +63,7 @@ namespace fenmeDor {
         /// it again on the way out.
         /// </summary>
         public virtual bool CheckProcExists(string checkProc, string defaultProc = null, string defaultProcScript = null) {
-            bool Started = connection != null;
+            bool Started = connection != null && connection.State == ConnectionState.Open;
             // Single quotes are doubled so that the name stays inside the N'...' literal.
             string quotedProc = (checkProc ?? string.Empty).Replace("'", "''");
             try {
@@ -110,9 +110,10 @@ namespace fenmeDor {
             if (connection == null) {
                 return true;
             }
-            // Keeps the live connection string so that a later Connect() without arguments reuses
-            // it.
-            m_lastConnectionString = connection.ConnectionString;
+            // Keeps the live connection string, when none is stored yet, so that a later Connect()
+            // without arguments reuses it.
+            if (m_lastConnectionString == null)
+                m_lastConnectionString = connection.ConnectionString;
             connection.Close();
             return true;
         }
@@ -160,7 +161,7 @@ namespace fenmeDor {
         }
 
         public virtual bool ResetConnection() {
-            // Connect() reuses the string that Disconnect just saved.
+            // Connect() reuses the stored connection string.
             return Disconnect() && Connect();
         }
     }
