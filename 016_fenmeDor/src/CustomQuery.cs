@@ -97,16 +97,19 @@ namespace fenmeDor {
 
         public System.Data.DataTable ExecuteIntoTable() {
             System.Data.DataTable result;
+            bool loaded = false;
             try {
                 using (System.Data.IDataReader reader = ExecuteReader()) {
                     result = new System.Data.DataTable();
                     result.Load(reader);
                     reader.Close();
+                    loaded = true;
                     return result;
                 }
             } finally {
-                // Commits even when reading fails, because the commit sits in finally.
-                Commit();
+                // Commits only when reading succeeded; otherwise the transaction is left for Dispose to roll back.
+                if (loaded)
+                    Commit();
             }
         }
 
