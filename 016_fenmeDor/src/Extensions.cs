@@ -154,7 +154,7 @@ namespace fenmeDor
          // DateTime.MinValue stands for "no date" and formats as an empty string, as in the other
          // date formatters below.
          if (date > DateTime.MinValue)
-            return date.ToString(fmt);
+            return date.ToString(fmt, ci);
 
          return string.Empty;
       }
@@ -276,15 +276,12 @@ namespace fenmeDor
             var inputBytes = new byte[transformation.InputBlockSize];
             var outputBytes = new byte[transformation.OutputBlockSize];
             int readBytes;
-            bool firstRead = true;
-            // A short read after the first one ends the loop, and that short block is then fed to
+            // A short read ends the loop, and that short block is then fed to
             // the final transforms below; a stream that returns short reads mid-way is cut off at
             // that point.
             while ((readBytes = input.Read(inputBytes, 0, inputBytes.Length)) > 0)
             {
-               if (firstRead)
-                  firstRead = false;
-               else if (readBytes < inputBytes.Length) //but the full block was not read
+               if (readBytes < inputBytes.Length) //but the full block was not read
                {
                   //this should be the end of the stream
                   break;
