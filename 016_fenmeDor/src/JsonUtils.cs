@@ -209,12 +209,12 @@ namespace fenmeDor
 
         /// <summary>
         /// Whitespace or null input is returned unchanged. Anything else must be valid JSON or
-        /// JToken.Parse throws.
+        /// parsing throws.
         /// </summary>
         public static string RemoveNullFields(this string json)
         {
             if (string.IsNullOrWhiteSpace(json)) return json;
-            JToken token = JToken.Parse(json);
+            JToken token = JsonConvert.DeserializeObject<JToken>(json, new JsonSerializerSettings { DateParseHandling = DateParseHandling.None, FloatParseHandling = FloatParseHandling.Decimal });
             JToken cleanToken = RemoveNullFields(token);
             return cleanToken.ToString(Formatting.None);
         }
