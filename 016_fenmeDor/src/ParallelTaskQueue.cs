@@ -128,7 +128,7 @@ namespace fenmeDor
             }
 
             // The slot is passed on before completion is signalled, so a continuation on the
-            // returned task sees the next job already started.
+            // returned task sees the next job already holding the slot.
             TaskCompleted();
 
             if (canceled)
@@ -165,7 +165,7 @@ namespace fenmeDor
 
             if (next != null)
             {
-                Start(next);
+                Task.Run(() => Start(next));
             }
         }
 
