@@ -163,11 +163,12 @@ namespace fenmeDor
         }
 
         /// <summary>
-        /// Nullable&lt;T&gt; is not counted here, so T? targets go through the JSON path in
-        /// ExecuteScalar.
+        /// Nullable&lt;T&gt; is judged by its underlying type, so T? targets of simple types go
+        /// through ConvertTo in ExecuteScalar.
         /// </summary>
         private static bool IsSimpleType(Type t)
         {
+            t = Nullable.GetUnderlyingType(t) ?? t;
             if (t.IsEnum) return true;
             if (t.IsPrimitive) return true; // int, long, double, bool, byte...
             return t == typeof(decimal)
