@@ -67,7 +67,7 @@ namespace FenmeDor
 			if (string.IsNullOrEmpty(imputText) || string.IsNullOrEmpty(skipText))
 				return false;
 			int n = imputText.IndexOf(skipText);
-			if (n < 0)
+			if (n != 0)
 				return false;
 			outputText += skipText;
 			if (imputText.Length == skipText.Length)
@@ -391,9 +391,12 @@ namespace FenmeDor
 
 			var buffer = new StringBuilder(xml.Length);
 
-			foreach (char c in xml)
+			for (int i = 0; i < xml.Length; i++)
 			{
-				if (IsLegalXmlChar(c))
+				char c = xml[i];
+				if (char.IsHighSurrogate(c) && i + 1 < xml.Length && char.IsLowSurrogate(xml[i + 1]))
+					buffer.Append(c).Append(xml[++i]);
+				else if (IsLegalXmlChar(c))
 					buffer.Append(c);
 				else if (invalidReplaceChar != '\0')
 					buffer.Append(invalidReplaceChar);
