@@ -10,8 +10,6 @@ namespace MILEDEX.Tests
     public sealed class MiledexFixture : IDisposable
     {
         public StubProcess Server { get; } = StubProcess.Start("MiledexServer", "{port}");
-        // the corridor calls keep a copy in this fixed folder (a drive path, below the working folder under Mono)
-        public MiledexFixture() => System.IO.Directory.CreateDirectory("C:/Fenmedor/SFM/TEMP/MILEDEX_TEST/TESTY/MILEDEX");
         public string Url => "http://127.0.0.1:" + Server.Port + "/ExternalInterfaceService.asmx";
         public void Dispose() => Server.Dispose();
     }

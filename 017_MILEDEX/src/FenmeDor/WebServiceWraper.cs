@@ -708,7 +708,7 @@ namespace FenmeDor
             Utils.setAttrValue(xmlNode, "description", I.strDescription);
 
             System.Xml.XmlNode xmlNodeQ, xmlNodeA;
-            foreach (struQuestion q in I.arrQuestions)
+            foreach (struQuestion q in I.arrQuestions ?? new struQuestion[0])
             {
                 // A next question of 0 or less means the report ends after this question.
                 String iID = q.intNextQuestionId <= 0 ? "END" : q.intNextQuestionId.ToString();
@@ -2346,7 +2346,7 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                         foreach (struActivityDef r1 in res.arrActivityDef)
                         {
                             reportsIS.Add(String.Format("{0}={1}", r1.intActivityId, r1.strDescription));
-                            foreach (struQuestion q in r1.arrQuestions)
+                            foreach (struQuestion q in r1.arrQuestions ?? new struQuestion[0])
                             {
                                 if (q.boolFromDictionary && q.arrAnswers != null && q.arrAnswers.Length > 1)
                                 {
@@ -2811,7 +2811,7 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                 System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
                 doc.XmlResolver = null;
                 doc.LoadXml(corridorXML);
-                doc.Save(@"C:\Fenmedor\SFM\TEMP\MILEDEX_TEST\TESTY\MILEDEX\test.CorridorInfoToMILEDEX.xml");
+                try { doc.Save(@"C:\Fenmedor\SFM\TEMP\MILEDEX_TEST\TESTY\MILEDEX\test.CorridorInfoToMILEDEX.xml"); } catch (System.Exception) { }
                 return CorridorInfoToMILEDEX(new CorridorInfo(doc.DocumentElement));
             }
             return null;
@@ -2919,7 +2919,7 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                     String ret = CorridorInfoFromMILEDEX(res.objFilledCorridor).GetXML();
                     System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
                     doc.LoadXml(ret);
-                    doc.Save(@"C:\Fenmedor\SFM\TEMP\MILEDEX_TEST\TESTY\MILEDEX\test.RegisterCorridor.xml");
+                    try { doc.Save(@"C:\Fenmedor\SFM\TEMP\MILEDEX_TEST\TESTY\MILEDEX\test.RegisterCorridor.xml"); } catch (System.Exception) { }
                     return ret;
                 }
 
