@@ -5,6 +5,7 @@ using System.Linq;
 using System.Xml;
 using Torsafen.TorsafenWebSerwice;
 using System.Diagnostics;
+using System.Globalization;
 using System.Web;
 using System.Xml.XPath;
 
@@ -505,7 +506,7 @@ namespace Torsafen
                         if (path.Question == "LT")
                         {
                             if (!string.IsNullOrEmpty(path.Answer.Value))
-                                tfu = int.Parse(path.Answer.Value);
+                                tfu = double.Parse(path.Answer.Value.Replace(',', '.'), CultureInfo.InvariantCulture);
                         }
                         else
                         {
