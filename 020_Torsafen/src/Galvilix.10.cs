@@ -367,6 +367,8 @@ namespace Torsafen
                                                 DateTimeType = enumSelectionDateTimeAndIdType.GET_MODIFIED_SINCE_LAST_REQUEST
                                                 };
           result                              = wsTorsafen.Get_ActivityReport_V11(login, activityReportSel);
+          errorMessage    = FormatError    (result.Errors);
+          warningMessage  = FormatWarning  (result.Warnings);
           if (result.ActivityReportItems != null && result.ActivityReportItems.Length > 0)
             {
             foreach (TorsafenWebSerwice.ActivityReportItem_V11 item in result.ActivityReportItems)
@@ -634,6 +636,8 @@ namespace Torsafen
                                               DateTimeType = enumSelectionDateTimeType.GET_MODIFIED_SINCE_LAST_REQUEST
                                               };
           TorsafenWebSerwice.GetServiceTimesTachoDetailResult_V5   tachoResult = Local_Get_ServiceTimesTachoDetail_V5(serviceTimesSel);
+          errorMessage    = FormatError   (tachoResult.Errors);
+          warningMessage  = FormatWarning (tachoResult.Warnings);
           if (tachoResult.ServiceTimes != null && tachoResult.ServiceTimes.Length > 0)
             {
             foreach (TorsafenWebSerwice.ServiceTimeTachoDetail_V5 item in tachoResult.ServiceTimes) tachoList.Add(item);
