@@ -140,7 +140,7 @@ namespace Torsafen
                         + this.item.Vehicle.TorsafenID.ToString() + " ; "
                         + this.item.Driver.TorsafenID.ToString() + " ; "
                         + this.item.BeginDate.ToString("yyyy-MM-dd HH:mm:ss,fff") + " ; "
-                        + this.item.EndDate.Value.ToString("yyyy-MM-dd HH:mm:ss,fff") + " ; "
+                        + (this.item.EndDate.HasValue ? this.item.EndDate.Value.ToString("yyyy-MM-dd HH:mm:ss,fff") : "") + " ; "
                         + this.item.KmBegin.ToString() + " ; "
                         + this.item.KmEnd.ToString() + " ; "
                         + (this.item.KmEnd - this.item.KmBegin).ToString() + " ; "
