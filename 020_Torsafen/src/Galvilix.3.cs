@@ -379,7 +379,7 @@ namespace Torsafen
             if ((currentMarker != null) && (currentMarker.Value > cDate2000))
             {
                 path = Path.Combine(path, string.Format("{0:yyyyMMdd}", currentMarker.Value));
-                path = Path.Combine(path, string.Format("{0:HHmmssfff}__{1:yyyyMMdd HHmmssfff}", currentMarker.Value, nextMarker.Value));
+                path = Path.Combine(path, string.Format("{0:HHmmssfff}__{1:yyyyMMdd HHmmssfff}", currentMarker.Value, nextMarker));
             }
 
             if (!Directory.Exists(path)) Directory.CreateDirectory(path);
