@@ -419,10 +419,12 @@ namespace Torsafen
             xItem.setAttrValue("lkm2", TachoData.KmsEnd);
             xItem.setAttrValue("tacho", TachoPointCode);
             xItem.setAttrValue("org_tacho", WorkingCode);
-            // Position is dereferenced without a null check, so a tacho detail with no position
-            // throws here.
-            xItem.setAttrValue("lon", TachoData.Position.Longitude);
-            xItem.setAttrValue("lat", TachoData.Position.Latitude);
+            // Lon and lat are written only when the tacho detail has a position.
+            if (TachoData.Position != null)
+            {
+                xItem.setAttrValue("lon", TachoData.Position.Longitude);
+                xItem.setAttrValue("lat", TachoData.Position.Latitude);
+            }
             xItem.setAttrValue("isCoDriver", TachoData.IsCoDriver ? 1 : 0);
             xItem.setAttrValue("DT_Modify", ToModificationDateString(TachoData.ModificationDate));
 
