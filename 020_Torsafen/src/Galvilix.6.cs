@@ -319,9 +319,8 @@ namespace Torsafen {
         }
         public bool SetActivityPTO(int ptoNo, int ON, int OFF) {
             ActivityPTO[] _PTO = this.PTO;
-            // ptoNo is 1-based. Because the upper bound is strict, the last array slot can never
-            // be reached: with a PTO array of length 3, only numbers 1 and 2 are accepted.
-            if (ptoNo > 0 && ptoNo < _PTO.Length) {
+            // ptoNo is 1-based: with a PTO array of length 3, numbers 1 to 3 are accepted.
+            if (ptoNo > 0 && ptoNo <= _PTO.Length) {
                 ptoNo--;
                 // If either activity ID is zero or negative, that PTO slot is cleared instead of
                 // being set.

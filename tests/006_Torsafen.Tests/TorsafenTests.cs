@@ -197,6 +197,8 @@ namespace Torsafen.Tests
             Assert.True(torsafen.SetActivityPTO(1, 20, 21));
             var list = XElement.Parse(torsafen.GetActivityPTO(Yesterday));
             Assert.Equal(new[] { "20 1", "21 0" }, list.Elements("Activity").Select(a => a.Attribute("id").Value + " " + a.Attribute("state").Value));
+            Assert.True(torsafen.SetActivityPTO(4, 30, 31));    // the last of the four slots
+            Assert.False(torsafen.SetActivityPTO(5, 30, 31));
         }
 
         [Fact]
