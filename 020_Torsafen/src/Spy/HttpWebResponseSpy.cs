@@ -98,6 +98,7 @@ namespace Spy
 			string result = string.Empty;
 			int index = 0;
 			int p;
+			int code;
 			// Each search starts after the previous entity, and a match at position 0 is not taken
 			// because IndexOf must return above zero.
 			while ((p = Content.IndexOf( "&#x", index )) > 0)
@@ -107,12 +108,12 @@ namespace Spy
 				if ((p = Content.IndexOf( ";", index )) > 0)
 				{
 					s = Content.Substring( index + 3, p - index - 3 );
-					// One-character codes and codes sorting below "20", such as "1f", become
+					// One-character codes and codes below hex 20, such as "1f", become
 					// spaces so XML parsing accepts them; other entities are copied back
 					// unchanged.
 					if (s.Length < 2)
 						s = " ";
-					else if (s.ToLower( ).CompareTo( "20" ) < 0)
+					else if (int.TryParse( s, System.Globalization.NumberStyles.HexNumber, null, out code ) && code < 0x20)
 						s = "  ";
 					if (s == " " || s == "  ")
 						result += "    " + s;
@@ -120,6 +121,8 @@ namespace Spy
 						result += "&#x" + s + ";";
 					index = p + 1;
 				}
+				else
+					break;
 			}
 
 			// index stays 0 when nothing matched, so the buffered bytes are returned as read.
