@@ -71,11 +71,14 @@ namespace WebApi
                 // own fields.
                 if (!response.Content.Contains("errorCode"))
                 {
-                    data = "{\"errorCode\":\"$code$\",\"errorMessage\":\"$message$\",";
+                    var body = response.Content.Trim();
+                    var rest = body.StartsWith("{") ? body.Substring(1).TrimStart() : "}";
+                    data = "{\"errorCode\":\"$code$\",\"errorMessage\":\"$message$\"" + (rest.StartsWith("}") ? "" : ",");
                     data = data.Replace("$code$", ((int)(response.StatusCode)).ToString()).Replace("$message$", response.StatusDescription);
-                    // Substring(1) drops the body's first character, assumed to be '{', so {"a":1}
-                    // becomes {"errorCode":"400","errorMessage":"Bad Request","a":1}.
-                    data += response.Content.Substring(1);
+                    // The body's leading '{' is dropped, so {"a":1} becomes
+                    // {"errorCode":"400","errorMessage":"Bad Request","a":1}; an empty object or a
+                    // body that is not an object leaves only code and message.
+                    data += rest;
                 }
                 else
                 {
