@@ -93,9 +93,10 @@ namespace Spy
                     // Content is cut twice, first after the opening tag and then before the
                     // closing one, leaving only the base64 text.
                     Content = Content.Substring(start);
-                    tag = "</binaryData>";
-                    // If no closing tag follows, IndexOf gives -1 and Substring throws.
+                    // The closing tag may carry a namespace prefix, so the text is cut at the "</"
+                    // that opens it. If no closing tag follows, the search fails and an exception is thrown.
                     stop = Content.IndexOf(tag);
+                    stop = Content.LastIndexOf("</", stop);
                     Content = Content.Substring(0, stop);
                     MemoryStream fileStream = new MemoryStream();
                     // Ticks in the name keep repeated runs from overwriting earlier PDFs in the
