@@ -40,7 +40,7 @@ namespace bpsPOD
                     int.TryParse(Utils.PobierzWartosc(xeParams, "companyId"), out companyId);
                     int.TryParse(Utils.PobierzWartosc(xeParams, "docTypeId"), out docTypeId);
                     int.TryParse(Utils.PobierzWartosc(xeParams, "workFlowId"), out workFlowId);
-                    int.TryParse(Utils.PobierzWartosc(xeParams, "workFlowId"), out pathId);
+                    if (!int.TryParse(Utils.PobierzWartosc(xeParams, "pathId"), out pathId)) pathId = workFlowId;
                     nrJOB = Utils.PobierzWartosc(xeParams, "nrJOB");
                 }
                 try
