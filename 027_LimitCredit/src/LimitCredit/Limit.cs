@@ -76,16 +76,14 @@ namespace LimitCredit
                     using (StreamReader rd = new StreamReader((response.GetResponseStream())))
                     {
                         responseXML = rd.ReadToEnd();
-                        // Semicolons are wrapped around the response element so Split isolates it
-                        // as dane[1]; a semicolon earlier in the body would shift that index.
-                        responseXML = responseXML.Replace("<creditLimitCheckResponse", ";<creditLimitCheckResponse");
-                        responseXML = responseXML.Replace("/creditLimitCheckResponse>", "/creditLimitCheckResponse>;");
-
-                        string[] dane = responseXML.Split(';');
+                        // The response element is located by its opening and closing tags and cut
+                        // out of the body.
+                        int start = responseXML.IndexOf("<creditLimitCheckResponse", StringComparison.Ordinal);
+                        int end = start < 0 ? -1 : responseXML.IndexOf("/creditLimitCheckResponse>", start, StringComparison.Ordinal);
                         
-                        // If the response element is absent, dane has one entry and indexing it
-                        // throws.
-                        return dane[1];
+                        // If the response element is absent, a fault fragment is returned instead.
+                        if (end < 0) return "<creditLimitCheckResponse><faultstring>" + SecurityElement.Escape(companyId) + " - Nieprawidłowa odpowiedź usługi</faultstring></creditLimitCheckResponse>";
+                        return responseXML.Substring(start, end + "/creditLimitCheckResponse>".Length - start);
                     };
                 }
              }
