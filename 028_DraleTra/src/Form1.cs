@@ -554,6 +554,7 @@ namespace DraleTra
 
           if (type == GalvedexEndPointType.client)
           {
+            string selClientId = client_id;
             cbClientId.Items.Clear();
             XmlDocument doc = new XmlDocument();
             doc.InnerXml = input;
@@ -562,7 +563,7 @@ namespace DraleTra
               if (node.Name.ToLower() == "client") cbClientId.Items.Add(string.Format("{0} - {1}", node.GetAttrValue("id"), node.GetAttrValue("name")));
             }
             // Re-selects the current client id after the item list was rebuilt.
-            cbClientId.Text = client_id;
+            cbClientId.SelectedIndex = cbClientId.FindString(selClientId + " - ");
           }
 
           if (type == GalvedexEndPointType.report_v1)
