@@ -181,7 +181,14 @@ namespace DraleTra
             }
             finally
             {
-                timer.Change(checkPeriod, checkPeriod);
+                // OnStop may have disposed the timer while this tick was running.
+                try
+                {
+                    timer?.Change(checkPeriod, checkPeriod);
+                }
+                catch (ObjectDisposedException)
+                {
+                }
             }
         }
 
