@@ -69,6 +69,10 @@ namespace dalteza
             // finally block.
             ExecActionWithTimer(ref timeReadXML, () => 
             {
+                ActivityList = new List<Activity>();
+                LastActivity = null;
+                LastWeeklyRest = null;
+
                 // indata
                 XmlDocument xmlindata = new XmlDocument();
                 xmlindata.LoadXml(xml);
@@ -115,8 +119,6 @@ namespace dalteza
                 XmlNodeList nodeActivityList = xmlindata.SelectNodes("//tacho[@status!='0']");
                 DateTime VirtualRestStop = Norm.cDate2000;
                 int PreviousStatus = 0;
-                int PreviousIsFerry = 0;
-                int PreviousIsCrew = 0;
                 foreach (XmlNode nodeActivity in nodeActivityList)
                 {
                     // Ignorera aktiviteter
@@ -127,13 +129,11 @@ namespace dalteza
                     if (LastActivity != null && PreviousStatus == Utils.AttrAsInt(nodeActivity, "status", 0))
                     {
                         LastActivity.Stop = Utils.AttrAsDateTime(nodeActivity, "stop", "2000-01-01 00:00");
-                        // These flags come from the previous row, not the current one, so the
-                        // current row's own ferry and team values only count once a later row with
-                        // the same status merges in.
-                        if (PreviousIsFerry == 1)
+                        // The merged row's own ferry and team values are applied to the activity.
+                        if (Utils.AttrAsInt(nodeActivity, "ferry", 0) == 1)
                             LastActivity.IsFerry = 1;
 
-                        if (PreviousIsCrew == 0)
+                        if (Utils.AttrAsInt(nodeActivity, "team", 0) == 0)
                             LastActivity.IsCrew = 0;
                     }
                     else
@@ -165,8 +165,6 @@ namespace dalteza
                     }
 
                     PreviousStatus = Utils.AttrAsInt(nodeActivity, "status", 0);
-                    PreviousIsFerry = Utils.AttrAsInt(nodeActivity, "ferry", 0);
-                    PreviousIsCrew = Utils.AttrAsInt(nodeActivity, "team", 0);
                 }
 
                 // Object activity list is empty
@@ -401,15 +399,14 @@ namespace dalteza
                 // weekly rest
                 Result.CalculateData.WeeklyRest.Last = LastWeeklyRestStop;
 
-                // Index 0 is read without a count check, so this branch expects at least one
-                // weekly-rest solution.
-                if (WeeklyRestSolutionList[0].TwoWeeklyRestException != null)
+                // This branch needs at least one weekly-rest solution.
+                if (WeeklyRestSolutionList.Count > 0 && WeeklyRestSolutionList[0].TwoWeeklyRestException != null)
                 {
                     Result.CalculateData.WeeklyRest.Min = Norm.WeeklyRestRegular;
 
                     // Rest items are timed from when the current rest began, calculate_dt minus
-                    // rest used so far, stored here via LastWeeklyRestStop.
-                    DateTime weeklyRestexceptionTime = Utils.AddMinutesUtc(LastWeeklyRestStop, -Result.CalculateData.DailyRest.Used);
+                    // rest used so far.
+                    DateTime weeklyRestexceptionTime = Utils.AddMinutesUtc(Result.CalculateData.CalculateDt, -Result.CalculateData.DailyRest.Used);
 
                     if (WeeklyRestSolutionList[0].TwoWeeklyRestException.LongRestWithCompensation?.Activity == null)
                     {
