@@ -153,6 +153,7 @@ namespace dalteza.extensions
                 firstActivity = activity;
                 break;
             }
+            if (firstActivity == null) return dailyRestList;
             // If the record opens with a rest (status 4), it is taken as a full daily rest, and
             // the search starts after it.
             var nextStart = firstActivity.Status == 4 ? firstActivity.Stop : firstActivity.Start;
@@ -798,7 +799,7 @@ namespace dalteza.extensions
                                 // onward, each adds a fine.
                                 if (c > 3)
                                 {
-                                    globalSolution.AddViolation("f5.5", rest.Start, rest.Stop, Norm.DailyRestRegular - dailyRest.DailyRestMinutes, rest.ActivityId);
+                                    globalSolution.AddViolation("f5.5", dailyRest.Start, dailyRest.Stop, Norm.DailyRestRegular - dailyRest.DailyRestMinutes, dailyRest.ActivityId);
                                 }
                             }
                         }
