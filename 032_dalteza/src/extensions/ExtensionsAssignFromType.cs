@@ -1045,8 +1045,8 @@ namespace dalteza.extensions
           element.WeeklyRestVariants.Add(new VariantWeeklyRest(SimulationParamType.None).AssignFrom(param));
         }
 
-        // Result is not cleared first, unlike the variant lists above, so copying into a non-empty
-        // element accumulates items.
+        // Result is cleared first, like the variant lists above, so the copy holds only source items.
+        element.Result.Clear();
         foreach (var param in source.Result)
         {
           element.Result.Add(new SimulationItem().AssignFrom(param));
