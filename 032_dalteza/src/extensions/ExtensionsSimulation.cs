@@ -233,6 +233,10 @@ namespace dalteza.extensions
 						// list[0] is the best-ranked variant; its output and driver statistics
 						// become the result for the task.
 						InitOutput(task, list[0]);
+						if (driver1 != null && list[0].Driver1 != null)
+							driver1.AssignFrom(list[0].Driver1);
+						if (driver2 != null && list[0].Driver2 != null)
+							driver2.AssignFrom(list[0].Driver2);
 					}
 					if (!string.IsNullOrEmpty(simulation.TaskError))
 					{
@@ -701,7 +705,7 @@ namespace dalteza.extensions
 
 		/// <summary>
 		/// Writes the chosen variant into the task: its driver statistics are copied into the
-		/// task's existing driver slots (slots that are missing are skipped) and its output
+		/// task's driver slots (slots that are missing are added) and its output
 		/// replaces the items. Debug mode is turned off on the stored variant.
 		/// </summary>
 		public static SimulationTask InitOutput(this SimulationTask element, SimulationVariant variant)
@@ -710,10 +714,20 @@ namespace dalteza.extensions
 			{
 				element.Variant = variant;
 				element.Variant.DebugMode = false;
-				if (variant.Driver1 != null && element.Drivers.Count > 0)
-					element.Drivers[0].AssignFrom(variant.Driver1);
-				if (variant.Driver2 != null && element.Drivers.Count > 1)
-					element.Drivers[1].AssignFrom(variant.Driver2);
+				if (variant.Driver1 != null)
+				{
+					if (element.Drivers.Count > 0)
+						element.Drivers[0].AssignFrom(variant.Driver1);
+					else
+						element.Drivers.Add(new Statistics().AssignFrom(variant.Driver1));
+				}
+				if (variant.Driver2 != null)
+				{
+					if (element.Drivers.Count > 1)
+						element.Drivers[1].AssignFrom(variant.Driver2);
+					else
+						element.Drivers.Add(new Statistics().AssignFrom(variant.Driver2));
+				}
 				element.Items.Clear();
 				element.Items.AddRange(variant.Output);
 			}
@@ -728,7 +742,7 @@ namespace dalteza.extensions
 		{
 			if (statistics != null)
 			{
-				statistics.CalculateDt = dt.AddMinutes(minutes);
+				statistics.CalculateDt = statistics.CheckEndOfWeek(dt.AddMinutes(minutes));
 				// The 10h use is counted only at the moment the limit is crossed: with a 540 min
 				// limit and 500 used, adding 60 counts it once, and later drives do not count it
 				// again.
@@ -750,7 +764,7 @@ namespace dalteza.extensions
 		{
 			if (statistics != null)
 			{
-				statistics.CalculateDt = dt.AddMinutes(minutes);
+				statistics.CalculateDt = statistics.CheckEndOfWeek(dt.AddMinutes(minutes));
 				statistics.WeeklyRest.SetUsed(0, 0);
 				statistics.DailyRest.SetUsed(0, 0);
 				statistics.DutyDay.Used += minutes;
@@ -790,7 +804,7 @@ namespace dalteza.extensions
 		{
 			if (statistics != null)
 			{
-				statistics.CalculateDt = dt.AddMinutes(minutes);
+				statistics.CalculateDt = statistics.CheckEndOfWeek(dt.AddMinutes(minutes));
 				statistics.WeeklyRest.SetUsed(0, 0);
 				statistics.DailyRest.SetUsed(0, 0);
 				statistics.WorkDay.Used += minutes;
