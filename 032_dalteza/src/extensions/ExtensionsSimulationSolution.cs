@@ -625,7 +625,7 @@ namespace dalteza.extensions
 
                 DateTime nextDailyRestDt = (((driver2?.DailyRest?.Next < driver1.DailyRest.Next) ? driver2.DailyRest.Next : driver1.DailyRest.Next));
                 int nextDailyRestMin = (((driver2?.DailyRest?.Min > driver1.DailyRest.Min) ? driver2.DailyRest.Min : driver1.DailyRest.Min));
-                int nextDailyRestLeft = (((driver2?.DailyRest?.Left < driver1.DailyRest.Left) ? driver2.DailyRest.Left : driver1.DailyRest.Left));
+                int nextDailyRestLeft = (((driver2?.DailyRest?.Left > driver1.DailyRest.Left) ? driver2.DailyRest.Left : driver1.DailyRest.Left));
 
                 bool forceWeeklyRest = dt >= dtNextEvent;
                 bool driveDayLimit = dt >= nextDailyRestDt ? true : (((driver2?.DriveDay?.Left > driver1.DriveDay.Left) ? driver2.DriveDay.Left : driver1.DriveDay.Left) <= 0);
@@ -1216,8 +1216,9 @@ namespace dalteza.extensions
                 int lastId = simulation.LastSolutionId + 1;
 
                 int i = 0;
-                foreach (var c1 in compensations_1)
+                for (int k = 0; k < compensations_1.Count || (compensations_1.Count < 1 && k < 1); k++)
                 {
+                    var c1 = (compensations_1.Count > 0) ? compensations_1[k] : null;
                     var c2 = compensations_2.FirstOrDefault();
                     // When the second driver has no combinations the loop still runs once, with c2
                     // left null, so each first-driver combination still gets its own branch.
