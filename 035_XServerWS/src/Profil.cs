@@ -356,9 +356,9 @@ namespace XServerWS
             AddAttribute(emissions, "emissionTechnology", "EXHAUST_GAS_RECIRCULATION");
             AddAttribute(emissions, "particleFilterInstalled", false);
             AddAttribute(emissions, "particleReductionClass", 0);
-            // The profile value is appended to the fixed "EUTO_" prefix. For example, 5 becomes
-            // "EUTO_5".
-            AddAttribute(emissions, "emissionClass", "EUTO_" + profil.emissionClass);
+            // The profile value is appended to the fixed "EURO_" prefix. For example, 5 becomes
+            // "EURO_5".
+            AddAttribute(emissions, "emissionClass", "EURO_" + profil.emissionClass);
             AddAttribute(emissions, "lowEmissionZoneType", "GREEN");
 
             XmlElement engine = AddElement(drive, "Engine");
