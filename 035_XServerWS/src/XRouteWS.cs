@@ -776,6 +776,10 @@ namespace XServerWS
                 {
                     for (int i = 0; i < altPoint; i++)
                     {
+                        if (routes[i].route == null)
+                        {
+                            continue;
+                        }
                         XServerWS.XRouteWebReference.ExceptionPath e = new XServerWS.XRouteWebReference.ExceptionPath();
                         lepExceptions.Add(e);
                         // Reads binaryPathDesc from an earlier result, so it depends on
