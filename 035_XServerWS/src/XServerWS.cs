@@ -285,7 +285,7 @@ namespace XServerWS
                 this.rect.top = map.visibleSection.boundingBox.leftTop.point.y;
                 this.rect.right = map.visibleSection.boundingBox.rightBottom.point.x;
                 this.rect.bottom = map.visibleSection.boundingBox.rightBottom.point.y;
-                CreateRouteLayer(this.rect);
+                CreateRouteLayer(GetMapRect());
             }
             else
             {
