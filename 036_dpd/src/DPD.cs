@@ -105,6 +105,7 @@ namespace dpd
            bool inUmlFb = false;
           
            parcelCount = 0;
+           parcelId2Print = 0;
            bool domestic = true;
            ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 |
                                                    SecurityProtocolType.Tls |
