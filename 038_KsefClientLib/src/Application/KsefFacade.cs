@@ -103,7 +103,7 @@ namespace KsefClientLib.Application
                                 string accessToken = await InitAccessToken(authList, group.AuthCredentialId, KsefTokenPermissionType.InvoiceRead, cancellationToken, logGroupOp).ConfigureAwait(continueOnCapturedContext: false);
                                 if (string.IsNullOrWhiteSpace(accessToken))
                                 {
-                                    return;
+                                    continue;
                                 }
                                 foreach (InvoiceDownload invoice in group.ToDownloadInvoices)
                                 {
