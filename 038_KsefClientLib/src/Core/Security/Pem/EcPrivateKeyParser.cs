@@ -68,10 +68,12 @@ namespace KsefClientLib.Core.Security.Pem
 
                     if (offset < end)
                     {
-                        // Skips the BIT STRING tag byte; the bytes that follow start with the
-                        // length and unused-bits octets, which are copied along with the point.
+                        // Skips the BIT STRING tag, length and unused-bits octets so that only
+                        // the point encoding is copied.
                         offset++;
-                        int len = end - offset;
+                        int bitLen = Asn1Helper.ReadLength(ecPrivateKeyDer, ref offset);
+                        offset++;
+                        int len = bitLen - 1;
                         byte[] pub = new byte[len];
                         Buffer.BlockCopy(ecPrivateKeyDer, offset, pub, 0, len);
                         publicPoint = pub;
