@@ -81,7 +81,7 @@ public class RestClient : IRestClient
             response = null;
             // The operation log entry is registered once per call, and logId keeps it across
             // retries. Attempt logs are written only when registration returned a positive id.
-            if (logId < 0)
+            if (logId < 0 && operationLog != null)
             {
                 string? egressIp =
                     await egressIpProvider.GetCurrentIpAsync(httpClient, cancellationToken).ConfigureAwait(false);
