@@ -31,7 +31,9 @@ namespace KsefClientLib
 
         #region CREATE & OVERRIDE BASE
 
-        public KsefOnline(KSeF_Service_Type serviceType = KSeF_Service_Type.Test) : base(serviceType) { }
+        private readonly KSeF_Service_Type _serviceType;
+
+        public KsefOnline(KSeF_Service_Type serviceType = KSeF_Service_Type.Test) : base(serviceType) { _serviceType = serviceType; }
         private void CustomHeaderSessionToken(object sender, WebClientRequestEventArgs data)
         {
             if (data?.Request!=null)
@@ -391,7 +393,7 @@ namespace KsefClientLib
                 PostData = Properties.Resources.xml_template_Session_InitToken_RequestPlain
                     .Replace("{nip}", LastSession.Context.Identifier)
                     .Replace("{challenge}", LastChallenge.Reference)
-                    .Replace("{token}", EncryptByPublicKeyAsBase64($"{authToken}|{LastChallenge.Timestamp.ToUnixTimestampMS()}", KSeF_Service_Type.Test));
+                    .Replace("{token}", EncryptByPublicKeyAsBase64($"{authToken}|{LastChallenge.Timestamp.ToUnixTimestampMS()}", _serviceType));
                 // Step two: send the filled XML template; a successful response carries the
                 // session token used by all other calls.
                 try { POST(@"/online/Session/InitToken", null, null, null, LastOutputFileName); } finally { InitLastResult(); }
