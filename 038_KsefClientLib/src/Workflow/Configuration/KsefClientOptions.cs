@@ -14,11 +14,11 @@ namespace KsefClientLib.Workflow.Configuration
         public KsefEnvironmentType Environment { get; set; } = KsefEnvironmentType.Mock;
 
         /// <summary>
-        /// Certificate checks are relaxed for every environment except Prod and Demo, so this
+        /// Certificate checks are relaxed only for the Mock environment, so this
         /// default Mock setting allows invalid certificates.
         /// </summary>
         public bool AllowInvalidServerCertificates =>
-            Environment != KsefEnvironmentType.Prod && Environment != KsefEnvironmentType.Demo;
+            Environment == KsefEnvironmentType.Mock;
 
         public Uri BaseApiUri => KsefEnvironments.GetApiUri(Environment);
 
