@@ -277,6 +277,7 @@ namespace KsefClientLib.Xsd
             var current = (string)root.Attribute("targetNamespace");
 
             // Przetwarzamy wszystkie xs:include
+            var inlined = new HashSet<Uri> { node.Uri };
             while (true)
             {
                 // Each pass removes the found include, so the loop ends once none with a
@@ -292,6 +293,13 @@ namespace KsefClientLib.Xsd
                 // locations the same way, so a miss means the URI did not download.
                 if (childUri == null || !graph.TryGetValue(childUri, out var child))
                     throw new FileNotFoundException($"Brak pliku z include: {location} (bazowy: {node.Uri})");
+
+                // A file already inlined into this schema (or the schema itself) is not inlined again.
+                if (!inlined.Add(childUri))
+                {
+                    includeEl.Remove();
+                    continue;
+                }
 
                 var childRoot = child.Document.Root;
                 if (childRoot == null || childRoot.Name != XS + "schema")
