@@ -28,6 +28,8 @@ namespace KsefClientLib.Xsd
                     // Schemas are read in set order; the first documentation found for a key is
                     // kept for good.
                     TryAddLabel(labels, ns, el.Name, ExtractDoc(el, langs));
+                    if (el.ElementSchemaType != null && el.ElementSchemaType.QualifiedName.IsEmpty)
+                        WalkType(labels, ns, el.ElementSchemaType, langs);
                 }
 
                 // Atrybuty top-level
@@ -87,9 +89,9 @@ namespace KsefClientLib.Xsd
             if (p is XmlSchemaElement el)
             {
                 TryAddLabel(labels, ns, el.Name, ExtractDoc(el, langs));
-                // Walks into the element's type to label nested fields; recursive types could
-                // recurse without a visited set.
-                if (el.ElementSchemaType != null)
+                // Walks into the element's anonymous type to label nested fields; named types are
+                // walked at top level.
+                if (el.ElementSchemaType != null && el.ElementSchemaType.QualifiedName.IsEmpty)
                     WalkType(labels, ns, el.ElementSchemaType, langs);
                 return;
             }
@@ -107,7 +109,7 @@ namespace KsefClientLib.Xsd
                     if (item is XmlSchemaElement cEl)
                     {
                         TryAddLabel(labels, ns, cEl.Name, ExtractDoc(cEl, langs));
-                        if (cEl.ElementSchemaType != null)
+                        if (cEl.ElementSchemaType != null && cEl.ElementSchemaType.QualifiedName.IsEmpty)
                             WalkType(labels, ns, cEl.ElementSchemaType, langs);
                     }
                     else if (item is XmlSchemaGroupBase cSg)
