@@ -42,6 +42,10 @@ namespace KsefClientLib.Xsd
             return map;
         }
 
+        // Typy aktualnie odwiedzane w bieżącej ścieżce (rekurencyjne typy)
+        [ThreadStatic]
+        private static HashSet<XmlSchemaType> _walking;
+
         private static void WalkComplexTypeForLocals(
             Dictionary<string, List<string>> map,
             string ns,
@@ -51,19 +55,30 @@ namespace KsefClientLib.Xsd
             if (!(t is XmlSchemaComplexType ct))
                 return;
 
-            // atrybuty lokalne na poziomie complexType
-            foreach (XmlSchemaObject o in ct.Attributes)
-            {
-                if (o is XmlSchemaAttribute at)
-                {
-                    var pats = GetPatternsForAttribute(at, set);
-                    if (pats.Count > 0 && !string.IsNullOrEmpty(at.Name))
-                        map[Key(ns, at.Name)] = pats;
-                }
-            }
+            var walking = _walking ?? (_walking = new HashSet<XmlSchemaType>());
+            if (!walking.Add(ct))
+                return;
 
-            // dzieci w particles
-            WalkParticleForLocals(map, ns, ct.ContentTypeParticle, set);
+            try
+            {
+                // atrybuty lokalne na poziomie complexType
+                foreach (XmlSchemaObject o in ct.Attributes)
+                {
+                    if (o is XmlSchemaAttribute at)
+                    {
+                        var pats = GetPatternsForAttribute(at, set);
+                        if (pats.Count > 0 && !string.IsNullOrEmpty(at.Name))
+                            map[Key(ns, at.Name)] = pats;
+                    }
+                }
+
+                // dzieci w particles
+                WalkParticleForLocals(map, ns, ct.ContentTypeParticle, set);
+            }
+            finally
+            {
+                walking.Remove(ct);
+            }
         }
 
         private static void WalkParticleForLocals(
