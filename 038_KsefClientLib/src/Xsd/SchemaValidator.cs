@@ -80,10 +80,19 @@ namespace KsefClientLib.Xsd
             settings.ValidationFlags |= XmlSchemaValidationFlags.ProcessSchemaLocation |
                                         XmlSchemaValidationFlags.ReportValidationWarnings;
 
+            // Events raised while an attribute or an empty element is read are held until that element is
+            // pushed; an unexpected child element is still reported on its parent.
+            List<ValidationEventArgs> startTagEvents = new List<ValidationEventArgs>();
+
             // This runs synchronously inside reader.Read(). Because a handler is attached, schema
             // errors are collected here instead of being thrown.
-            settings.ValidationEventHandler += (senser, vea) =>
+            ValidationEventHandler onValidation = (senser, vea) =>
             {
+                if (senser is XmlReader xr && (xr.NodeType == XmlNodeType.Attribute || (xr.NodeType == XmlNodeType.Element && xr.IsEmptyElement)))
+                {
+                    startTagEvents.Add(vea);
+                    return;
+                }
                 // Determine current element context
                 string? nsCurrent = null;
                 string? nameCurrent = null;
@@ -147,6 +156,7 @@ namespace KsefClientLib.Xsd
 
                 errors.Add(item);
             };
+            settings.ValidationEventHandler += onValidation;
 
             using (XmlReader reader = XmlReader.Create(xmlStream, settings))
             {
@@ -155,9 +165,14 @@ namespace KsefClientLib.Xsd
                 {
                     if (reader.NodeType == XmlNodeType.Element)
                     {
-                        // The element is pushed before the next Read, so events for its attributes
-                        // and content see it on top.
+                        // The element is pushed before the next Read, and events held from its start
+                        // tag are handled after the push, so events for its attributes and content see it on top.
                         stack.Push(Tuple.Create(reader.NamespaceURI, reader.LocalName));
+                        foreach (ValidationEventArgs startTagEvent in startTagEvents)
+                        {
+                            onValidation(null, startTagEvent);
+                        }
+                        startTagEvents.Clear();
                         if (reader.IsEmptyElement)
                         {
                             // Empty elements produce no EndElement node, so they must be popped
