@@ -104,13 +104,14 @@ namespace jalrevan
                 using (Stream s = response.GetResponseStream())
                 {
                     int ch;
-                    string gotXML = string.Empty;
+                    MemoryStream buf = new MemoryStream();
                     while (true)
                     {
                         ch = ch = s.ReadByte();
                         if (ch <= 0 || ch >= 250) break;
-                        gotXML += (char)ch;
+                        buf.WriteByte((byte)ch);
                     }
+                    string gotXML = Encoding.UTF8.GetString(buf.ToArray());
 
                     return gotXML;
                 }
@@ -179,7 +180,10 @@ namespace jalrevan
 
         public string GetArchiveEvents(string pojazd, string okresOd, string okresDo, int przyrost)
         {
-            string gotXML = PostXml("<ROZKAZ>PrzeslijArchiwalneZdarzenia</ROZKAZ><IDSESJI>" + sessionID + "</IDSESJI>");
+            string post = "<ROZKAZ>PrzeslijArchiwalneZdarzenia</ROZKAZ><IDSESJI>" + sessionID + "</IDSESJI>";
+            post += "<SNPOJAZD>" + EscapeText(pojazd) + "</SNPOJAZD><OKRESOD>" + EscapeText(okresOd) + "</OKRESOD>";
+            post += "<OKRESDO>" + EscapeText(okresDo) + "</OKRESDO><PRZYROST>" + (przyrost == 1 ? "TAK" : "NIE") + "</PRZYROST>";
+            string gotXML = PostXml(post);
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
             doc.LoadXml(gotXML);

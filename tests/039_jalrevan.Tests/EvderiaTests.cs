@@ -53,7 +53,7 @@ namespace jalrevan.Tests
         }
 
         [Fact]
-        public void ArchivePositionsAreTheVehiclesWithinThePeriod()
+        public void ArchivePositionsAndEventsAreTheVehiclesWithinThePeriod()
         {
             var evderia = Configured();
             evderia.Login();
@@ -62,6 +62,8 @@ namespace jalrevan.Tests
             Assert.Contains("<CZAS>2024-05-06 09:00:00</CZAS>", day);
             Assert.DoesNotContain("2024-05-07", day);
             Assert.DoesNotContain("<SNPOJAZD>1002</SNPOJAZD>", day);
+            // the events ask for the same vehicle and period
+            Assert.Equal(day, ((Evderia)evderia).GetArchiveEvents("1001", "2024-05-06 00:00:00", "2024-05-06 23:59:59", 0));
         }
 
         [Fact]
