@@ -74,18 +74,20 @@ namespace Jalbero {
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(fileUrl);
             request.Credentials = new NetworkCredential(user, password);
             request.Method = WebRequestMethods.Ftp.DownloadFile;
-            Stream reader = request.GetResponse().GetResponseStream();
+            using (WebResponse response = request.GetResponse())
+            using (Stream reader = response.GetResponseStream())
             // FileMode.Create truncates any file that has reappeared since the delete.
-            FileStream fileStream = new FileStream(destFileName, FileMode.Create);
-            int bufferSize = 2048;
-            byte[] buffer = new byte[bufferSize];
-            int readCount = reader.Read(buffer, 0, bufferSize);
-            while (readCount > 0) {
-               fileStream.Write(buffer, 0, readCount);
-               readCount = reader.Read(buffer, 0, bufferSize);
+            using (FileStream fileStream = new FileStream(destFileName, FileMode.Create)) {
+               int bufferSize = 2048;
+               byte[] buffer = new byte[bufferSize];
+               int readCount = reader.Read(buffer, 0, bufferSize);
+               while (readCount > 0) {
+                  fileStream.Write(buffer, 0, readCount);
+                  readCount = reader.Read(buffer, 0, bufferSize);
+               }
+               reader.Close();
+               fileStream.Close();
             }
-            reader.Close();
-            fileStream.Close();
             return null;
 
          } catch (Exception x) {
