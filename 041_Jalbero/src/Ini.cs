@@ -22,7 +22,7 @@ namespace Jalbero
                 int nTime = 0;
                 // A missing value defaults to 60 and a zero or negative one becomes 1; the result
                 // is in milliseconds, so 60 gives 60000.
-                int.TryParse(m_refreshTime ?? "60", out nTime);
+                int.TryParse(string.IsNullOrEmpty(m_refreshTime) ? "60" : m_refreshTime, out nTime);
                 if (nTime <= 0) 
                 { 
                     nTime = 1; 
