@@ -934,7 +934,7 @@ namespace Jalbero
             // An empty name sends nothing and returns null.
             if (name.IsNullOrEmpty()) return (null);
             // insert/update attribute
-            type type = isForCargo == false ? type.cargo : type.compartment;
+            type type = isForCargo == true ? type.cargo : type.compartment;
             attribute rec = new attribute();
             long attId = 0;
             // Only a positive numeric id is set; otherwise the service receives id 0 as a new

@@ -67,7 +67,8 @@ namespace Jalbero.Tests
             Assert.Contains(">OK<", reply);
             var attribute = ws.getAtributeListXml().SelectSingleNode("/List/Attribute[@name='Nr plomby']");
             Assert.Equal("23", attribute.GetAttrValue("id"));
-            Assert.Equal("3", attribute.GetAttrValue("lp"));          // after the cargo attributes' highest lp
+            Assert.Equal("compartment", attribute.GetAttrValue("type"));   // not for cargo
+            Assert.Equal("3", attribute.GetAttrValue("lp"));          // after the compartment attributes' highest lp
             Assert.Equal("text", attribute.GetAttrValue("inputType"));
 
             Assert.Equal(303, ws.SendMessage("101", "Proszę o kontakt", "201"));
