@@ -217,11 +217,10 @@ namespace Utility
             {
                 if (reader.GetOrdinal(FieldName) >= 0)
                 {
-                    if (reader[FieldName] != null)
+                    if (reader[FieldName] != null && !(reader[FieldName] is System.DBNull))
                     {
                         DateTime ret; 
-                        // When parsing fails, ret is DateTime.MinValue, not defaut, so a NULL
-                        // column gives 0001-01-01.
+                        // When parsing fails, ret is DateTime.MinValue, not defaut.
                         DateTime.TryParse(Utils.TrimVar(reader, FieldName), out ret);
                         return ret;
                     }
@@ -243,7 +242,7 @@ namespace Utility
             {
                 // No column check here, so an unknown name throws and is rethrown with the
                 // field-name message.
-                if (row[FieldName] != null)
+                if (row[FieldName] != null && !(row[FieldName] is System.DBNull))
                 {
                     DateTime ret;
                     DateTime.TryParse(Utils.TrimVar(row, FieldName), out ret);
