@@ -587,11 +587,6 @@ namespace fenmeDor
             _lastResponse.Reset();
             try
             {
-                if (request.Method != HttpVerb.PUT.ToString() && request.Method != HttpVerb.POST.ToString())
-                {
-                    DoInitCustomHeaders(this, new WebClientRequestEventArgs(request));
-                }
-
                 DoBeforeRequest(this, new WebClientRequestEventArgs(request));
 
                 // get a web-response
