@@ -331,16 +331,16 @@ namespace TelmeLio
             try
             {
                 IntPtr SC_HANDLE = OpenSCManager(null, null, GENERIC_WRITE);
-                // OpenSCManager returns zero on failure; ToInt32 is enough here because a handle
-                // value is compared only to zero.
-                if (SC_HANDLE.ToInt32() != 0)
+                // OpenSCManager returns zero on failure; the handle is compared with IntPtr.Zero
+                // so that its full pointer-sized value is kept.
+                if (SC_HANDLE != IntPtr.Zero)
                 {
                     // The service is registered as an own-process service with automatic start and
                     // normal error control; null account and password mean it runs as LocalSystem.
                     IntPtr SV_HANDLE = CreateService(SC_HANDLE, svcName, svcDispName,
                     SERVICE_ALL_ACCESS, SERVICE_WIN32_OWN_PROCESS, SERVICE_AUTO_START,
                     SERVICE_ERROR_NORMAL, svcPath, null, 0, null, null, null);
-                    if (SV_HANDLE.ToInt32() == 0)
+                    if (SV_HANDLE == IntPtr.Zero)
                     {
                         CloseServiceHandle(SC_HANDLE);
                         return false;
@@ -380,15 +380,16 @@ namespace TelmeLio
             // for DELETE, which is all DeleteService needs.
             int GENERIC_WRITE = 0x40000000;
             IntPtr SC_HANDLE = OpenSCManager(null, null, GENERIC_WRITE);
-            if (SC_HANDLE.ToInt32() != 0)
+            if (SC_HANDLE != IntPtr.Zero)
             {
                 int DELETE = 0x10000;
                 IntPtr svcH = OpenService(SC_HANDLE, svcName, DELETE);
-                if (svcH.ToInt32() != 0)
+                if (svcH != IntPtr.Zero)
                 {
                     // DeleteService only marks the service for deletion; it is removed once all
                     // handles to it are closed and it has stopped.
                     int i = DeleteService(svcH);
+                    CloseServiceHandle(svcH);
                     if (i != 0)
                     {
                         CloseServiceHandle(SC_HANDLE);
