@@ -304,11 +304,11 @@ namespace FenmeDor
 
                 // A zero handle means the service control manager could not be opened, usually for
                 // lack of administrator rights; the method then returns false.
-                if (sc_handle.ToInt32() != 0)
+                if (sc_handle != IntPtr.Zero)
                 {
                     IntPtr sv_handle = CreateService(sc_handle, svcName, svcDispName, SERVICE_ALL_ACCESS, SERVICE_WIN32_OWN_PROCESS, SERVICE_AUTO_START_2, SERVICE_ERROR_NORMAL, svcPath, null, 0, null, null, null);
 
-                    if (sv_handle.ToInt32() == 0)
+                    if (sv_handle == IntPtr.Zero)
                     {
                         CustomServices.errorText = "ServiceInstall - nie można utworzyć serwisu";
                         CloseServiceHandle(sc_handle);
@@ -347,20 +347,23 @@ namespace FenmeDor
                 Int32 DELETE = 0x10000;
                 IntPtr scm = OpenSCManager(null, null, SC_MANAGER_ALL_ACCESS);
 
-                if (scm.ToInt32() != 0)
+                if (scm != IntPtr.Zero)
                 {
                     // Opens the service with only the DELETE right, which is all DeleteService
                     // needs.
                     IntPtr svc = OpenService(scm, svcName, DELETE);
 
-                    if (svc.ToInt32() != 0) 
+                    if (svc != IntPtr.Zero)
                     {
                         Int32 delSvc = DeleteService(svc);
+                        CloseServiceHandle(svc);
                         CloseServiceHandle(scm);
 
                         if (delSvc != 0)
                             return true;
                     }
+                    else
+                        CloseServiceHandle(scm);
                 }
             }
 
