@@ -198,6 +198,8 @@ namespace Spy
                         result += "&#x" + s + ";";
                     index = p + 1;
                 }
+                else
+                    break;
             }
 
             // index stays 0 when nothing matched, so the buffered bytes are returned as read.
