@@ -298,11 +298,10 @@ namespace MellaroService
             try
             {
                 IntPtr sc_handle = OpenSCManager(null, null, SC_MANAGER_ALL_ACCESS);
-                // ToInt32 on the handles assumes values that fit in 32 bits.
-                if (sc_handle.ToInt32() != 0)
+                if (sc_handle != IntPtr.Zero)
                 {
                     IntPtr sv_handle = CreateService(sc_handle, svcName, svcDispName, SERVICE_ALL_ACCESS, SERVICE_WIN32_OWN_PROCESS, SERVICE_DEMAND_START, SERVICE_ERROR_NORMAL, svcPath, null, 0, null, null, null);
-                    if (sv_handle.ToInt32() == 0)
+                    if (sv_handle == IntPtr.Zero)
                     {
                         CloseServiceHandle(sc_handle);
                         return false;
@@ -334,16 +333,17 @@ namespace MellaroService
             // Opening with GENERIC_WRITE is enough for OpenService with DELETE access on the next
             // lines.
             IntPtr sc_hndl = OpenSCManager(null, null, GENERIC_WRITE);
-            if (sc_hndl.ToInt32() != 0)
+            if (sc_hndl != IntPtr.Zero)
             {
                 int DELETE = 0x10000;
                 IntPtr svc_hndl = OpenService(sc_hndl, svcName, DELETE);
-                if (svc_hndl.ToInt32() != 0)
+                if (svc_hndl != IntPtr.Zero)
                 {
                     // DeleteService only marks the service for deletion; it is removed once all
                     // handles are closed and it has stopped, which is why uninstall stops it
                     // first.
                     int i = DeleteService(svc_hndl);
+                    CloseServiceHandle(svc_hndl);
                     if (i != 0)
                     {
                         CloseServiceHandle(sc_hndl);
