@@ -267,7 +267,7 @@ namespace MellaroService
         }
 
         /// <summary>
-        /// Registers the executable as a demand-start service that runs in its own process, then
+        /// Registers the executable as an auto-start service that runs in its own process, then
         /// starts it at once; returns false if either step fails.
         /// </summary>
         public static bool ServiceInstall(string svcPath, string svcName, string svcDispName)
@@ -286,7 +286,7 @@ namespace MellaroService
             int SERVICE_INTERROGATE = 0x80;
             int SERVICE_USER_DEFINED_CONTROL = 0x100;
 
-            int SERVICE_DEMAND_START = 2;
+            int SERVICE_AUTO_START = 2;
             // Combines the standard required rights with every service-specific right, giving
             // 0xF01FF.
             int SERVICE_ALL_ACCESS = (STANDARD_RIGHTS_REQUIRED | SERVICE_QUERY_CONFIG
@@ -300,7 +300,7 @@ namespace MellaroService
                 IntPtr sc_handle = OpenSCManager(null, null, SC_MANAGER_ALL_ACCESS);
                 if (sc_handle != IntPtr.Zero)
                 {
-                    IntPtr sv_handle = CreateService(sc_handle, svcName, svcDispName, SERVICE_ALL_ACCESS, SERVICE_WIN32_OWN_PROCESS, SERVICE_DEMAND_START, SERVICE_ERROR_NORMAL, svcPath, null, 0, null, null, null);
+                    IntPtr sv_handle = CreateService(sc_handle, svcName, svcDispName, SERVICE_ALL_ACCESS, SERVICE_WIN32_OWN_PROCESS, SERVICE_AUTO_START, SERVICE_ERROR_NORMAL, svcPath, null, 0, null, null, null);
                     if (sv_handle == IntPtr.Zero)
                     {
                         CloseServiceHandle(sc_handle);
