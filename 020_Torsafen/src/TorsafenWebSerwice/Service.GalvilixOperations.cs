@@ -1,5 +1,5 @@
 // Operations of the Torsafen service (http://torsafen.org, SOAP 1.1 document/literal) that Galvilix calls
-// and the generated slices Service.cs … Service.9.cs lack, in the form wsdl.exe gives them; with the
+// and the other generated slices of Service in this folder lack, in the form wsdl.exe gives them; with the
 // slices' missing helper (IsLocalFileSystemWebService), callback and the three cut-off async overloads.
 namespace Torsafen.TorsafenWebSerwice {
     public partial class Service {
