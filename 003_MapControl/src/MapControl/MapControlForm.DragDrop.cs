@@ -36,7 +36,7 @@ namespace MapControl
             // coordinates before the hit test.
             dynamic items = mapClient_GetHitItems(mapClient.PointToClient(new Point(e.X, e.Y)), false);
             MapControlEvents eventId = items != null && items.Count > 0 && mapProxy.ListenerSupportCommand(105) ? MapControlEvents.mceMapItemDragDrop :
-                !mapProxy.ListenerSupportCommand(33) ? MapControlEvents.mceMapDragDrop : 0;
+                mapProxy.ListenerSupportCommand(33) ? MapControlEvents.mceMapDragDrop : 0;
 
             // Zero means no event was chosen, so the listener is not told.
             if (eventId == 0) return;
