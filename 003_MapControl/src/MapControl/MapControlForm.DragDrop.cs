@@ -35,8 +35,8 @@ namespace MapControl
             // The drop point arrives in screen coordinates, so it is converted to map client
             // coordinates before the hit test.
             dynamic items = mapClient_GetHitItems(mapClient.PointToClient(new Point(e.X, e.Y)), false);
-            MapControlEvents eventId = items != null && items.Count > 0 && mapProxy.ListenerSupportCommand(105) ? MapControlEvents.mceMapItemDragDrop :
-                mapProxy.ListenerSupportCommand(33) ? MapControlEvents.mceMapDragDrop : 0;
+            MapControlEvents eventId = items != null && items.Count > 0 && mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapItemDragDrop) ? MapControlEvents.mceMapItemDragDrop :
+                mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapDragDrop) ? MapControlEvents.mceMapDragDrop : 0;
 
             // Zero means no event was chosen, so the listener is not told.
             if (eventId == 0) return;

@@ -38,11 +38,11 @@ namespace MapControl
 			// DragEventArgs gives screen coordinates, so they are converted to map client
 			// coordinates before hit testing.
 			hitTest = mapClient_GetHitItems(mapClient.PointToClient(new Point(e.X, e.Y)), false);
-			if (hitTest?.Count > 0 && mapProxy.ListenerSupportCommand(104)) {
+			if (hitTest?.Count > 0 && mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapItemDragOver)) {
 				evt = MapControlEvents.mceMapItemDragOver;
 			}
 			else {
-				if (mapProxy.ListenerSupportCommand(32))
+				if (mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapDragOver))
 					evt = MapControlEvents.mceMapDragOver;
 				else
 					return;

@@ -22,7 +22,7 @@ namespace MapControl
             // returns null, the original params are kept.
             if (layerParams.type == null)
             {
-                object obj = mapProxy.ListenerExecCommand(0, name);
+                object obj = mapProxy.ListenerExecCommand((int)MapControlEvents.mceGetLayerParams, name);
                 if (obj != null)
                 {
                     layerParams = null;

@@ -47,7 +47,7 @@ namespace MapControl
             jobj.items = new JArray();
 
             // Command 101 is built and sent only if the listener says it supports it.
-            if (mapProxy.ListenerSupportCommand(101))
+            if (mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapItemDoubleClick))
             {
                 if (e != null)
                 {
@@ -58,7 +58,7 @@ namespace MapControl
                         // The item adds its entry to the shared "items" array through the ref
                         // argument, so the JSON sent next includes it.
                         mi.AddToJsonArray(ref arr, false, "id");
-                        mapProxy.ListenerExecCommand(101, ((JObject)jobj).ToString(Formatting.None));
+                        mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapItemDoubleClick, ((JObject)jobj).ToString(Formatting.None));
                     }
                 }
             }
@@ -202,9 +202,9 @@ namespace MapControl
                 this.m_selected_ins.Clear();
                 this.m_selected_del.Clear();
 
-                if (mapProxy.ListenerSupportCommand(102))
+                if (mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapSelectionChanged))
                 {
-                    mapProxy.ListenerExecCommand(102, null);
+                    mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapSelectionChanged, null);
                 }
 
                 this.m_lock_selection_change = false;

@@ -26,7 +26,7 @@ namespace MapControl
             if (!(sender is DevExpress.XtraMap.MapControl o))
                 return;
 
-            if (!mapProxy.ListenerSupportCommand(10)) // MCC_MapKeyDown == 10
+            if (!mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapKeyEvent))
                 return;
 
             dynamic data = new Newtonsoft.Json.Linq.JObject();
@@ -39,7 +39,7 @@ namespace MapControl
             data.modifiers = (int)e.Modifiers; // The modifer flags: None, Shift, Control, Alt.
 
             // A null reply leaves the key unhandled.
-            object response = mapProxy.ListenerExecCommand(10, data.ToString(Newtonsoft.Json.Formatting.None))?.ToString();
+            object response = mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapKeyEvent, data.ToString(Newtonsoft.Json.Formatting.None))?.ToString();
             if (response == null)
                 return;
 
@@ -47,7 +47,7 @@ namespace MapControl
 
             // Only a reply whose result is 1 marks the key as handled. A missing or unparsable
             // result lets the map process the key as usual.
-            if (data?.result == 1) // MCC_MapKeyDown == 10
+            if (data?.result == 1)
                 e.Handled = true;
         }
 
@@ -69,7 +69,7 @@ namespace MapControl
         /// </summary>
         private void mapClient_MapItemClick(object sender, DevExpress.XtraMap.MapItemClickEventArgs e)
         {
-            if (!mapProxy.ListenerSupportCommand(100)) // MCC_MapItemClick == 100
+            if (!mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapItemClick))
                 return;
 
             // stop repeat click
@@ -125,7 +125,7 @@ namespace MapControl
                         // The array gets the single clicked item.
                         Extensions.AddToJsonArray(mi, ref items, false, "id");
 
-                        mapProxy.ListenerExecCommand(100, data.ToString(Newtonsoft.Json.Formatting.None));
+                        mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapItemClick, data.ToString(Newtonsoft.Json.Formatting.None));
                     }), e);
                 }
                 catch (Exception ex)

@@ -42,7 +42,7 @@ namespace MapControl
                     return;
                 }
                 object Items = null;
-                if (e.Button == System.Windows.Forms.MouseButtons.Left && mapProxy.ListenerSupportCommand(103))
+                if (e.Button == System.Windows.Forms.MouseButtons.Left && mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapItemDoDragDrop))
                 {
                     object obj1 = mapClient_GetHitItems(e.Location, false);
                     // A hit by either lookup turns scrolling off, so pressing on an item does not
@@ -60,7 +60,7 @@ namespace MapControl
                     dynamic items = new JObject();
                     items.button = e.Button.ToString().ToLower();
                     items.items = LorraVio.Extensions.JsonToDynamicObject((string)((dynamic)Items).ToString(Newtonsoft.Json.Formatting.None));
-                    string text = mapProxy.ListenerExecCommand(103, items.ToString(Newtonsoft.Json.Formatting.None))?.ToString();
+                    string text = mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapItemDoDragDrop, items.ToString(Newtonsoft.Json.Formatting.None))?.ToString();
                     if (LorraVio.Extensions.IsNullOrEmpty(text))
                     {
                         return;

@@ -62,7 +62,7 @@ namespace MapControl
 					{
 						// With no listener for command 107, every clustered item is queued for
 						// adding, plain items are left alone, and nothing is asked.
-						if (!mapProxy.ListenerSupportCommand(107))
+						if (!mapProxy.ListenerSupportCommand((int)MapControlEvents.mceMapSelectionChanging))
 						{
 							foreach (var item in e?.Selection)
 							{
@@ -91,7 +91,7 @@ namespace MapControl
 								message.selectionCount = selectionCount;
 								message.items = ((string)selections.ToString(Formatting.None)).JsonToDynamicObject();
 
-								string json = mapProxy.ListenerExecCommand(107, message.ToString(Formatting.None))?.ToString();
+								string json = mapProxy.ListenerExecCommand((int)MapControlEvents.mceMapSelectionChanging, message.ToString(Formatting.None))?.ToString();
 								
 								// Keys have the form "layer:id". An empty or missing reply leaves
 								// the list empty, so every item goes to m_selected_del.
