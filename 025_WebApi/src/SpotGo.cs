@@ -120,9 +120,11 @@ namespace WebApi
                 {
                     if (!response.Content.Contains("errorCode"))
                     {
-                        jsonString = "{\"errorCode\":\"$code$\",\"errorMessage\":\"$message$\",";
+                        var body = response.Content.Trim();
+                        var rest = body.StartsWith("{") ? body.Substring(1).TrimStart() : "}";
+                        jsonString = "{\"errorCode\":\"$code$\",\"errorMessage\":\"$message$\"" + (rest.StartsWith("}") ? "" : ",");
                         jsonString = jsonString.Replace("$code$", ((int)(response.StatusCode)).ToString()).Replace("$message$", response.StatusDescription);
-                        jsonString += response.Content.Substring(1);
+                        jsonString += rest;
                     }
                     else
                     {
