@@ -107,7 +107,7 @@ namespace jalrevan
                     MemoryStream buf = new MemoryStream();
                     while (true)
                     {
-                        ch = ch = s.ReadByte();
+                        ch = s.ReadByte();
                         if (ch <= 0 || ch >= 250) break;
                         buf.WriteByte((byte)ch);
                     }
