@@ -180,14 +180,8 @@ namespace jalrevan
 
         public string GetArchiveEvents(string pojazd, string okresOd, string okresDo, int przyrost)
         {
-            string post = "<ROZKAZ>PrzeslijArchiwalneZdarzenia</ROZKAZ><IDSESJI>" + sessionID + "</IDSESJI>";
-            post += "<SNPOJAZD>" + EscapeText(pojazd) + "</SNPOJAZD><OKRESOD>" + EscapeText(okresOd) + "</OKRESOD>";
-            post += "<OKRESDO>" + EscapeText(okresDo) + "</OKRESDO><PRZYROST>" + (przyrost == 1 ? "TAK" : "NIE") + "</PRZYROST>";
-            string gotXML = PostXml(post);
-            XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
-            doc.LoadXml(gotXML);
-            return GetNodesRec(doc.DocumentElement);
+            // The server's archive command is the same one GetArchivePositions sends.
+            return GetArchivePositions(pojazd, okresOd, okresDo, przyrost);
         }
 
         public string GetVehicles()
