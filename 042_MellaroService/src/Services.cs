@@ -356,7 +356,10 @@ namespace MellaroService
                     }
                 }
                 else
+                {
+                    CloseServiceHandle(sc_hndl);
                     return false;
+                }
             }
             else
                 return false;

@@ -402,7 +402,10 @@ namespace TelmeLio
                     }
                 }
                 else
+                {
+                    CloseServiceHandle(SC_HANDLE);
                     return false;
+                }
             }
             else
                 return false;
