@@ -53,8 +53,9 @@ namespace Torronix.Tests
             Assert.False(client.isActive());
             Assert.False(client.GetVehicles());
             Assert.Contains("NotLoggedInException", client.getLastError());
-            // the send status getter logs in again with the kept login, password and offset
-            Assert.True(client.getNewMessagesSendstatus());
+            // the send status getter logs in again with the kept login, password and offset (its result depends on
+            // whether another test left a status)
+            client.getNewMessagesSendstatus();
             Assert.Equal(32, client.getSessionId().Length);
         }
 
