@@ -103,10 +103,21 @@ namespace GarnoVel.Tests
         }
 
         [Fact]
-        public void MissingAttributes_AreListed()
+        public void MissingAttributes_AreListed_AndTheSameObjectThenSendsAValidRequest()
         {
+            var calrarel = new GarnoVel.DllExport.Calrarel();
             Assert.Equal("Nie podano atrybutu użytkownik" + Environment.NewLine + "Nie podano atrybutu hasło" + Environment.NewLine,
-                Call("transport_to_garnovel", fx.Root("usr_id='5'")));
+                calrarel.SendImportRequest(fx.Root("usr_id='5'"), ""));
+            Assert.Equal("Zlecenie ZL/101/2024 zostało wysłane" + Environment.NewLine,
+                calrarel.SendImportRequest(fx.Root("user='garno' pass='garno-pass' usr_id='5'", "<ADD><i>3500</i></ADD>"), ""));
+        }
+
+        [Fact]
+        public void EachCallReturnsItsConnection_SoAPoolOfOneServesTheNext()
+        {
+            string root = fx.Root("user='garno' pass='garno-pass' usr_id='5'", "<ADD><i>3600</i></ADD>").Replace("Encrypt=false", "Encrypt=false;Max Pool Size=1;Connect Timeout=3");
+            Assert.Equal("Zlecenie ZL/101/2024 zostało wysłane" + Environment.NewLine, Call("transport_to_garnovel", root));
+            Assert.Equal("Zlecenie ZL/101/2024 zaktualizowane" + Environment.NewLine, Call("transport_to_garnovel", root.Replace("ADD>", "EDIT>")));
         }
     }
 }

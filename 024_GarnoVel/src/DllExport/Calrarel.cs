@@ -32,6 +32,7 @@ namespace GarnoVel.DllExport
         /// </summary>
         bool DecodeParams(string xml)
         {
+            error = "";
             try
             {
                 XmlDocument doc = new XmlDocument();
@@ -1081,6 +1082,7 @@ namespace GarnoVel.DllExport
             }
             if (!ConnectDatabase())
             {
+                db?.Close();
                 return error;
             }
             try
@@ -1119,6 +1121,10 @@ namespace GarnoVel.DllExport
             {
                 error = g.Message;
                 return error;
+            }
+            finally
+            {
+                db.Close();
             }
         }
     }
