@@ -74,5 +74,14 @@ namespace fenmeDor.Tests
             Assert.Equal(new[] { "Error: DataSaveBuffer save error: save failed" }, log);
             Assert.Equal(2, saved.Count);
         }
+
+        [Fact]
+        public async Task DataSaveBufferFailsOnATimeoutOfTheSaveItself()
+        {
+            var buffer = new DataSaveBuffer<int, State>(1, (batch, ct) => throw new OperationCanceledException("save timed out"));
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => buffer.AddAsync(new[] { 1 }, new State { Name = "a" }));
+            var failed = await Assert.ThrowsAsync<InvalidOperationException>(() => buffer.AddAsync(new[] { 2 }, new State { Name = "a" }));
+            Assert.Equal("save timed out", failed.InnerException.Message);
+        }
     }
 }
