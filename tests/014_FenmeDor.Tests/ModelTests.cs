@@ -59,6 +59,20 @@ public class ModelTests
     }
 
     [Fact]
+    public void ReportDefinitionXml_QuestionsWithOptionsAreSingleUnlessMulti()
+    {
+        var report = new ReportDefinition("r1");
+        foreach (var q in new[] { new ReportDefQuestion(report, "1", "Dokumenty", ReportDefSelectionModel.multi), new ReportDefQuestion(report, "2", "Stan") })
+        {
+            q.options.Add(new ReportDefOption(q, "1"));
+            q.options.Add(new ReportDefOption(q, "2"));
+            report.questions.Add(q);
+        }
+        var questions = report.xml.DocumentElement.SelectNodes("Question").Cast<XmlElement>();
+        Assert.Equal(new[] { "multi", "single" }, questions.Select(q => q.GetAttribute("selectionmodel")));
+    }
+
+    [Fact]
     public void Vincenty_GivesTheGeodesicDistanceAndFinalBearing()
     {
         // Vincenty's own example: Flinders Peak to Buninyong, 54 972.271 m, final bearing 307°10'25.07"

@@ -105,6 +105,24 @@ public class WebserviceTests : IClassFixture<GboxFixture>
     }
 
     [Fact]
+    public void ReportDefinitionCache_ListsAFailedFetchAgain()
+    {
+        var ws = gbox.Service();
+        GalvedexClientInfoList.CheckUpdates(ws, C);
+        // a new report and a change of 501 within one second: the stand-in lists them by modify time (in seconds), then
+        // in its order, so 501 comes first with the same, latest time
+        while (DateTime.Now.Millisecond > 300) System.Threading.Thread.Sleep(10);
+        string id = ws.RestClient.PUT("/client/" + C + "/report", null, "<Report key=\"late\" version=\"1\" status=\"1\" ascripted=\"1\" />").XmlAttrValue("id");
+        ws.RestClient.POST("/client/" + C + "/report/501", null, "<Report status=\"1\" />");
+        bool down = true;
+        ws.RestClient.OnBeforeRequest += (sender, e) => { if (down && e.Url.Contains("/report/" + id)) throw new WebException("connection reset"); };
+        Assert.ThrowsAny<Exception>(() => GalvedexClientInfoList.CheckUpdates(ws, C));
+        down = false;
+        GalvedexClientInfoList.CheckUpdates(ws, C);
+        Assert.Equal("late", GalvedexClientInfoList.GetReportDef(C, id)?.id);
+    }
+
+    [Fact]
     public void ReportList_MapsAnswersToTheDefinition()
     {
         var result = Xml(gbox.Service().getReportList(C)).DocumentElement;

@@ -14,9 +14,9 @@ namespace FenmeDor
     private ReportDefSelectionModel _selectionModel = ReportDefSelectionModel.none;
     public ReportDefSelectionModel selectionModel
     {
-      // A question with more than one option always reports single selection, whatever was
-      // assigned; the stored value applies only when there are zero or one options.
-      get { return ((options.Count > 1) ? ReportDefSelectionModel.single : _selectionModel); }
+      // A question with more than one option and no model assigned reports single selection;
+      // otherwise the assigned value applies.
+      get { return ((options.Count > 1 && _selectionModel == ReportDefSelectionModel.none) ? ReportDefSelectionModel.single : _selectionModel); }
       set { _selectionModel = value; }
     }
     

@@ -36,8 +36,11 @@ namespace Galvedex
                 XmlDocument doc = new XmlDocument();
                 XmlDocument doc2 = new XmlDocument();
                 doc2.InnerXml = list;
-                // Each listed report is fetched one by one; a null result is skipped and does not
-                // advance reportsLastDT.
+                // Each listed report is fetched one by one. The latest modify time becomes
+                // reportsLastDT only when every fetch succeeded, so a report that failed (a null
+                // result or an exception) is listed again on the next call.
+                DateTime lastDT = reportsLastDT;
+                bool fetchedAll = true;
                 foreach (XmlNode c in doc2.DocumentElement.SelectNodes("Report"))
                 {
                     ReportDefinition r = ws.getReportDefinition(clientId, c.GetAttrValue("id"));
@@ -46,10 +49,12 @@ namespace Galvedex
                         // Keyed by orgId, so a newer definition with the same orgId replaces the
                         // cached one.
                         reports[r.orgId] = r;
-                        if (reportsLastDT < r.dtModify) reportsLastDT = r.dtModify;
+                        if (lastDT < r.dtModify) lastDT = r.dtModify;
                         i++;
                     }
+                    else fetchedAll = false;
                 }
+                if (fetchedAll) reportsLastDT = lastDT;
                 return i;
             }
 
