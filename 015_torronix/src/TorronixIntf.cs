@@ -179,7 +179,7 @@ namespace torronix
             
             if (nodeValue == null || nodeValue.ToString() == string.Empty)
                 return "<" + nodeName + "/>";
-            return "<" + nodeName + ">" + nodeValue + "</" + nodeName + ">";
+            return "<" + nodeName + ">" + System.Security.SecurityElement.Escape(nodeValue.ToString()) + "</" + nodeName + ">";
         }
 
         /// <summary>
@@ -635,16 +635,16 @@ namespace torronix
         }
 
         /// <summary>
-        /// Loads the forms on first use. If that load fails, the local cursor stays null and Reset
-        /// throws out of this method. Output is each display name followed by ';', e.g. "A;B;".
+        /// Loads the forms on first use and returns null when that load fails. Output is each
+        /// display name followed by ';', e.g. "A;B;".
         /// </summary>
         public string getFormNames()
         {            
             m_lastErrorMessage = string.Empty;
             string names = string.Empty;
             
-            if (getFormsResponse == null)
-                getForms();
+            if (getFormsResponse == null && !getForms())
+                return null;
            
             getFormsEnumLocal.Reset();
             while (getFormsEnumLocal.MoveNext())
@@ -660,8 +660,8 @@ namespace torronix
         public string getFormById(long id)
         {
             m_lastErrorMessage = string.Empty;
-            if (getFormsResponse == null)
-                getForms();
+            if (getFormsResponse == null && !getForms())
+                return null;
            
             getFormsEnumLocal.Reset();
             while (getFormsEnumLocal.MoveNext())
@@ -685,8 +685,8 @@ namespace torronix
         /// </summary>
         public string getFormByName(string name)
         {
-            if (getFormsResponse == null)
-                getForms();
+            if (getFormsResponse == null && !getForms())
+                return null;
            
             getFormsEnumLocal.Reset();
             while (getFormsEnumLocal.MoveNext())
@@ -741,7 +741,7 @@ namespace torronix
             retVal.Append(form.deleted);
             retVal.AppendLine("</deleted>");
             retVal.Append("  <displayName>");
-            retVal.Append(form.displayName);
+            retVal.Append(System.Security.SecurityElement.Escape(form.displayName));
             retVal.AppendLine("</displayName>");
             retVal.Append("  <fomrId>");
             retVal.Append(form.formId.id.Value);
@@ -760,7 +760,7 @@ namespace torronix
                 retVal.Append(field.dataType);
                 retVal.AppendLine("</dataType>");
                 retVal.Append("      <fieldDescription>");
-                retVal.Append(field.fieldDescription);
+                retVal.Append(System.Security.SecurityElement.Escape(field.fieldDescription));
                 retVal.AppendLine("</fieldDescription>");
                 retVal.Append("      <maxStringLength>");
                 retVal.Append(field.maxStringLength.value);
@@ -803,7 +803,7 @@ namespace torronix
             retVal.Append(form.result.deleted);
             retVal.AppendLine("</deleted>");
             retVal.Append("  <displayName>");
-            retVal.Append(form.result.displayName);
+            retVal.Append(System.Security.SecurityElement.Escape(form.result.displayName));
             retVal.AppendLine("</displayName>");
             retVal.Append("  <fomrId>");
             retVal.Append(form.result.formId.id.Value);
@@ -822,7 +822,7 @@ namespace torronix
                 retVal.Append(field.dataType);
                 retVal.AppendLine("</dataType>");
                 retVal.Append("      <fieldDescription>");
-                retVal.Append(field.fieldDescription);
+                retVal.Append(System.Security.SecurityElement.Escape(field.fieldDescription));
                 retVal.AppendLine("</fieldDescription>");
                 retVal.Append("      <maxStringLength>");
                 retVal.Append(field.maxStringLength.value);
@@ -1777,7 +1777,7 @@ namespace torronix
             {
                 retVal.AppendLine("    <field>");
                 retVal.Append("      <fieldData>");
-                retVal.Append(field.fieldData);
+                retVal.Append(System.Security.SecurityElement.Escape(field.fieldData));
                 retVal.AppendLine("</fieldData>");
                 retVal.Append("      <formFieldIndex>");
                 retVal.Append(field.formFieldIndex.value);
@@ -2515,7 +2515,7 @@ namespace torronix
                         retVal.Append(field.formFieldIndex.value);
                 retVal.Append("</formFieldIndex><fieldData>");
                 if (field.fieldData != null)
-                    retVal.Append(field.fieldData);
+                    retVal.Append(System.Security.SecurityElement.Escape(field.fieldData));
                 retVal.AppendLine("</fieldData></field>");                                 
             }
             retVal.AppendLine("  </orderFormFields>");

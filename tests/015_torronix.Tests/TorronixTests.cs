@@ -62,6 +62,7 @@ namespace Torronix.Tests
         [Fact]
         public void FormsByCursorNameIdAndMessageForm()
         {
+            Assert.Null(new TorronixIntf().getFormNames()); // no session: the forms can't be loaded
             var client = Logged();
             Assert.Equal("Delivery report;Order form;", client.getFormNames());
             Assert.True(client.getForms());
@@ -204,33 +205,34 @@ namespace Torronix.Tests
         public void OrderStoredItemAddedAssignedSentCompletedAndDeleted()
         {
             var client = Logged();
-            Assert.True(client.storeNewOrder("<order><orderNumber>T/1</orderNumber><orderCustomerRef>PO-T1</orderCustomerRef><customerId>7001</customerId></order>"));
-            Assert.False(client.storeNewOrder("<order><orderNumber>T/1</orderNumber></order>"));
-            Assert.True(client.addOrderItem("T/1", "<orderItem><activityType>LOAD</activityType><orderItemNumber>1</orderItemNumber><poiId>21</poiId>" +
-                "<orderFormFields><field><fieldData>10 pallets</fieldData><formFieldIndex>1</formFieldIndex></field></orderFormFields></orderItem>"));
+            Assert.True(client.storeNewOrder("<order><orderNumber>T&amp;1</orderNumber><orderCustomerRef>PO-T1</orderCustomerRef><customerId>7001</customerId></order>"));
+            Assert.False(client.storeNewOrder("<order><orderNumber>T&amp;1</orderNumber></order>"));
+            Assert.True(client.addOrderItem("T&1", "<orderItem><activityType>LOAD</activityType><orderItemNumber>1</orderItemNumber><poiId>21</poiId>" +
+                "<orderFormFields><field><fieldData>10 pallets &amp; 2 crates</fieldData><formFieldIndex>1</formFieldIndex></field></orderFormFields></orderItem>"));
             Assert.True(client.getCreatedOrders());
-            Assert.Contains("T/1", All(client.isNextCreatedOrder, client.getNextCreatedOrder));
+            Assert.Contains("T&1", All(client.isNextCreatedOrder, client.getNextCreatedOrder));
 
-            Assert.False(client.sendOrderToVehicle("T/1"));
+            Assert.False(client.sendOrderToVehicle("T&1"));
             Assert.Contains("not assigned to a vehicle", client.getLastError());
-            Assert.True(client.assignOrderToVehicle(13150, "T/1"));
-            Assert.True(client.assignOrderToUser(11492, "T/1"));
-            Assert.True(client.sendOrderItemToVehicle("T/1", 1));
+            Assert.True(client.assignOrderToVehicle(13150, "T&1"));
+            Assert.True(client.assignOrderToUser(11492, "T&1"));
+            Assert.True(client.sendOrderItemToVehicle("T&1", 1));
             Assert.True(client.getModifiedOrderItem());
             var items = All(client.isNextModifiedOrderItem, client.getNextModifiedOrderItem);
-            Assert.Contains(items, i => i.Contains("<orderNumber>T/1</orderNumber>") && i.Contains("<sendStatus>SENT</sendStatus>") &&
-                                        i.Contains("<field><formFieldIndex>1</formFieldIndex><fieldData>10 pallets</fieldData></field>"));
-            Assert.Equal("T/1", client.getOrder("T/1"));
+            items.ForEach(i => new System.Xml.XmlDocument().LoadXml(i));
+            Assert.Contains(items, i => i.Contains("<orderNumber>T&amp;1</orderNumber>") && i.Contains("<sendStatus>SENT</sendStatus>") &&
+                                        i.Contains("<field><formFieldIndex>1</formFieldIndex><fieldData>10 pallets &amp; 2 crates</fieldData></field>"));
+            Assert.Equal("T&1", client.getOrder("T&1"));
             Assert.True(client.getCustomerOrder("PO-T1", 7001));
-            Assert.Equal(new[] { "T/1" }, All(client.isNextCustomerOrder, client.getNextCustomerOrder));
+            Assert.Equal(new[] { "T&1" }, All(client.isNextCustomerOrder, client.getNextCustomerOrder));
 
-            Assert.False(client.deleteCompletedOrder("T/1"));
-            Assert.True(client.markOrderAsCompleted("T/1"));
+            Assert.False(client.deleteCompletedOrder("T&1"));
+            Assert.True(client.markOrderAsCompleted("T&1"));
             Assert.True(client.getCompletedOrders(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(2), false));
-            Assert.Contains("T/1", All(client.isNextCompletedOrder, client.getNextCompletedOrder));
-            Assert.True(client.deleteOrderItem("T/1", 1));
-            Assert.True(client.deleteCompletedOrder("T/1"));
-            Assert.Null(client.getOrder("T/1"));
+            Assert.Contains("T&1", All(client.isNextCompletedOrder, client.getNextCompletedOrder));
+            Assert.True(client.deleteOrderItem("T&1", 1));
+            Assert.True(client.deleteCompletedOrder("T&1"));
+            Assert.Null(client.getOrder("T&1"));
         }
 
         [Theory]
