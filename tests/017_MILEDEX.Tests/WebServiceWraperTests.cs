@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using FenmeDor;
 using TestSupport;
 using Xunit;
@@ -107,12 +108,13 @@ namespace MILEDEX.Tests
         public void OrderIsMergedWithTheServersCopyAndSent()
         {
             var ws = Logged();
-            var xml = ws.RegisterTransportationOrder("<struOrder><strOrderName>ZL 300</strOrderName><dtaIssueDate>2024-05-06 08:00:00</dtaIssueDate>" +
+            var xml = ws.RegisterTransportationOrder("<struOrder><strOrderName>&lt;pilne&gt; ZL 300</strOrderName><dtaIssueDate>2024-05-06 08:00:00</dtaIssueDate>" +
                 "<strExternalUniqueId>ZL300</strExternalUniqueId><arrTasks><struTask><intJobTypeId>2</intJobTypeId><strExternalId>T2</strExternalId>" +
                 "</struTask></arrTasks></struOrder>", 101);
             var doc = new System.Xml.XmlDocument();
             doc.LoadXml(xml);
             Assert.Equal("300", doc.SelectSingleNode("/struOrder/intOutAutomonitoringId").InnerText);
+            Assert.Equal("<pilne> ZL 300", doc.SelectSingleNode("/struOrder/strOrderName").InnerText);
             // T1 is only on the server: sent back as deleted; T2 is new and got its id
             Assert.Equal("True", doc.SelectSingleNode("//struTask[strExternalId='T1']/boolIsDeleted").InnerText);
             Assert.NotEqual("0", doc.SelectSingleNode("//struTask[strExternalId='T2']/intOutAutomonitoringId").InnerText);
@@ -180,6 +182,10 @@ namespace MILEDEX.Tests
             Assert.Equal(6, set.Count);
             Assert.Contains("<Option id=\"in1\" valuetype=\"numeric\" subtype=\"F\" text=\"Litry\" />", set[0]);
             Assert.Contains("id=\"TASK_40\"", set[5]);
+            var doc = new System.Xml.XmlDocument();
+            doc.LoadXml(set[5]);
+            var ids = doc.SelectNodes("/ReportDefinition/Question/@id").Cast<System.Xml.XmlNode>().Select(a => a.Value).ToList();
+            Assert.Equal(ids.Distinct(), ids);
         }
 
         [Fact]
@@ -189,7 +195,10 @@ namespace MILEDEX.Tests
             var sent = ws.SendRouteCard(new DateTime(2024, 5, 6, 6, 0, 0), 101, 11, 0, "Delegacja 6/2024").Split(';');
             Assert.Equal(new[] { "0", "OK" }, new[] { sent[2], sent[3] });
             Assert.True(ws.GetRouteCard("101"));
-            Assert.Contains("<strRouteCardName>Delegacja 5/2024</strRouteCardName>", ws.GetNextRouteCard());
+            var card = new System.Xml.XmlDocument();
+            card.LoadXml(ws.GetNextRouteCard());
+            Assert.Equal("Delegacja 5/2024", card.SelectSingleNode("/struRouteCard/strRouteCardName").InnerText);
+            Assert.Equal("<brak>", card.SelectSingleNode("/struRouteCard/strDepartureAim").InnerText);
         }
     }
 }

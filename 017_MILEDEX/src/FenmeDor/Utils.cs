@@ -77,7 +77,7 @@ namespace FenmeDor
 			return true;
 		}
 
-		private static string xmlValue(object value)
+		internal static string xmlValue(object value)
 		{
 			if (value == null || value.ToString() == string.Empty)
 				return string.Empty;
@@ -111,10 +111,11 @@ namespace FenmeDor
 		public static string CreateXMLFromType(Type type, object instance)
 		{
 			string XML = string.Empty;
-			// Each property becomes a child node indented by 2. The joined children begin with
-			// '<', so nodeXml inserts them as markup and does not escape them.
+			// Each property becomes a child node indented by 2, its value escaped first, so a value
+			// that begins with '<' stays text. The joined children begin with '<', so nodeXml
+			// inserts them as markup and does not escape them.
 			foreach (var p in type.GetProperties())
-				XML += nodeXml(p.Name, null, p.GetValue(instance, null), 2);
+				XML += nodeXml(p.Name, null, xmlValue(p.GetValue(instance, null)), 2);
 
 			return "<?xml version=\"1.0\" encoding=\"WINDOWS-1250\"?>\n" +
 									 nodeXml(type.Name, null, XML, 0);

@@ -812,8 +812,8 @@ namespace FenmeDor
                 new LoadingQuestionDef(4, "jednostka miary", "text"),
                 new LoadingQuestionDef(5, "rodzaj opakowania", "text"),
                 new LoadingQuestionDef(6, "metry ładowne", "numeric"),
-                new LoadingQuestionDef(5, "długość", "numeric"),
-                new LoadingQuestionDef(6, "wysokość", "numeric"),
+                new LoadingQuestionDef(8, "długość", "numeric"),
+                new LoadingQuestionDef(9, "wysokość", "numeric"),
                 new LoadingQuestionDef(7, "szerokość", "numeric"),
                 new LoadingQuestionDef(50, "opis", "text"),
                 new LoadingQuestionDef(51, "naczepa", "text")
@@ -1319,7 +1319,7 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                     foreach (struObject i in vehicles.arrObject)
                         sb.Append("  " + nodeXml("veh",
                             attrXml("id", i.intIdDevice) +
-                            attrXml("name", i.ObjectName), i.ClientName, 0));
+                            attrXml("name", i.ObjectName), Utils.xmlValue(i.ClientName), 0));
                     return nodeXmlValue("vehicles", sb.ToString());
                 }
                 else if (vehicles != null) IsResultOK(vehicles.strResult);
@@ -3157,13 +3157,13 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                     if (task != null) tasksXml += task.GetXML(ID);
 
                 return "<?xml version=\"1.0\" encoding=\"WINDOWS-1250\"?>\n" + nodeXml("struOrder", null,
-                    nodeXml("strOrderName", null, OrderName, 2) +
+                    nodeXml("strOrderName", null, Utils.xmlValue(OrderName), 2) +
                     nodeXml("boolForceUpdate", null, ForceUpdate, 2) +
                     nodeXml("boolIsDeleted", null, IsDeleted, 2) +
                     nodeXml("dtaIssueDate", null, FormatDate(DT), 2) +
                     nodeXml("enuForceOrderCheck", null, ForceOrderCheck ? 1 : 0, 2) +
                     nodeXml("intOutAutomonitoringId", null, ID, 2) +
-                    nodeXml("strExternalUniqueId", null, ExtID, 2) +
+                    nodeXml("strExternalUniqueId", null, Utils.xmlValue(ExtID), 2) +
                     nodeXml("arrTasks", null, tasksXml, 2), 0);
             }
 
@@ -3343,7 +3343,7 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                     nodeXml("intJobTypeId", null, TaskType, 6) +
                     nodeXml("intOrderId", null, orderID, 6) +
                     nodeXml("intOutAutomonitoringId", null, ID, 6) +
-                    nodeXml("strExternalId", null, ExtID, 6) +
+                    nodeXml("strExternalId", null, Utils.xmlValue(ExtID), 6) +
                     nodeXml("arrAttribute", null, attrsXml, 6) +
                     nodeXml("arrGoods", null, goodsXml, 6), 4);
             }
@@ -3490,7 +3490,7 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                     nodeXml("intIdParameterType", null, AttrType, 10) +
                     nodeXml("intOutAutomonitoringId", null, ID, 10) +
                     nodeXml("strExternalId", null, ExtID, 10) +
-                    nodeXml("strParameterValue", null, AttrValue, 10), 8);
+                    nodeXml("strParameterValue", null, Utils.xmlValue(AttrValue), 10), 8);
             }
 
             public void Init(struTaskAttribute taskAttr)
@@ -3601,8 +3601,8 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                 return nodeXml("struGood", null,
                     nodeXml("boolIsDeleted", null, IsDeleted, 10) +
                     nodeXml("intOutAutomonitoringId", null, ID, 10) +
-                    nodeXml("strExternalId", null, ExtID, 10) +
-                    nodeXml("strName", null, Name, 10) +
+                    nodeXml("strExternalId", null, Utils.xmlValue(ExtID), 10) +
+                    nodeXml("strName", null, Utils.xmlValue(Name), 10) +
                     nodeXml("arrGoodAttributes", null, attrsXml, 10), 8);
             }
 
@@ -3737,7 +3737,7 @@ GetXmlNode_DicItem(205, "[GEO] Przekroczenie czasu pobytu w strefie") +
                     nodeXml("boolIsDeleted", null, IsDeleted, 14) +
                     nodeXml("intIdGoodsAttributeType", null, AttrType, 14) +
                     nodeXml("intOutAutomonitoringId", null, ID, 14) +
-                    nodeXml("strAttributeValue", null, AttrValue, 14) +
+                    nodeXml("strAttributeValue", null, Utils.xmlValue(AttrValue), 14) +
                     nodeXml("strExternalId", null, ExtID, 14), 12);
             }
 
